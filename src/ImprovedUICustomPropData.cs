@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Base type for entries shown by ImprovedUICustomProp widgets.
+/// </summary>
+public class ImprovedUICustomPropData  {
+	
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Base type for the entries shown by VellaVexProp widgets.
+/// </summary>
+public class VellaVexPropData {
+
+}
