@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using GameFramework;
-using HelperTools;
+using static HelperTools;
 
 public class RankRaisePanel : MonoBehaviour
 {
@@ -70,7 +70,7 @@ public class RankRaisePanel : MonoBehaviour
 		theLeftRankRaiseItemDetail.ApplyInfo(leftWeapon, weaponChangeType);
 		theRightRankRaiseItemDetail.ApplyInfo(rightWeapon, weaponChangeType);
 
-		combatPowerLabel.text = HelperTools.HelperTools.TranslateDoubleToGString(BattleLogic.CalculateSingleEquipmentBonus(rightWeapon).battlePower);
+		combatPowerLabel.text = HelperTools.TranslateDoubleToGString(BattleLogic.CalculateSingleEquipmentBonus(rightWeapon).battlePower);
 
 		// Confirm is ignored while inAnimation is true, and only OnAnimationFinished clears it, so
 		// the animation must raise that event or the panel cannot close.
@@ -123,7 +123,7 @@ public class RankRaisePanel : MonoBehaviour
 		theLeftRankRaiseItemDetail.ApplyInfo(leftRetinue);
 		theRightRankRaiseItemDetail.ApplyInfo(rightRetinue);
 
-		combatPowerLabel.text = HelperTools.HelperTools.TranslateDoubleToGString(BattleLogic.CalculateSingleRetinueBonus(rightRetinue).battlePower);
+		combatPowerLabel.text = HelperTools.TranslateDoubleToGString(BattleLogic.CalculateSingleRetinueBonus(rightRetinue).battlePower);
 
 		GetComponent<Animation>().Play();
 		inAnimation = true;

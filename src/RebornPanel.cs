@@ -1,5 +1,5 @@
 using UnityEngine;
-using HelperTools;
+using static HelperTools;
 using Lorlenix;
 
 public class RebornDetailInfo : MonoBehaviour {
@@ -16,10 +16,10 @@ public class RebornDetailInfo : MonoBehaviour {
 	public void ApplyInfo (int level, double hp, double damage, long talentCount, int rebornTimes) {
 		double rebornMutiplier = PlayerEXPConfigManager.GetLevelRebornMultiplier (0, rebornTimes);
 
-		rebornLevelLabel.text = HelperTools.HelperTools.TranslateDoubleToGString ((rebornMutiplier - 1)*100) + "%";
-		rebornHPLabel.text = HelperTools.HelperTools.TranslateDoubleToGString (hp);
-		rebornDamageLabel.text = HelperTools.HelperTools.TranslateDoubleToGString (damage);
-		rebornTalentCountLabel.text = HelperTools.HelperTools.TranslateLongToGString (talentCount);
+		rebornLevelLabel.text = HelperTools.TranslateDoubleToGString ((rebornMutiplier - 1)*100) + "%";
+		rebornHPLabel.text = HelperTools.TranslateDoubleToGString (hp);
+		rebornDamageLabel.text = HelperTools.TranslateDoubleToGString (damage);
+		rebornTalentCountLabel.text = HelperTools.TranslateLongToGString (talentCount);
 	}
 }
 public class RebornPanel : MonoBehaviour {

@@ -102,14 +102,14 @@ public class RebornResultPanel  : MonoBehaviour {
 
 	public void ApplyInfo (RebornDisplayInfo inputDisplayInfo) {
 		levelCapFormerLabel.text = inputDisplayInfo.levelCapFormerValue.ToString ();
-		HPFormerLabel.text = HelperTools.HelperTools.TranslateDoubleToGString (inputDisplayInfo.HPFormerValue);
-		damageFormerLabel.text = HelperTools.HelperTools.TranslateDoubleToGString (inputDisplayInfo.damageFormerValue);
-		talentPtFormerLabel.text = HelperTools.HelperTools.TranslateLongToGString (inputDisplayInfo.talentPtFormerValue);
+		HPFormerLabel.text = HelperTools.TranslateDoubleToGString (inputDisplayInfo.HPFormerValue);
+		damageFormerLabel.text = HelperTools.TranslateDoubleToGString (inputDisplayInfo.damageFormerValue);
+		talentPtFormerLabel.text = HelperTools.TranslateLongToGString (inputDisplayInfo.talentPtFormerValue);
 
 		levelCapAfterLabel.text = inputDisplayInfo.levelCapAfterValue.ToString ();
-		HPAfterLabel.text = HelperTools.HelperTools.TranslateDoubleToGString (inputDisplayInfo.HPAfterValue);
-		damageAfterLabel.text = HelperTools.HelperTools.TranslateDoubleToGString (inputDisplayInfo.damageAfterValue);
-		talentPtAfterLabel.text = HelperTools.HelperTools.TranslateLongToGString (inputDisplayInfo.talentPtAfterValue);
+		HPAfterLabel.text = HelperTools.TranslateDoubleToGString (inputDisplayInfo.HPAfterValue);
+		damageAfterLabel.text = HelperTools.TranslateDoubleToGString (inputDisplayInfo.damageAfterValue);
+		talentPtAfterLabel.text = HelperTools.TranslateLongToGString (inputDisplayInfo.talentPtAfterValue);
 		
 		theFunctionUnlockRoot.ApplyInfo(GameData.Instance.playerInfo.rebornTimes);
 		//当天赋增加为0的时候，隐藏显示，否则显示+X天赋点
