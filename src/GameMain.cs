@@ -405,7 +405,7 @@ public class GameMain : MonoBehaviour
 	
 	void ReceiveSessionExpired()
 	{
-		if ( LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.Start )
+		if ( LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene )
 		{
 			SetChannelLogin();
 		}
@@ -468,7 +468,7 @@ public class GameMain : MonoBehaviour
 	{
 		ChangeEnterState(ENTER_STATE.FinishState);
 
-		if ( LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.Start)
+		if ( LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 		{
 			UIStart.instance.ReceiveEnterError(errorMsg);
 		}
@@ -745,7 +745,7 @@ public class GameMain : MonoBehaviour
 	{
 		SetSDKToolTips( false );
 		
-		if ( LoadingManager.Instance.RecentSceneType != LoadingManager.SceneType.Start )
+		if ( LoadingManager.Instance.RecentSceneType != SCENE_TYPE.StartScene )
 		{
 			LoadingManager.Instance.BackToStartScene();
 		}
@@ -1543,7 +1543,7 @@ public class GameMain : MonoBehaviour
 			break;
 		}
 
-		if ( LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.Start )
+		if ( LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene )
 		{
 			UIStart.instance.ReceiveSDKLoginOK();
 		}
@@ -1943,7 +1943,7 @@ public class GameMain : MonoBehaviour
 		{
 			mIsSDKLogin = true;
 
-			if ( LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.Start )
+			if ( LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene )
 			{	
 				UIStart.instance.loginPartPanel.OnEnterBtnClick();
 			}

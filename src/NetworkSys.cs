@@ -300,7 +300,7 @@ public class NetworkSys : MonoBehaviour
             Debug.Log(targetServerData.ServerIP + ":" + targetServerData.Port + " is disconnect!");
 
             // Only the start scene shows the waiting state, so only there is it ended.
-            if (LoadingManager.Instance.RecentSceneType == SceneType.StartScene)
+            if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
             {
                 UIStart.instance.EndWaitForServer();
             }

@@ -438,6 +438,22 @@ public class TalentPanel : MonoBehaviour {
     {
         this.ApplyInfo(GameData.Instance.playerInfo.GetTargetTalentSystem(this.RecentSelectingTabNum), needToRepositePosition);
     }
+
+    /// <summary>
+    /// A refresh after a change to the shown tab keeps the list where the player scrolled it.
+    /// </summary>
+    public void RefreshScreen()
+    {
+        RefreshScreen(false);
+    }
+
+    /// <summary>
+    /// Showing a talent system afresh starts the list from the top, as a tab switch does.
+    /// </summary>
+    public void ApplyInfo(C_TalentSystem inputTS)
+    {
+        ApplyInfo(inputTS, true);
+    }
     
     public long CalculateNextNewTalentCost(List<C_TalentSkill> inputTalentSkillList)
     {

@@ -2314,6 +2314,11 @@ public class UIMain : MonoBehaviour
         thePopUpPanel.PopUpSingleBtnMessageBox(inputTitle, inputContent);
     }
 
+    public void PopUpMessageBox(string inputTitle, string inputContent, Action inputOnConfirm)
+    {
+        PopUpMessageBox(inputTitle, inputContent, inputOnConfirm, null);
+    }
+
     public void PopUpMessageBox(string inputTitle, string inputContent, Action inputOnConfirm, Action inputOnCancel)
     {
         PopUpMessageBox(inputTitle, inputContent, LSCManager.GetLS(LSInfo.确定), LSCManager.GetLS(LSInfo.取消),

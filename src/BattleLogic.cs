@@ -1,0 +1,6 @@
+/// <summary>
+/// placeholder being written by helper battle
+/// </summary>
+public class BattleLogic
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The battle a simulation panel is opened for.
+/// </summary>
+public enum BattleMainState
+{
+	LevelBattle,
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+public class C_AchievementItem
+{
+	public int id;
+	public string description;
+	public double currentNum;
+	public double maxNum;
+	public List<C_Item> reward = new List<C_Item>();
+	public bool rewardGotten;
+}

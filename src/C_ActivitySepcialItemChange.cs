@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class C_ActivitySepcialItemChange
+{
+	public int num;
+}

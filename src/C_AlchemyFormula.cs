@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class C_AlchemyFormula
+{
+	public int ID;
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class C_ArenaBattleDamage
+{
+	public int enemyPosition;
+	public double damage;
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class C_BackYardMineUpgradeResponse
+{
+	public int result;
+	public C_BackYardMineDetailInfo backYardMineDetailInfo;
+}

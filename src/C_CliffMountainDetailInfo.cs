@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class C_CliffMountainDetailInfo
+{
+	public List<C_CliffMountainMineInfo> cliffMountainMineInfoList = new List<C_CliffMountainMineInfo>();
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class C_CurrentOpponentResponse
+{
+	public int result;
+	public List<C_OpponentInfo> opponentInfoList = new List<C_OpponentInfo>();
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class C_DamageLadderStartResponse
+{
+	public int result;
+	public int battleTimes;
+}

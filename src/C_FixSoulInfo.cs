@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+public class C_FixSoulInfo
+{
+	public int soulID;
+	public int soulLevel;
+	public int soulPoint;
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class C_GambleStoneRefineResponse
+{
+	public int result;
+	public C_MysteryStoneInfo newStone;
+}

@@ -1,0 +1,5 @@
+public class C_MailGottenResult
+{
+    public int result;
+    public long mailId;
+}

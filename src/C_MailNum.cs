@@ -1,0 +1,4 @@
+public class C_MailNum
+{
+    public int UnreadSystemMailNum;
+}

@@ -1,0 +1,6 @@
+public class C_OperationMysteryStoneResponse
+{
+    public int result;
+    public C_MysteryStoneInfo mysteryStoneInfo;
+    public int mysteryStoneOreNum;
+}

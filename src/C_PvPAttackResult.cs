@@ -1,0 +1,4 @@
+public class C_PvPAttackResult
+{
+    public int RequestResult;
+}

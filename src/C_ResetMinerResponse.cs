@@ -1,0 +1,5 @@
+public class C_ResetMinerResponse
+{
+    public int result;
+    public int battleTimes;
+}

@@ -1,0 +1,6 @@
+public class C_RetinueMyWeaponOnResponse
+{
+    public int result;
+    public int id;
+    public int myWeaponId;
+}

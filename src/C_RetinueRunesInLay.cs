@@ -1,0 +1,7 @@
+public class C_RetinueRunesInLay
+{
+    public int result;
+    public int id;
+    public int runesHole;
+    public int runesID;
+}

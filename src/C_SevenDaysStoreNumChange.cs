@@ -1,0 +1,6 @@
+public class C_SevenDaysStoreNumChange
+{
+    public int day;
+    public int itemID;
+    public int currenNum;
+}

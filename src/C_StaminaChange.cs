@@ -1,0 +1,6 @@
+public class C_StaminaChange
+{
+    public int Stamina;
+    public long LastStaminaUseTime;
+    public int Reason;
+}

@@ -1,0 +1,5 @@
+public class C_TalkingDataOnReward
+{
+    public double amount;
+    public string reason;
+}

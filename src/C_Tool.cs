@@ -1,0 +1,5 @@
+public class C_Tool
+{
+    public int type;
+    public int level;
+}

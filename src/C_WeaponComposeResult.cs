@@ -1,0 +1,5 @@
+public class C_WeaponComposeResult
+{
+    public int result;
+    public int weaponID;
+}

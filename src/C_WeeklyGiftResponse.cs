@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class C_WeeklyGiftResponse
+{
+    public int result;
+    public List<C_Item> reward = new List<C_Item>();
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// placeholder being written by helper battle
+/// </summary>
+public class CameraTrackNode : MonoBehaviour
+{
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace lanmetia
+{
+	[SerializableAttribute()]
+	[ProtoContractAttribute(Name="ActivityUpgradeProto")]
+	public class ActivityUpgradeProto : IExtensible
+	{
+		private int _mainID;
+		[ProtoMember(1, IsRequired = false, Name="mainID", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int mainID
+		{
+			get { return _mainID; }
+			set { _mainID = value; }
+		}
+
+		private readonly List<ActivityUpgradeItemProto> _itemList = new List<ActivityUpgradeItemProto>();
+		[ProtoMember(2, Name="itemList", DataFormat = DataFormat.Default)]
+		public List<ActivityUpgradeItemProto> itemList
+		{
+			get { return _itemList; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

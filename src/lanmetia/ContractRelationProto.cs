@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace lanmetia
+{
+	[SerializableAttribute()]
+	[ProtoContractAttribute(Name="ContractRelationProto")]
+	public class ContractRelationProto : IExtensible
+	{
+		private int _result;
+		[ProtoMember(1, IsRequired = false, Name="result", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+
+		private ActivityContractProto _contract;
+		[ProtoMember(2, IsRequired = false, Name="contract", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public ActivityContractProto contract
+		{
+			get { return _contract; }
+			set { _contract = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace lanmetia
+{
+	[SerializableAttribute()]
+	[ProtoContractAttribute(Name="EventBriefInfoProto")]
+	public class EventBriefInfoProto : IExtensible
+	{
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

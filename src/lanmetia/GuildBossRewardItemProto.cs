@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace lanmetia
+{
+	[SerializableAttribute()]
+	[ProtoContractAttribute(Name="GuildBossRewardItemProto")]
+	public class GuildBossRewardItemProto : IExtensible
+	{
+		private int _id;
+		[ProtoMember(1, IsRequired = false, Name="id", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int id
+		{
+			get { return _id; }
+			set { _id = value; }
+		}
+
+		private ItemProto _item;
+		[ProtoMember(2, IsRequired = false, Name="item", DataFormat = DataFormat.Default)]
+		[DefaultValue(null)]
+		public ItemProto item
+		{
+			get { return _item; }
+			set { _item = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace lanmetia
+{
+	[SerializableAttribute()]
+	[ProtoContractAttribute(Name="PvPRewardProto")]
+	public class PvPRewardProto : IExtensible
+	{
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

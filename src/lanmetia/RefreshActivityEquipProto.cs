@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace lanmetia
+{
+	[SerializableAttribute()]
+	[ProtoContractAttribute(Name="RefreshActivityEquipProto")]
+	public class RefreshActivityEquipProto : IExtensible
+	{
+		private int _result;
+		[ProtoMember(1, IsRequired = true, Name="result", DataFormat = DataFormat.TwosComplement)]
+		public int result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+
+		private readonly List<ItemProto> _items = new List<ItemProto>();
+		[ProtoMember(2, Name="items", DataFormat = DataFormat.Default)]
+		public List<ItemProto> items
+		{
+			get { return _items; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace lanmetia
+{
+	[SerializableAttribute()]
+	[ProtoContractAttribute(Name="RetinueRunesInlayResponseProto")]
+	public class RetinueRunesInlayResponseProto : IExtensible
+	{
+		private int _result;
+		[ProtoMember(1, IsRequired = true, Name="result", DataFormat = DataFormat.TwosComplement)]
+		public int result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+
+		private int _id;
+		[ProtoMember(2, IsRequired = false, Name="id", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int id
+		{
+			get { return _id; }
+			set { _id = value; }
+		}
+
+		private int _runesHole;
+		[ProtoMember(3, IsRequired = false, Name="runesHole", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int runesHole
+		{
+			get { return _runesHole; }
+			set { _runesHole = value; }
+		}
+
+		private int _runesId;
+		[ProtoMember(4, IsRequired = false, Name="runesId", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int runesId
+		{
+			get { return _runesId; }
+			set { _runesId = value; }
+		}
+
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

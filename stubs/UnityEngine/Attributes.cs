@@ -1,0 +1,119 @@
+// Stand-in for the Unity engine: the attributes the scripts carry (SerializeField counts for Instantiate and prefab emulation).
+using System;
+
+namespace UnityEngine
+{
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class SerializeField : Attribute { }
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class HideInInspector : Attribute { }
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class ExecuteInEditMode : Attribute { }
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class DisallowMultipleComponent : Attribute { }
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class RequireComponent : Attribute
+	{
+		public Type m_Type0;
+		public Type m_Type1;
+		public Type m_Type2;
+
+		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+
+		public RequireComponent(Type requiredComponent, Type requiredComponent2)
+		{
+			m_Type0 = requiredComponent;
+			m_Type1 = requiredComponent2;
+		}
+
+		public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
+		{
+			m_Type0 = requiredComponent;
+			m_Type1 = requiredComponent2;
+			m_Type2 = requiredComponent3;
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class AddComponentMenu : Attribute
+	{
+		public AddComponentMenu(string menuName) { componentMenu = menuName; }
+
+		public AddComponentMenu(string menuName, int order)
+		{
+			componentMenu = menuName;
+			componentOrder = order;
+		}
+
+		public string componentMenu { get; private set; }
+
+		public int componentOrder { get; private set; }
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class RangeAttribute : Attribute
+	{
+		public readonly float min;
+		public readonly float max;
+
+		public RangeAttribute(float min, float max)
+		{
+			this.min = min;
+			this.max = max;
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class TooltipAttribute : Attribute
+	{
+		public readonly string tooltip;
+
+		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
+	}
+
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public sealed class HeaderAttribute : Attribute
+	{
+		public readonly string header;
+
+		public HeaderAttribute(string header) { this.header = header; }
+	}
+
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public sealed class SpaceAttribute : Attribute
+	{
+		public readonly float height;
+
+		public SpaceAttribute() { height = 8f; }
+
+		public SpaceAttribute(float height) { this.height = height; }
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class TextAreaAttribute : Attribute
+	{
+		public TextAreaAttribute() { }
+
+		public TextAreaAttribute(int minLines, int maxLines) { }
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class MultilineAttribute : Attribute
+	{
+		public MultilineAttribute() { }
+
+		public MultilineAttribute(int lines) { }
+	}
+
+	[AttributeUsage(AttributeTargets.Method)]
+	public sealed class ContextMenu : Attribute
+	{
+		public ContextMenu(string itemName) { menuItem = itemName; }
+
+		public string menuItem { get; private set; }
+	}
+}
