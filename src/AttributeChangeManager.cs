@@ -29,6 +29,7 @@ public class AttributeChangeManager : MonoBehaviour
 	{
 		public GameObject go;
 		public float restTime;
+		public System.Action onFinished;
 	}
 
 	private List<ShownLine> shownLineList = new List<ShownLine>();
@@ -39,6 +40,27 @@ public class AttributeChangeManager : MonoBehaviour
 	public static void PopUpStringLabel(string content, GameObject parent)
 	{
 		attributeChangeSingleLineQueue.Enqueue(new AttributeChangeSingleLine(content, parent));
+	}
+
+	public static void PopUpStringLabel(List<string> contentList, GameObject parent)
+	{
+		PopUpStringLabel(contentList, null, parent);
+	}
+
+	/// <summary>
+	/// Queues the lines in order; onFinished runs once the last of them has gone.
+	/// </summary>
+	public static void PopUpStringLabel(List<string> contentList, System.Action onFinished, GameObject parent)
+	{
+		for (int i = 0; i < contentList.Count; i++)
+		{
+			AttributeChangeSingleLine line = new AttributeChangeSingleLine(contentList[i], parent);
+			if (i == contentList.Count - 1)
+			{
+				line.onFinished = onFinished;
+			}
+			attributeChangeSingleLineQueue.Enqueue(line);
+		}
 	}
 
 	public static void PopUpItems(List<C_Item> itemList)
@@ -133,6 +155,10 @@ public class AttributeChangeManager : MonoBehaviour
 					Destroy(line.go);
 				}
 				shownLineList.RemoveAt(i);
+				if (line.onFinished != null)
+				{
+					line.onFinished();
+				}
 			}
 		}
 
@@ -156,6 +182,7 @@ public class AttributeChangeManager : MonoBehaviour
 		ShownLine shownLine = new ShownLine();
 		shownLine.go = go;
 		shownLine.restTime = lineLifeTime;
+		shownLine.onFinished = singleLine.onFinished;
 		shownLineList.Add(shownLine);
 	}
 

@@ -40,8 +40,15 @@ public class BigLevelSelectDetailPanel : UIBasePopUpPanel
         Refresh();
     }
 
+    /// <summary>
+    /// Does nothing until a big stage has been shown.
+    /// </summary>
     public void Refresh()
     {
+        if (bigStageIDCache <= 0)
+        {
+            return;
+        }
         StageConfigManager.BigStageConfig bigStageConfig = StageConfigManager.GetBigStageConfig(bigStageIDCache);
         StageConfigManager.SmallStageConfig firstSmallStageConfig = StageConfigManager.GetSmallStageConfig(bigStageConfig.containingSmallStageList[0]);
         StageRankConfigManager.StageRankConfig stageRankConfig = StageRankConfigManager.GetStageRankConfig(rankIDCache);

@@ -51,6 +51,14 @@ public class NetSender
 		Client.Instance.Send(type, proto);
 	}
 
+	private static void SendIntString(int type, int intValue, string stringValue)
+	{
+		IntStringProto proto = new IntStringProto();
+		proto.intValue = intValue;
+		proto.stringValue = stringValue ?? string.Empty;
+		Client.Instance.Send(type, proto);
+	}
+
 	private static void SendIntInt(int type, int value1, int value2)
 	{
 		IntIntProto proto = new IntIntProto();
@@ -307,6 +315,41 @@ public class NetSender
 		SendInt(MsgType.C2S_MAIL_REMOVE_ALL_READED, typeGroup);
 	}
 
+	public void SEND_VITALITY_GET_REWARD(int taskID)
+	{
+		SendInt(MsgType.C2S_VITALITY_GET_REWARD, taskID);
+	}
+
+	public void SEND_ACHIEVEMENT_GET_REWARD(int achievementID)
+	{
+		SendInt(MsgType.C2S_ACHIEVEMENT_GET_REWARD, achievementID);
+	}
+
+	public void SEND_SEVENDAYSTARGET_GET_REWARD(int targetID)
+	{
+		SendInt(MsgType.C2S_SEVENDAYSTARGET_GET_REWARD, targetID);
+	}
+
+	public void SEND_SEVENDAYSSTORE_BUY(int day, int itemID)
+	{
+		SendIntInt(MsgType.C2S_SEVENDAYSSTORE_BUY, day, itemID);
+	}
+
+	public void SEND_WEEKLYGIFT(int id)
+	{
+		SendInt(MsgType.C2S_WEEKLYGIFT, id);
+	}
+
+	public void SEND_DAILYGIFT(int id)
+	{
+		SendInt(MsgType.C2S_DAILYGIFT, id);
+	}
+
+	public void SEND_ONCEGIFT(int id)
+	{
+		SendInt(MsgType.C2S_ONCEGIFT, id);
+	}
+
 	public void SEND_SOCIAL_FRIEND_SEND_REQ(string playerID)
 	{
 		SendString(MsgType.C2S_SOCIAL_FRIEND_SEND_REQ, playerID);
@@ -322,6 +365,31 @@ public class NetSender
 		Send(MsgType.C2S_UNION_DETAIL);
 	}
 
+	public void SEND_SOCIAL_FRIEND_ACCEPT(int playerID)
+	{
+		SendInt(MsgType.C2S_SOCIAL_FRIEND_ACCEPT, playerID);
+	}
+
+	public void SEND_SOCIAL_FRIEND_REJECT(int playerID)
+	{
+		SendInt(MsgType.C2S_SOCIAL_FRIEND_REJECT, playerID);
+	}
+
+	public void SEND_SOCIAL_FRIEND_REMOVE(int playerID)
+	{
+		SendInt(MsgType.C2S_SOCIAL_FRIEND_REMOVE, playerID);
+	}
+
+	public void SEND_SOCIAL_FRIEND_RECOMMEND_LIST()
+	{
+		Send(MsgType.C2S_SOCIAL_FRIEND_RECOMMEND_LIST);
+	}
+
+	public void SEND_SOCIAL_OTHER_PLAYER_DETAIL(int playerID)
+	{
+		SendInt(MsgType.C2S_SOCIAL_OTHER_PLAYER_DETAIL, playerID);
+	}
+
 	public void SendChatContent(int tabID, string playerName, string content, long sendTime)
 	{
 		SendChatRequestProto proto = new SendChatRequestProto();
@@ -332,6 +400,11 @@ public class NetSender
 		Client.Instance.Send(MsgType.C2S_SEND_CHAT, proto);
 	}
 
+	public void SendWishItem(int itemID)
+	{
+		SendInt(MsgType.C2S_WISH_ITEM, itemID);
+	}
+
 	public void SendWishRank()
 	{
 		Send(MsgType.C2S_WISH_RANK);
@@ -340,6 +413,120 @@ public class NetSender
 	public void Send_TimesTarget_GetReward(int type, int id)
 	{
 		SendIntInt(MsgType.C2S_TIMESTARGET_GET_REWARD, type, id);
+	}
+
+	#endregion
+
+	#region guild
+
+	public void SEND_UNION_SEARCH(string name)
+	{
+		SendString(MsgType.C2S_UNION_SEARCH, name);
+	}
+
+	public void SEND_UNION_CREATE(string name, int icon)
+	{
+		SendIntString(MsgType.C2S_UNION_CREATE, icon, name);
+	}
+
+	public void SEND_UNION_APPLY(int unionID, int action)
+	{
+		SendIntInt(MsgType.C2S_UNION_APPLY, unionID, action);
+	}
+
+	public void SEND_UNION_APPLY_PROCESS(int memberID, int action)
+	{
+		SendIntInt(MsgType.C2S_UNION_APPLY_PROCESS, memberID, action);
+	}
+
+	public void SEND_UNION_LOG()
+	{
+		Send(MsgType.C2S_UNION_LOG);
+	}
+
+	public void SEND_UNION_INFO_CHANGE(int manner, string content)
+	{
+		SendIntString(MsgType.C2S_UNION_INFO_CHANGE, manner, content);
+	}
+
+	public void SEND_UNION_RETIRE()
+	{
+		Send(MsgType.C2S_UNION_RETIRE);
+	}
+
+	public void SEND_UNION_MEMBER_QUIT()
+	{
+		Send(MsgType.C2S_UNION_MEMBER_QUIT);
+	}
+
+	public void SEND_UNION_IMPEACH_CHAIREMEN()
+	{
+		Send(MsgType.C2S_UNION_IMPEACH_CHAIREMEN);
+	}
+
+	public void SEND_UNION_KICK_MEMBER(int memberID)
+	{
+		SendInt(MsgType.C2S_UNION_KICK_MEMBER, memberID);
+	}
+
+	public void SEND_UNION_APOINT_VICECHAIREMEN(int memberID, int action)
+	{
+		SendIntInt(MsgType.C2S_UNION_APOINT_VICECHAIREMEN, memberID, action);
+	}
+
+	public void SEND_UNION_CHAIREMEN_DEMISE(int memberID)
+	{
+		SendInt(MsgType.C2S_UNION_CHAIREMEN_DEMISE, memberID);
+	}
+
+	public void SEND_UNION_DONATE_INFO()
+	{
+		Send(MsgType.C2S_UNION_DONATE_INFO);
+	}
+
+	public void SEND_UNION_DONATE(int donateType)
+	{
+		SendInt(MsgType.C2S_UNION_DONATE, donateType);
+	}
+
+	public void SEND_UNION_DONATE_GETREWARD(int rewardID)
+	{
+		SendInt(MsgType.C2S_UNION_DONATE_GETREWARD, rewardID);
+	}
+
+	public void SEND_UNION_BOSS_INFO()
+	{
+		Send(MsgType.C2S_UNION_BOSS_INFO);
+	}
+
+	public void SEND_UNION_BOSS_SET_TARGET(int instID)
+	{
+		SendInt(MsgType.C2S_UNION_BOSS_SET_TARGET, instID);
+	}
+
+	public void SEND_UNION_BOSS_GETREWARD(int type)
+	{
+		SendInt(MsgType.C2S_UNION_BOSS_GETREWARD, type);
+	}
+
+	public void SEND_GUILDBOSS_BEGIN(int instID)
+	{
+		SendInt(MsgType.C2S_GUILDBOSS_BEGIN, instID);
+	}
+
+	public void SEND_GUILDBOSS_REWARDINFO()
+	{
+		Send(MsgType.C2S_GUILDBOSS_REWARDINFO);
+	}
+
+	public void SEND_GUILD_ENTERSHOP(int shopType)
+	{
+		SendInt(MsgType.C2S_GUILD_ENTERSHOP, shopType);
+	}
+
+	public void SEND_GUILD_BUYITEM(int shopType, int id)
+	{
+		SendIntInt(MsgType.C2S_GUILD_BUYITEM, shopType, id);
 	}
 
 	#endregion
@@ -504,6 +691,52 @@ public class NetSender
 		proto.weaponId = weaponID;
 		proto.slot = slot;
 		Client.Instance.Send(MsgType.C2S_OPERATION_MYSTERYSTONE, proto);
+	}
+
+	public void SEND_COMPOSE_STONE(List<int> stoneIDList)
+	{
+		IntValuesProto proto = new IntValuesProto();
+		proto.values.AddRange(stoneIDList);
+		Client.Instance.Send(MsgType.C2S_COMPOSE_STONE, proto);
+	}
+
+	public void SEND_BLACKSMITH_MELT(List<C_Item> itemList)
+	{
+		ItemsProto proto = new ItemsProto();
+		for (int i = 0; i < itemList.Count; i++)
+		{
+			ItemProto item = new ItemProto();
+			item.id = itemList[i].ItemID;
+			item.num = itemList[i].Num;
+			item.type = itemList[i].type;
+			proto.items.Add(item);
+		}
+		Client.Instance.Send(MsgType.C2S_BLACKSMITH_MELT, proto);
+	}
+
+	public void SEND_WEAPONENCHANT_REFRESH(int weaponID, int slot)
+	{
+		SendIntInt(MsgType.C2S_WEAPONENCHANT_REFRESH, weaponID, slot);
+	}
+
+	public void SEND_WEAPONENCHANT_ALLREFRESH(int weaponID)
+	{
+		SendInt(MsgType.C2S_WEAPONENCHANT_ALLREFRESH, weaponID);
+	}
+
+	public void SEND_ALCHEMY(int weaponID, int formulaID)
+	{
+		SendIntInt(MsgType.C2S_ALCHEMY, weaponID, formulaID);
+	}
+
+	public void SEND_ALCHEMY_BREAK(int weaponID)
+	{
+		SendInt(MsgType.C2S_ALCHEMY_BREAK, weaponID);
+	}
+
+	public void SEND_ALCHEMY_REFRESH()
+	{
+		Send(MsgType.C2S_ALCHEMY_REFRESH);
 	}
 
 	public void DiamondBuyCommodity(int itemID, int num)
@@ -680,6 +913,11 @@ public class NetSender
 		SendIntInt(MsgType.C2S_END_ARENA, opponentID, result);
 	}
 
+	public void SEND_REFRESH_OPPONENT()
+	{
+		Send(MsgType.C2S_REFRESH_OPPONENT);
+	}
+
 	public void GetCurrentOpponent()
 	{
 		Send(MsgType.C2S_CURRENT_OPPONENT);
@@ -698,6 +936,11 @@ public class NetSender
 	public void SendEnterDamageLadder()
 	{
 		Send(MsgType.C2S_ENTER_DAMAGE);
+	}
+
+	public void SendStartDamageLadder()
+	{
+		Send(MsgType.C2S_START_DAMAGE);
 	}
 
 	public void SendEndDamageLadder(double damage, int clickTimes, C_BattleDetailInfo battleInfo)
@@ -783,6 +1026,11 @@ public class NetSender
 	public void SendEnterSurvivorTrial()
 	{
 		Send(MsgType.C2S_SURVIVAL_ENTER);
+	}
+
+	public void SendStartSurvivorTrial()
+	{
+		Send(MsgType.C2S_SURVIVAL_BATTLE_BEGIN);
 	}
 
 	public void SendSurvivorTrialEnd(double damage, long battleTime, C_BattleDetailInfo battleInfo)
@@ -1006,6 +1254,15 @@ public class NetSender
 		Send(MsgType.C2S_FIX_SOUL);
 	}
 
+	public void SendSoulConvert(int sourceSoulID, int targetSoulID, int num)
+	{
+		SoulConvertRequestProto proto = new SoulConvertRequestProto();
+		proto.sourceSoulId = sourceSoulID;
+		proto.targetSoulId = targetSoulID;
+		proto.convertNum = num;
+		Client.Instance.Send(MsgType.C2S_SOUL_CONVERT, proto);
+	}
+
 	public void SendSummonCain()
 	{
 		Send(MsgType.C2S_SUMMON_CAIN);
@@ -1016,6 +1273,21 @@ public class NetSender
 		BoolValueProto proto = new BoolValueProto();
 		proto.value = isTen;
 		Client.Instance.Send(MsgType.C2S_GAMBLE_STONE, proto);
+	}
+
+	public void SEND_REFRESH_BLACKMARKET()
+	{
+		Send(MsgType.C2S_REFRESH_BLACKMARKET);
+	}
+
+	public void SEND_HIT_POT(int potID)
+	{
+		SendInt(MsgType.C2S_HIT_POT, potID);
+	}
+
+	public void SEND_CAPTURE_POT(int potID)
+	{
+		SendInt(MsgType.C2S_CAPTURE_POT, potID);
 	}
 
 	public void Send_BeliefGo(int diceType, int mobileDiceValue)
@@ -1051,6 +1323,11 @@ public class NetSender
 	#endregion
 
 	#region activities
+
+	public void SEND_ACTIVITY_INFO(int activityType, int mainID)
+	{
+		SendIntInt(MsgType.C2S_ACTIVITY_INFO, activityType, mainID);
+	}
 
 	public void SEND_ACTIVITY_DIAL_INFO(int mainID)
 	{
@@ -1093,6 +1370,61 @@ public class NetSender
 	public void SEND_DRAW_ACTIVITY_RETINUE(int mainID, int times)
 	{
 		SendIntInt(MsgType.C2S_DRAW_ACTIVITY_RETINUE, mainID, times);
+	}
+
+	public void SEND_ACTIVITY_RECHARGE_GET_REWARD(int mainID, int id)
+	{
+		SendIntInt(MsgType.C2S_ACTIVITY_RECHARGE_GET_REWARD, mainID, id);
+	}
+
+	public void SEND_ACTIVITY_UPGRADE_GET_REWARD(int mainID, int id)
+	{
+		SendIntInt(MsgType.C2S_ACTIVITY_UPGRADE_GET_REWARD, mainID, id);
+	}
+
+	public void SEND_ACTIVITY_ONCERECHARGE_GETREWARD(int mainID, int id)
+	{
+		SendIntInt(MsgType.C2S_ACTIVITY_ONCERECHARGE_GETREWARD, mainID, id);
+	}
+
+	public void SEND_ACTIVITY_SECKILL_BUY(int mainID, int id)
+	{
+		SendIntInt(MsgType.C2S_ACTIVITY_SECKILL_BUY, mainID, id);
+	}
+
+	public void SEND_ACTIVITY_NEWCUBE_DRAW(int mainID)
+	{
+		SendInt(MsgType.C2S_ACTIVITY_NEWCUBE_DRAW, mainID);
+	}
+
+	public void SEND_ACTIVITY_CONTRACT_QUERRY(int playerID)
+	{
+		SendInt(MsgType.C2S_ACTIVITY_CONTRACT_QUERRY, playerID);
+	}
+
+	public void SEND_ACTIVITY_SIGN_APPLY(int playerID)
+	{
+		SendInt(MsgType.C2S_ACTIVITY_SIGN_APPLY, playerID);
+	}
+
+	public void SEND_ACTIVITY_CONTRACT_APPROVE(int playerID)
+	{
+		SendInt(MsgType.C2S_ACTIVITY_CONTRACT_APPROVE, playerID);
+	}
+
+	public void SEND_ACTIVITY_CONTRACT_CANCEL()
+	{
+		Send(MsgType.C2S_ACTIVITY_CONTRACT_CANCEL);
+	}
+
+	public void SEND_DRAW_ACTIVITY_EQUIP(int tabID, int times)
+	{
+		SendIntInt(MsgType.C2S_DRAW_ACTIVITY_EQUIP, tabID, times);
+	}
+
+	public void SEND_REFRESH_ACTIVITY_EQUIP(int tabID)
+	{
+		SendInt(MsgType.C2S_REFRESH_ACTIVITY_EQUIP, tabID);
 	}
 
 	#endregion

@@ -1,12 +1,12 @@
 /// <summary>
-/// Function unlock ids (FunctionUnlockConfig.ID) that screens check with
-/// HelperTools.CheckFunctionUnlocked.
+/// Function unlock ids (UnlockConfig.ID) that screens check with HelperTools.CheckFunctionUnlocked;
+/// the same ids as FunctionUnlockConfigManager.FunctionUnlockSign (Guild 5, Wish 43).
 /// </summary>
 public enum UnlockFunction
 {
-	Enchant = 20,
-	Guild = 21,
-	HonorlessStone = 22,
-	HonorlessStoneRefine = 23,
-	WishWraith = 24,
+	Guild = 5,
+	Enchant = 30,
+	HonorlessStone = 31,
+	HonorlessStoneRefine = 32,
+	WishWraith = 43,
 }

@@ -1,0 +1,168 @@
+// Stand-in for the game's server: the one player it holds, read from player.json at the first login.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+
+namespace GameServer
+{
+	public class Player
+	{
+		public class Weapon
+		{
+			public int Id { get; set; }
+			public int Level { get; set; } = 1;
+			public int Rank { get; set; } = 1;
+			public int Raise { get; set; } = 1;
+			public bool Equipped { get; set; }
+		}
+
+		public class Retinue
+		{
+			public int Id { get; set; }
+			public int Level { get; set; } = 1;
+			public double Exp { get; set; }
+			public int Rank { get; set; } = 1;
+			public int Star { get; set; } = 1;
+		}
+
+		public class Stage
+		{
+			public int Id { get; set; }
+			public int Rank { get; set; } = 1;
+			public int BossId { get; set; }
+			public int Level { get; set; } = 1;
+			public List<int> Enemies { get; set; } = new List<int>();
+			public int Next { get; set; }
+		}
+
+		public class Mail
+		{
+			public long Id { get; set; }
+			public string Title { get; set; } = "";
+			public string Content { get; set; } = "";
+			public Dictionary<int, double> Rewards { get; set; } = new Dictionary<int, double>();
+			public bool Read { get; set; }
+			public bool Gotten { get; set; }
+		}
+
+		public int Id { get; set; } = 10001;
+		public string Name { get; set; } = "";
+		public bool IsMale { get; set; } = true;
+		public int Level { get; set; } = 1;
+		public double Exp { get; set; }
+		public int Reborns { get; set; }
+		public double Gold { get; set; }
+		public int Diamonds { get; set; }
+		public double Energy { get; set; }
+		public int Stamina { get; set; }
+		public int VipLevel { get; set; }
+		public Dictionary<int, int> ItemTypes { get; set; } = new Dictionary<int, int>();
+		public Dictionary<int, double> Items { get; set; } = new Dictionary<int, double>();
+		public List<Weapon> Weapons { get; set; } = new List<Weapon>();
+		public List<Retinue> Retinues { get; set; } = new List<Retinue>();
+		public List<int> Formation { get; set; } = new List<int>();
+		public List<Stage> Stages { get; set; } = new List<Stage>();
+		public int EnemiesPerStage { get; set; } = 5;
+		public double GoldPerEnemy { get; set; }
+		public double ExpPerEnemy { get; set; }
+		public double BossGold { get; set; }
+		public double BossExp { get; set; }
+		public Dictionary<int, int> ShopPrices { get; set; } = new Dictionary<int, int>();
+		public List<Mail> Mails { get; set; } = new List<Mail>();
+		public string Notice { get; set; } = "";
+
+		// Kept while playing, not read from the file.
+		public int CurrentStageId;
+		public int CurrentRankId = 1;
+		public double StageProgress;
+		public int BossBattleTimes;
+		public List<int> Guides = new List<int>();
+		public long HangUpStart;
+
+		public static Player Load(string path)
+		{
+			JsonSerializerOptions options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
+			Player player = JsonSerializer.Deserialize<Player>(File.ReadAllText(path), options);
+			for (int i = 0; i < player.Mails.Count; i++)
+			{
+				player.Mails[i].Id = i + 1;
+			}
+			player.CurrentStageId = player.Stages.Count > 0 ? player.Stages[0].Id : 0;
+			return player;
+		}
+
+		public Stage GetStage(int id)
+		{
+			return Stages.Find(s => s.Id == id) ?? (Stages.Count > 0 ? Stages[0] : new Stage { Id = id });
+		}
+
+		public Weapon GetWeapon(int id)
+		{
+			return Weapons.Find(w => w.Id == id);
+		}
+
+		public Retinue GetRetinue(int id)
+		{
+			return Retinues.Find(r => r.Id == id);
+		}
+
+		public double Count(int itemId)
+		{
+			switch (itemId)
+			{
+				case 1: return Gold;
+				case 2: return Diamonds;
+				case 3: return Energy;
+			}
+			double num;
+			return Items.TryGetValue(itemId, out num) ? num : 0;
+		}
+
+		public int ItemType(int itemId)
+		{
+			int type;
+			return ItemTypes.TryGetValue(itemId, out type) ? type : 5;
+		}
+
+		/// <summary>
+		/// Adds (or, negative, takes) an item; items 1, 2 and 3 are gold, diamonds and energy.
+		/// </summary>
+		public void Add(int itemId, double num)
+		{
+			switch (itemId)
+			{
+				case 1: Gold += num; return;
+				case 2: Diamonds += (int)num; return;
+				case 3: Energy += num; return;
+			}
+			Items[itemId] = Count(itemId) + num;
+		}
+
+		/// <summary>
+		/// The experience the next level needs: ExpConfig's rows are 100 * level * level.
+		/// </summary>
+		public static double ExpNeeded(int level)
+		{
+			return 100.0 * level * level;
+		}
+
+		/// <summary>
+		/// Adds experience and levels up while it reaches the next level's need.
+		/// </summary>
+		public void AddExp(double exp)
+		{
+			Exp += exp;
+			while (Exp >= ExpNeeded(Level))
+			{
+				Exp -= ExpNeeded(Level);
+				Level++;
+			}
+		}
+
+		public static long Now()
+		{
+			return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+		}
+	}
+}
