@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Threading;
 
@@ -14,6 +15,8 @@ namespace GameServer
 	{
 		// uid -> password of the accounts registered while the server runs; the socket login checks them.
 		public static readonly Dictionary<string, string> Accounts = new Dictionary<string, string>();
+
+		private static readonly JsonSerializerOptions sJson = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
 		private readonly HttpListener mListener = new HttpListener();
 
@@ -76,11 +79,7 @@ namespace GameServer
 					reply = Register(Get(form, "uid"), Get(form, "password"));
 					break;
 				case "/register/resetPwd":
-					lock (Accounts)
-					{
-						Accounts[Get(form, "uid")] = Get(form, "password");
-					}
-					reply = new Dictionary<string, object> { { "result", 0 } };
+					reply = ResetPassword(Get(form, "uid"), Get(form, "password"));
 					break;
 				case "/ResVersion":
 					// 1: the client's resources are current, nothing to download.
@@ -98,7 +97,7 @@ namespace GameServer
 					context.Response.Close();
 					return;
 			}
-			byte[] body = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply));
+			byte[] body = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(reply, sJson));
 			context.Response.ContentType = "application/json; charset=utf-8";
 			context.Response.ContentLength64 = body.Length;
 			context.Response.OutputStream.Write(body, 0, body.Length);
@@ -115,6 +114,19 @@ namespace GameServer
 				if (uid.Length == 0 || Accounts.ContainsKey(uid))
 				{
 					return new Dictionary<string, object> { { "result", 1 }, { "error", "账号已存在" } };
+				}
+				Accounts[uid] = password;
+			}
+			return new Dictionary<string, object> { { "result", 0 } };
+		}
+
+		private static object ResetPassword(string uid, string password)
+		{
+			lock (Accounts)
+			{
+				if (!Accounts.ContainsKey(uid))
+				{
+					return new Dictionary<string, object> { { "result", 1 }, { "error", "账号不存在" } };
 				}
 				Accounts[uid] = password;
 			}

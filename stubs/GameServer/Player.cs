@@ -29,9 +29,10 @@ namespace GameServer
 		public class Stage
 		{
 			public int Id { get; set; }
-			public int Rank { get; set; } = 1;
 			public int BossId { get; set; }
 			public int Level { get; set; } = 1;
+			public int Big { get; set; } = 1;
+			public int Difficulty { get; set; } = 1;
 			public List<int> Enemies { get; set; } = new List<int>();
 			public int Next { get; set; }
 		}

@@ -1,0 +1,616 @@
+// Stand-in for the game's server: the answers that change the player (stages, equipment,
+// retinues, items, shops, mail, chat) and the plain answers of the rest.
+using System;
+using System.Collections.Generic;
+using lanmetia;
+
+namespace GameServer
+{
+	public static partial class Requests
+	{
+		// ---- stages and their battles ----
+
+		private static void Stages()
+		{
+			Answer<IntIntProto, NormalStageBriefProto>(MsgType.C2S_STAGE_ENTER, MsgType.S2C_STAGE_BRIEF_STATE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Player.Stage stage = p.GetStage(q.intValue1);
+				if (stage.Id != p.CurrentStageId)
+				{
+					p.StageProgress = 0;
+				}
+				p.CurrentStageId = stage.Id;
+				p.CurrentRankId = q.intValue2;
+				r.stageId = stage.Id;
+				r.stageType = 1;
+				r.level = stage.Level;
+				r.bossId = stage.BossId;
+				r.progress = p.StageProgress;
+				r.recentProgress = p.StageProgress;
+				r.difficulty = stage.Difficulty;
+				r.rankId = p.CurrentRankId;
+				for (int i = 0; i < p.EnemiesPerStage; i++)
+				{
+					r.details.Add(Enemy(p, stage, i));
+				}
+			});
+			// One enemy beaten (result 1): its gold and experience, progress towards the boss, and
+			// the enemy that takes its place.
+			Answer<StageContinueRequestProto, StageStepProto>(MsgType.C2S_STAGE_CONTINUE, MsgType.S2C_STAGE_STEP_STATE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Player.Stage stage = p.GetStage(q.stageId);
+				r.currentStageId = stage.Id;
+				r.rankId = q.rankId;
+				r.detail = Enemy(p, stage, q.enemyId);
+				if (q.result == 1)
+				{
+					s.Give(1, p.GoldPerEnemy);
+					r.heroLevelUp = s.GiveExp(p.ExpPerEnemy);
+					p.StageProgress = Math.Min(100, p.StageProgress + 100.0 / p.EnemiesPerStage);
+				}
+				r.progress = p.StageProgress;
+				r.nextProcessId = q.enemyId + 1;
+				r.nextDetail = Enemy(p, stage, q.enemyId + 1);
+			});
+			Answer<IntValueProto, StageLeaveProto>(MsgType.C2S_STAGE_LEAVE, MsgType.S2C_STAGE_LEAVE, (s, q, r) =>
+			{
+				r.stageId = q.value;
+				r.stageType = 1;
+				r.openedStageDetail = OpenedStage(s.Player);
+			});
+			Answer<IntIntProto, StageBossBattleInfoProto>(MsgType.C2S_STAGE_BATTLEBEGIN, MsgType.S2C_STAGE_BOSS_INFO, (s, q, r) => Boss(s.Player, s.Player.GetStage(q.intValue1), q.intValue2, r));
+			Answer<IntIntProto, StageBossBattleInfoProto>(MsgType.C2S_HARDSTAGE_BATTLEBEGIN, MsgType.S2C_HARDSTAGE_BOSS_INFO, (s, q, r) =>
+			{
+				// A hard-mode boss is asked for by big stage: the first small stage of it stands in.
+				Boss(s.Player, s.Player.Stages.Find(st => st.Big == q.intValue1) ?? s.Player.GetStage(0), q.intValue2, r);
+				r.stageId = q.intValue1;
+			});
+			Answer<StageBattleEndRequestProto, StageBossBattleResultProto>(MsgType.C2S_STAGE_BATTLEEND, MsgType.S2C_STAGE_BOSS_RESULT, (s, q, r) => BossEnd(s, s.Player.GetStage(q.stageId), q, r));
+			Answer<StageBattleEndRequestProto, StageBossBattleResultProto>(MsgType.C2S_HARDSTAGE_BATTLEEND, MsgType.S2C_HARDSTAGE_BOSS_RESULT, (s, q, r) => BossEnd(s, s.Player.GetStage(q.stageId), q, r));
+			// Sweeping a beaten boss: its rewards as many times as asked.
+			Answer<IntIntIntProto, StageBossClearResultProto>(MsgType.C2S_STAGE_BOSS_CLEAR, MsgType.S2C_STAGE_BOSS_CLEAR, (s, q, r) => Sweep(s, s.Player.GetStage(q.intValue1), q, r));
+			Answer<IntIntIntProto, StageBossClearResultProto>(MsgType.C2S_HARDSTAGE_BOSS_CLEAR, MsgType.S2C_HARDSTAGE_BOSS_CLEAR, (s, q, r) =>
+			{
+				Sweep(s, s.Player.Stages.Find(st => st.Big == q.intValue1) ?? s.Player.GetStage(0), q, r);
+				r.stageId = q.intValue1;
+			});
+			Answer<IntIntProto, BuyBossTimesResponseProto>(MsgType.C2S_BUY_STAGEBOSS_TIMES, MsgType.S2C_BUY_STAGEBOSS_TIMES, (s, q, r) =>
+			{
+				r.stageID = q.intValue1;
+				r.rankID = q.intValue2;
+				if (!s.Spend(2, 20))
+				{
+					r.result = NO_DIAMONDS;
+					return;
+				}
+				s.Player.BossBattleTimes = 0;
+				r.battleTimes = 0;
+				r.buyTimes = 1;
+			});
+			On<LongValueProto>(MsgType.C2S_PLAYER_DEAD, (s, q) => { });
+			On(MsgType.C2S_PLAYER_ALIVE, s => s.Send(MsgType.S2C_PLAYER_ALIVE));
+			Answer<Nothing, HangupBeginResponseProto>(MsgType.C2S_HANGUP_BEGIN, MsgType.S2C_HANGUP_BEGIN, (s, q, r) =>
+			{
+				s.Player.HangUpStart = Player.Now();
+				r.startTime = s.Player.HangUpStart;
+			});
+			Answer<Nothing, HangupEndResponseProto>(MsgType.C2S_HANGUP_END, MsgType.S2C_HANGUP_END, (s, q, r) =>
+			{
+				r.endTime = Player.Now();
+				r.currentHangupTime = s.Player.HangUpStart > 0 ? r.endTime - s.Player.HangUpStart : 0;
+				s.Player.HangUpStart = 0;
+			});
+		}
+
+		private static NormalStageDetailProto Enemy(Player p, Player.Stage stage, int process)
+		{
+			NormalStageDetailProto detail = Proto.New<NormalStageDetailProto>();
+			detail.process = process;
+			detail.enemyId = stage.Enemies.Count > 0 ? stage.Enemies[process % stage.Enemies.Count] : 0;
+			detail.enemyLevel = stage.Level;
+			detail.gold = p.GoldPerEnemy;
+			detail.exp = p.ExpPerEnemy;
+			return detail;
+		}
+
+		private static void Boss(Player p, Player.Stage stage, int rankId, StageBossBattleInfoProto r)
+		{
+			r.stageId = stage.Id;
+			r.rankId = rankId;
+			r.difficulty = stage.Difficulty;
+			r.enemyId = stage.BossId;
+			r.enemyLevel = stage.Level;
+			r.gold = p.BossGold;
+			r.exp = p.BossExp;
+		}
+
+		/// <summary>
+		/// A boss beaten (result 1) gives its gold and experience and opens the next stage.
+		/// </summary>
+		private static void BossEnd(Session s, Player.Stage stage, StageBattleEndRequestProto q, StageBossBattleResultProto r)
+		{
+			Player p = s.Player;
+			Player.Stage next = p.GetStage(stage.Next);
+			r.stageId = q.stageId;
+			r.rankId = q.rankId;
+			r.nextRankId = q.rankId;
+			r.nextSmallStageId = next.Id;
+			r.nextBigStageId = next.Big;
+			p.BossBattleTimes++;
+			r.battleTimes = p.BossBattleTimes;
+			r.stageTimes = 1;
+			if (q.result == 1)
+			{
+				s.Give(1, p.BossGold);
+				s.GiveExp(p.BossExp);
+				r.star = 3;
+				r.maxStar = 3;
+				p.CurrentStageId = next.Id;
+				p.StageProgress = 0;
+			}
+		}
+
+		private static void Sweep(Session s, Player.Stage stage, IntIntIntProto q, StageBossClearResultProto r)
+		{
+			Player p = s.Player;
+			int times = Math.Max(1, q.intValue3);
+			r.stageId = stage.Id;
+			r.rankId = q.intValue2;
+			r.bossId = stage.BossId;
+			r.bossLevel = stage.Level;
+			r.gold = p.BossGold * times;
+			r.exp = p.BossExp * times;
+			p.BossBattleTimes += times;
+			r.battleTimes = p.BossBattleTimes;
+			r.stageTimes = times;
+			s.Give(1, r.gold);
+			s.GiveExp(r.exp);
+			r.items.Add(Item(1, r.gold));
+		}
+
+		// ---- weapons: equip, and level, rank and raise paid in gold ----
+
+		private static void Equipment()
+		{
+			On<IntValueProto>(MsgType.C2S_WEAPON_EQUIP, (s, q) => Equip(s, q.value, true, MsgType.S2C_WEAPON_EQUIP));
+			On<IntValueProto>(MsgType.C2S_WEAPON_UNEQUIP, (s, q) => Equip(s, q.value, false, MsgType.S2C_WEAPON_UNEQUIP));
+			Answer<IntIntProto, WeaponLevelChangeProto>(MsgType.C2S_WEAPON_STRENGTHEN, MsgType.S2C_WEAPON_LEVELUP, (s, q, r) =>
+			{
+				Player.Weapon w;
+				r.weaponId = q.intValue1;
+				r.result = RaiseWeapon(s, q.intValue1, Math.Max(1, q.intValue2), x => x.Level, (x, v) => x.Level = v, 10, out w);
+				if (w != null)
+				{
+					r.level = w.Level;
+					r.rank = w.Rank;
+					r.raise = w.Raise;
+				}
+			});
+			Answer<IntIntProto, WeaponRankChangeProto>(MsgType.C2S_WEAPON_RANKUP, MsgType.S2C_WEAPON_RANKUP, (s, q, r) =>
+			{
+				Player.Weapon w;
+				r.weaponId = q.intValue1;
+				r.result = RaiseWeapon(s, q.intValue1, Math.Max(1, q.intValue2), x => x.Rank, (x, v) => x.Rank = v, 200, out w);
+				if (w != null)
+				{
+					r.level = w.Level;
+					r.rank = w.Rank;
+					r.raise = w.Raise;
+				}
+			});
+			Answer<IntIntProto, WeaponRaiseChangeProto>(MsgType.C2S_WEAPON_RAISEUP, MsgType.S2C_WEAPON_RAISEUP, (s, q, r) =>
+			{
+				Player.Weapon w;
+				r.weaponId = q.intValue1;
+				r.result = RaiseWeapon(s, q.intValue1, 1, x => x.Raise, (x, v) => x.Raise = v, 500, out w);
+				r.deltaRaise = r.result == 0 ? 1 : 0;
+				if (w != null)
+				{
+					r.level = w.Level;
+					r.rank = w.Rank;
+					r.raise = w.Raise;
+				}
+			});
+			// A gem set into a slot leaves the bag.
+			Answer<IntIntIntProto, WeaponInlayChangeProto>(MsgType.C2S_WEAPON_DIAMOND_INLAY, MsgType.S2C_WEAPON_INLAY_CHANGE, (s, q, r) =>
+			{
+				r.weaponId = q.intValue1;
+				r.inlayNum = q.intValue2;
+				r.itemId = q.intValue3;
+				if (q.intValue3 > 0 && !s.Spend(q.intValue3, 1))
+				{
+					r.result = FAILED;
+				}
+			});
+			// Composing makes the weapon from its cracks (item 30000 + id, 10 of them).
+			Answer<IntValueProto, WeaponComposeResultProto>(MsgType.C2S_WEAPON_COMPOSE, MsgType.S2C_WEAPON_COMPOSE, (s, q, r) =>
+			{
+				r.weaponId = q.value;
+				if (s.Player.GetWeapon(q.value) != null || !s.Spend(30000 + q.value, 10))
+				{
+					r.result = FAILED;
+					return;
+				}
+				Player.Weapon weapon = new Player.Weapon { Id = q.value };
+				s.Player.Weapons.Add(weapon);
+				s.Send(MsgType.S2C_WEAPON_ADD, BuildWeapon(weapon));
+			});
+		}
+
+		private static void Equip(Session s, int weaponId, bool equipped, int s2c)
+		{
+			Player.Weapon weapon = s.Player.GetWeapon(weaponId);
+			if (weapon != null)
+			{
+				weapon.Equipped = equipped;
+				s.Send(s2c, Int(weaponId));
+			}
+		}
+
+		private static int RaiseWeapon(Session s, int weaponId, int times, Func<Player.Weapon, int> get, Action<Player.Weapon, int> set, int price, out Player.Weapon weapon)
+		{
+			weapon = s.Player.GetWeapon(weaponId);
+			return weapon == null ? FAILED : Raise(s, weapon, times, get, set, price);
+		}
+
+		/// <summary>
+		/// Raises one value of a weapon or retinue by times, each step costing price * the value in gold.
+		/// </summary>
+		private static int Raise<T>(Session s, T thing, int times, Func<T, int> get, Action<T, int> set, int price)
+		{
+			double cost = 0;
+			for (int i = 0; i < times; i++)
+			{
+				cost += price * (get(thing) + i);
+			}
+			if (!s.Spend(1, cost))
+			{
+				return NO_GOLD;
+			}
+			set(thing, get(thing) + times);
+			return 0;
+		}
+
+		// ---- retinues ----
+
+		private static void Retinues()
+		{
+			Answer<IntIntIntProto, RetinueLevelUpResponseProto>(MsgType.C2S_RETINUE_LEVELUP, MsgType.S2C_RETINUE_LEVELUP, (s, q, r) =>
+			{
+				Player.Retinue x;
+				r.id = q.intValue1;
+				r.result = RaiseRetinue(s, q.intValue1, Math.Max(1, q.intValue3), y => y.Level, (y, v) => y.Level = v, 10, out x);
+				if (x != null)
+				{
+					r.level = x.Level;
+					r.rank = x.Rank;
+					r.raise = x.Star;
+				}
+			});
+			Answer<IntIntIntProto, RetinueRankUpResponseProto>(MsgType.C2S_RETINUE_RANKUP, MsgType.S2C_RETINUE_RANKUP, (s, q, r) =>
+			{
+				Player.Retinue x;
+				r.id = q.intValue1;
+				r.result = RaiseRetinue(s, q.intValue1, Math.Max(1, q.intValue3), y => y.Rank, (y, v) => y.Rank = v, 200, out x);
+				if (x != null)
+				{
+					r.level = x.Level;
+					r.rank = x.Rank;
+					r.raise = x.Star;
+				}
+			});
+			Answer<IntIntIntProto, RetinueStarUpResponseProto>(MsgType.C2S_RETINUE_STARUP, MsgType.S2C_RETINUE_STARUP, (s, q, r) =>
+			{
+				Player.Retinue x;
+				r.id = q.intValue1;
+				r.result = RaiseRetinue(s, q.intValue1, 1, y => y.Star, (y, v) => y.Star = v, 500, out x);
+				r.deltaRaise = r.result == 0 ? 1 : 0;
+				if (x != null)
+				{
+					r.level = x.Level;
+					r.rank = x.Rank;
+					r.raise = x.Star;
+				}
+			});
+			// Into a formation slot; a retinue already in another slot leaves it.
+			Answer<IntIntProto, RetinueInBattleResponseProto>(MsgType.C2S_RETINUE_IN_BATTLE, MsgType.S2C_RETINUE_INBATTLE, (s, q, r) =>
+			{
+				List<int> formation = s.Player.Formation;
+				while (formation.Count < 10)
+				{
+					formation.Add(0);
+				}
+				int old = formation.IndexOf(q.intValue2);
+				if (old >= 0 && q.intValue2 != 0)
+				{
+					formation[old] = formation[q.intValue1];
+					r.secondFormation = old;
+					r.secondId = formation[old];
+				}
+				formation[q.intValue1] = q.intValue2;
+				r.formation = q.intValue1;
+				r.id = q.intValue2;
+			});
+			// Composing recruits the retinue from its cracks (item 40000 + id, 10 of them).
+			Answer<IntValueProto, RetinueComposeResponseProto>(MsgType.C2S_RETINUE_COMPOSE, MsgType.S2C_RETINUE_COMPOSE, (s, q, r) =>
+			{
+				r.id = q.value;
+				if (s.Player.GetRetinue(q.value) != null || !s.Spend(40000 + q.value, 10))
+				{
+					r.result = FAILED;
+					return;
+				}
+				s.Player.Retinues.Add(new Player.Retinue { Id = q.value });
+			});
+			Answer<IntValueProto, RetinueMyRetinueOnResponse>(MsgType.C2S_RETINUE_MYRETINUE_ON, MsgType.S2C_RETINUE_MYRETINUE_ON, (s, q, r) => r.id = q.value);
+			Answer<IntValueProto, RetinueMyRetinueOffResponse>(MsgType.C2S_RETINUE_MYRETINUE_OFF, MsgType.S2C_RETINUE_MYRETINUE_OFF, (s, q, r) => r.id = q.value);
+			Answer<IntValueProto, RetinueMyWeaponOnResponse>(MsgType.C2S_RETINUE_MYWEAPON_ON, MsgType.S2C_RETINUE_MYWEAPON_ON, (s, q, r) => r.id = q.value);
+			Answer<IntValueProto, RetinueMyWeaponOffResponse>(MsgType.C2S_RETINUE_MYWEAPON_OFF, MsgType.S2C_RETINUE_MYWEAPON_OFF, (s, q, r) => r.id = q.value);
+			// Recruiting: a recruit ticket (50005) or 100 diamonds a draw, each giving one crack
+			// of a retinue, in turn.
+			Answer<IntIntProto, DrawCardResponseProto>(MsgType.C2S_DRAWCARD, MsgType.S2C_DRAWCARD, (s, q, r) =>
+			{
+				int times = Math.Max(1, q.intValue2);
+				if (!s.Spend(50005, times) && !s.Spend(2, 100 * times))
+				{
+					r.result = NO_DIAMONDS;
+					return;
+				}
+				for (int i = 0; i < times; i++)
+				{
+					Player.Retinue retinue = s.Player.Retinues[i % s.Player.Retinues.Count];
+					s.Give(40000 + retinue.Id, 1);
+					r.drawCardRewardList.Add(new DrawCardRewardProto { type = 2, id = 40000 + retinue.Id, num = 1, isFragMent = true });
+				}
+			});
+		}
+
+		private static int RaiseRetinue(Session s, int retinueId, int times, Func<Player.Retinue, int> get, Action<Player.Retinue, int> set, int price, out Player.Retinue retinue)
+		{
+			retinue = s.Player.GetRetinue(retinueId);
+			return retinue == null ? FAILED : Raise(s, retinue, times, get, set, price);
+		}
+
+		// ---- items, shops, mail, reborn ----
+
+		private static void ItemsAndShops()
+		{
+			Answer<ItemUseProto, ItemUseResultProto>(MsgType.C2S_ITEM_USE, MsgType.S2C_ITEM_USE, (s, q, r) =>
+			{
+				r.useInfo = new IntIntProto { intValue1 = q.itemId, intValue2 = q.num };
+				if (!s.Spend(q.itemId, Math.Max(1, q.num)))
+				{
+					r.result = FAILED;
+				}
+			});
+			// Buying with diamonds at the prices of player.json.
+			Answer<IntIntProto, DiamondBuyCommodityResponseProto>(MsgType.C2S_DIAMONDBUY_COMMODITY, MsgType.S2C_DIAMONDBUY_COMMODITY, (s, q, r) =>
+			{
+				int price;
+				int num = Math.Max(1, q.intValue2);
+				r.itemID = q.intValue1;
+				r.itemNum = num;
+				if (!s.Player.ShopPrices.TryGetValue(q.intValue1, out price))
+				{
+					r.result = FAILED;
+					return;
+				}
+				if (!s.Spend(2, price * num))
+				{
+					r.result = NO_DIAMONDS;
+					return;
+				}
+				s.Give(q.intValue1, num);
+			});
+			Answer<IntValueProto, EnterStoreResponseProto>(MsgType.C2S_STORE_ENTER, MsgType.S2C_STOREENTER, (s, q, r) =>
+			{
+				CardBagDetailProto bag = Proto.New<CardBagDetailProto>();
+				bag.cardType = 1;
+				bag.consumeType = 2;
+				bag.consumeOneTime = 100;
+				bag.consumeTenTimes = 1000;
+				r.cardBagDetailList.Add(bag);
+			});
+			Answer<MailRequestProto, MailProto>(MsgType.C2S_MAIL_INFO, MsgType.S2C_MAIL_INFO, (s, q, r) =>
+			{
+				Player.Mail mail = s.Player.Mails.Find(m => m.Id == q.mailId);
+				if (mail == null)
+				{
+					return;
+				}
+				mail.Read = true;
+				r.mailId = mail.Id;
+				r.typeGroup = q.typeGroup;
+				r.title = mail.Title;
+				r.content = mail.Content;
+				r.senderName = "GM";
+				r.status = mail.Gotten ? 2 : 1;
+				foreach (KeyValuePair<int, double> item in mail.Rewards)
+				{
+					r.rewardItems.Add(Item(item.Key, item.Value));
+				}
+			});
+			Answer<MailRequestProto, MailGottenProto>(MsgType.C2S_MAIL_GOTTEN, MsgType.S2C_MAIL_GOTTEN, (s, q, r) =>
+			{
+				r.mailId = q.mailId;
+				Player.Mail mail = s.Player.Mails.Find(m => m.Id == q.mailId);
+				if (mail == null || mail.Gotten)
+				{
+					r.result = FAILED;
+					return;
+				}
+				TakeMail(s, mail);
+			});
+			Answer<IntValueProto, IntIntProto>(MsgType.C2S_MAIL_REMOVE_ALL_READED, MsgType.S2C_MAIL_REMOVE_ALL_READED, (s, q, r) =>
+			{
+				s.Player.Mails.RemoveAll(m => m.Read && (m.Gotten || m.Rewards.Count == 0));
+				r.intValue1 = q.value;
+			});
+			// Reborn: 10 reborn stones (50002), back to level 1.
+			Answer<IntValueProto, RebornsResponseProto>(MsgType.C2S_HUMAN_REBORN, MsgType.S2C_HUMAN_REBORN_CHANGE, (s, q, r) =>
+			{
+				if (!s.Spend(50002, 10))
+				{
+					r.result = FAILED;
+					r.reborns = s.Player.Reborns;
+					return;
+				}
+				Player p = s.Player;
+				p.Reborns++;
+				p.Level = 1;
+				p.Exp = 0;
+				r.reborns = p.Reborns;
+				s.GiveExp(0);
+			});
+			// Recharge is not there: orders stay unpaid.
+			On<IntIntProto>(MsgType.C2S_ORDER_CREATE, (s, q) => Unpaid(s));
+			On<ReceiptValidatingRequestProto>(MsgType.C2S_RECEIPT_VALIDATING, (s, q) => Unpaid(s));
+			On<YybPayRequestProto>(MsgType.C2S_YYB_PAY_M, (s, q) => Unpaid(s));
+			Answer<Nothing, FirstRewardProto>(MsgType.C2S_FIRSTRECHARGE_REWARD, MsgType.S2C_FIRSTRECHARGE_REWARD, (s, q, r) => r.result = FAILED);
+		}
+
+		private static void TakeMail(Session s, Player.Mail mail)
+		{
+			mail.Read = true;
+			mail.Gotten = true;
+			foreach (KeyValuePair<int, double> item in mail.Rewards)
+			{
+				s.Give(item.Key, item.Value);
+			}
+		}
+
+		private static void Unpaid(Session s)
+		{
+			s.Send(MsgType.S2C_Error_String, new StringValueProto { value = "充值未开放：订单未支付" });
+		}
+
+		// ---- chat, friends, ranks ----
+
+		private static void Social()
+		{
+			On<SendChatRequestProto>(MsgType.C2S_SEND_CHAT, (s, q) =>
+			{
+				s.Send(MsgType.S2C_SEND_CHAT, new SendChatResponseProto());
+				s.Send(MsgType.S2C_NEW_CHAT, new ChatProto { tabId = q.tabId, playerName = s.Player.Name, content = q.content, sendTime = Player.Now(), playerId = s.Player.Id });
+			});
+			On<StringValueProto>(MsgType.C2S_SOCIAL_FRIEND_SEND_REQ, (s, q) => s.Send(MsgType.S2C_SOCIAL_FRIEND_SEND_REQ, Int(0)));
+			// The one player is the whole rank list.
+			Answer<IntValueProto, RankListResponseProto>(MsgType.C2S_RANKLIST, MsgType.S2C_RANKLIST, (s, q, r) =>
+			{
+				RankListDetailProto me = Proto.New<RankListDetailProto>();
+				me.rank = 1;
+				me.playerId = s.Player.Id;
+				me.playerName = s.Player.Name;
+				me.playerLevel = s.Player.Level;
+				me.reborns = s.Player.Reborns;
+				me.isMale = s.Player.IsMale;
+				r.rankType = q.value;
+				r.details.Add(me);
+			});
+		}
+
+		/// <summary>
+		/// The requests answered plainly: the screen opens or the action is confirmed (result 0),
+		/// with nothing in it beyond the empty contract.
+		/// </summary>
+		private static void Plain()
+		{
+			Ok(
+				MsgType.C2S_ONEBTN_OPEN_GIFTBOX, MsgType.S2C_OnKey_Item_Num_Change, "OneKeyItemsChangeProto",
+				MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, "CouponRewardProto",
+				MsgType.C2S_CONTSIGN_SIGN, MsgType.S2C_CONTSIGN_SIGN, "ContSignResponseProto",
+				MsgType.C2S_VITALITY_GET_INFO, MsgType.S2C_VITALITY_GET_INFO, "VitalityProto",
+				MsgType.C2S_MAIL_OPEN_ALL, MsgType.S2C_MAIL_OPEN_ALL, "OneKeyOpenMaisProto",
+				MsgType.C2S_UNION_LIST, MsgType.S2C_UNION_LIST, "UnionListResponseProto",
+				MsgType.C2S_UNION_DETAIL, MsgType.S2C_UNION_DETAIL, "UnionDetailResponseProto",
+				MsgType.C2S_HANGUP_RECEIVE_REWARD, MsgType.S2C_HANGUP_BAG_RECEIVE, "HangupBagReceiveProto",
+				MsgType.C2S_ACHIEVEMENT_BOSS_GET_REWARD, MsgType.S2C_Achivement_Boss_Get_Reward, "BossAchievementGetRewardResponseProto",
+				MsgType.C2S_WEAPON_INLAY_ONEKEY, MsgType.S2C_WEAPON_INLAY_ONEKEY, "WeaponInlayOneKeyResponseProto",
+				MsgType.C2S_DIAMOND_COMPOSE, MsgType.S2C_DIAMOND_COMPOSE, "DiamandComposeResultProto",
+				MsgType.C2S_OPERATION_MYSTERYSTONE, MsgType.S2C_OPERATION_MYSTERYSTONE, "OperationMysteryStoneResponseProto",
+				MsgType.C2S_RETINUE_RUNES_INLAY, MsgType.S2C_RETINUE_RUNESINLAY, "RetinueRunesInlayResponseProto",
+				MsgType.C2S_RETINUE_INLAY_ONEKEY, MsgType.S2C_RETINUE_INLAY_ONEKEY, "RetinueInlayOneKeyResponseProto",
+				MsgType.C2S_RUNE_COMPOSE, MsgType.S2C_RUNE_COMPOSE, "RuleComposeResultProto",
+				MsgType.C2S_GODHOOD_SET, MsgType.S2C_GodHood_Set, "GodhoodSetResponseProto",
+				MsgType.C2S_GODHOOD_REFRESH, MsgType.S2C_GodHood_Refresh, "GodhoodRefreshResponseProto",
+				MsgType.C2S_GODHOOD_REFRESH_CONFIRM, MsgType.S2C_GodHood_Refresh_Confirm, "GodhoodRefreshConfirmResponseProto",
+				MsgType.C2S_BUY_TIMES, MsgType.S2C_BUY_TIMES, "BuyTimesResponseProto",
+				MsgType.C2S_SECRETSTORE_REFRESH, MsgType.S2C_SECRETSTORE_REFRESH_ITEM, "StoreRefreshResponseProto",
+				MsgType.C2S_SECRETSTORE_BUY, MsgType.S2C_SECRETSTORE_BUY, "StoreBuyItemResponseProto",
+				MsgType.C2S_TALENT_CREATE, MsgType.S2C_TALENT_CREATE, "TalentCreateResponseProto",
+				MsgType.C2S_TALENT_LEVELUP, MsgType.S2C_TATLENT_LEVELUP, "TalentLevelupResponseProto",
+				MsgType.C2S_TALENT_LOCK, MsgType.S2C_TALENTLOCK, "TalentLockResponseProto",
+				MsgType.C2S_TALENT_REMOVE, MsgType.S2C_TALENT_REMOVE, "TalentRemoveResponseProto",
+				MsgType.C2S_CHANGE_TALENT_TAB, MsgType.S2C_CHANGE_TALENT_TAB, "IntIntProto",
+				MsgType.C2S_RULE_UP, MsgType.S2C_RULE_UP, "RuleUpLevelResponseProto",
+				MsgType.C2S_REALM_UP, MsgType.S2C_REALM_UP, "RealmUpLevelResponseProto",
+				MsgType.C2S_START_ARENA, MsgType.S2C_START_ARENA, "StartArenaResponseProto",
+				MsgType.C2S_CURRENT_OPPONENT, MsgType.S2C_CURRENT_OPPONENT, "CurrentOpponentResponseProto",
+				MsgType.C2S_ARENA_FORMATION_CHANGE, MsgType.S2C_ARENA_FORMATION_CHANGE, "ArenaFormationChangeResponseProto",
+				MsgType.C2S_ENTER_DAMAGE, MsgType.S2C_ENTER_DAMAGE, "EventDamageEnterResponseProto",
+				MsgType.C2S_END_DAMAGE, MsgType.S2C_END_DAMAGE, "EventDamageEndResponseProto",
+				MsgType.C2S_START_GBL, MsgType.S2C_START_GBL, "EventGBLStartResponseProto",
+				MsgType.C2S_END_GBL, MsgType.S2C_END_GBL, "EventGBLEndResponseProto",
+				MsgType.C2S_ENTER_SKILL, MsgType.S2C_SKILL_ENTER, "SkillProto",
+				MsgType.C2S_SKILL_BATTLE_BEGIN, MsgType.S2C_SKILL_BATTLE_BEGIN, "SkillBattleBeginResponseProto",
+				MsgType.C2S_SKILL_BATTLE_END, MsgType.S2C_SKILL_BATTLE_END, "SkillBattleEndResponseProto",
+				MsgType.C2S_ENDBATTLE_SKILL, MsgType.S2C_ENDBATTLE_SKILL, "EndBattleSkillResponseProto",
+				MsgType.C2S_SURVIVAL_ENTER, MsgType.S2C_SURVIVAL_ENTER, "SurvivalProto",
+				MsgType.C2S_SURVIVAL_BATTLE_END, MsgType.S2C_SURVIVAL_BATTLE_END, "SurvivalBattleEndResponseProto",
+				MsgType.C2S_SURVIVAL_FAIL_BATTLE, MsgType.S2C_SURVIVAL_FAIL_BATTLE, "IntValueProto",
+				MsgType.C2S_BEGIN_SECRETPLACE_FIGHT, MsgType.S2C_BEGIN_SECRETPLACE_FIGHT, "BeginSecretPlaceFightResponseProto",
+				MsgType.C2S_END_SECRETPLACE_FIGHT, MsgType.S2C_END_SECRETPLACE_FIHGT, "EndSecretPlaceFightResponseProto",
+				MsgType.C2S_RESET_SECRETPLACE, MsgType.S2C_RESET_SECRETPLACE, "ResetResponseProto",
+				MsgType.C2S_BEGIN_AUTO_UP, MsgType.S2C_BEGIN_AUTO_UP, "BeginAutoUpResponseProto",
+				MsgType.C2S_RESET_GREATESP, MsgType.S2C_RESET_GREATESP, "ResetGreateSPResponseProto",
+				MsgType.C2S_BATTLE_GREATESP, MsgType.S2C_BATTLE_GREATESP, "BattleSecretPlaceResponseProto",
+				MsgType.C2S_GSP_FORMATION_CHANGE, MsgType.S2C_GSP_FORMATION_CHANGE, "GSPFormationChangeResponseProto",
+				MsgType.C2S_GSP_AUTOUP, MsgType.S2C_GSP_AUTOUP, "AutoUpGreateSPResponseProto",
+				MsgType.C2S_REFRESH_WANTEDLIST, MsgType.S2C_REFRESH_WANTEDLIST, "WantedRefreshResponseProto",
+				MsgType.C2S_BEGIN_WANTEDBOSS, MsgType.S2C_BEGIN_WANTEDBOSS, "WantedBattleBeginResponseProto",
+				MsgType.C2S_END_WANTEDBOSS, MsgType.S2C_END_WANTEDBOSS, "WantedBattleEndResponseProto",
+				MsgType.C2S_SHARE_WANTED, MsgType.S2C_SHARE_WANTED, "WantedBossShareResponseProto",
+				MsgType.C2S_BOSS_OPERATE, MsgType.S2C_BOSS_OPERATE, "BossOperateResponseProto",
+				MsgType.C2S_WANTED_DAMAGEREWARD, MsgType.S2C_WANTED_DAMAGEREWARD, "WantedDamageRewardResponseProto",
+				MsgType.C2S_GUILDBOSS_END, MsgType.S2C_GUILDBOSS_END, "GuildBossEndBattleResponseProto",
+				MsgType.C2S_MINER_REQUEST, MsgType.S2C_MINER_RESPONSE, "MineResponseProto",
+				MsgType.C2S_MINER_MANULRESET, MsgType.S2C_MINER_MANULRESET, "ResetMinerResponseProto",
+				MsgType.C2S_ENTER_BACKYARDMINE, MsgType.S2C_ENTER_BACKYARDMINE, "BackyardMineProto",
+				MsgType.C2S_UPGRADE_BACKYARDMINE, MsgType.S2C_UPGRADE_BACKYARDMINE, "BackyardMineUpgradeResponseProto",
+				MsgType.C2S_SHOW_BACKYARDMINE_REWARD, MsgType.S2C_SHOW_BACKYARDMINE_REWARD, "BackyardMineShowRewardProto",
+				MsgType.C2S_GET_BACKYARDMINE_REWARD, MsgType.S2C_GET_BACKYARDMINE_REWARD, "BackyardMineGetRewardProto",
+				MsgType.C2S_ENTER_CLIFFMOUNTAIN, MsgType.S2C_ENTER_CLIFFMOUNTAIN, "CliffMountainProto",
+				MsgType.C2S_OPEN_CLIFFMOUNTAIN, MsgType.S2C_OPEN_CLIFFMOUNTAIN, "OpenCliffMountainResponseProto",
+				MsgType.C2S_REFRESH_CLIFFMOUNTAIN, MsgType.S2C_REFREASH_CLIFFMOUNTAIN, "RefreshCliffMountainResponseProto",
+				MsgType.C2S_ROB_CLIFFMOUNTAIN, MsgType.S2C_ROB_CLIFFMOUNTAIN, "RobMineResponseProto",
+				MsgType.C2S_TAKE_OR_GIVEUP_CLIFFMOUNTAIN, MsgType.S2C_TAKEorGIVEUP_CLIFFMOUNTAIN, "TakeOrGiveUpResponseProto",
+				MsgType.C2S_SHOW_CLIFFMOUNTAIN_REWARD, MsgType.S2C_SHOW_CLIFFMOUNTAIN_REWARD, "CliffMountainShowRewardProto",
+				MsgType.C2S_GET_CLIFFMOUNTAIN_REWARD, MsgType.S2C_GET_CLIFFMOUNTAIN_REWARD, "CliffMountainGetRewardProto",
+				MsgType.C2S_MYSTERYCAVE, MsgType.S2C_MYSTERYCAVE, "MysteryCaveResponseProto",
+				MsgType.C2S_MYSTERYCAVE_GETITEM, MsgType.S2C_MYSTERYCAVE_GETITEM, "GetItemProto",
+				MsgType.C2S_UPTOOL_LEVEL, MsgType.S2C_UPTOOL_LEVEL, "UpToolLevelResponseProto",
+				MsgType.C2S_FIX_SOUL, MsgType.S2C_FIX_SOUL, "FixSoulResponseProto",
+				MsgType.C2S_SUMMON_CAIN, MsgType.S2C_SUMMON_CAIN, "SummonCainResponseProto",
+				MsgType.C2S_GAMBLE_STONE, MsgType.S2C_GAMBLE_STONE, "GambleStoneResponseProto",
+				MsgType.C2S_BELIEF_GO, MsgType.S2C_BELIEF_GO, "BeliefGoResultProto",
+				MsgType.C2S_BELIEF_BUILD, MsgType.S2C_BELIEF_BUILD, "BeliefUpgradeSturctureResponseProto",
+				MsgType.C2S_BELIEF_FIGHT_END, MsgType.S2C_BELIEF_FIGHT_END, "BeliefFigheEndResponseProto",
+				MsgType.C2S_BELIEF_BUY_DICE, MsgType.S2C_BELIEF_BUY_DICE, "BeliefBuyDiceResponseProto",
+				MsgType.C2S_WISH_RANK, MsgType.S2C_WISH_RANK, "WishRankProto",
+				MsgType.C2S_TIMESTARGET_GET_REWARD, MsgType.S2C_TIMESTARGET_GET_REWARD, "TimesGetRewardProto",
+				MsgType.C2S_ACTIVITY_DIAL_INFO, MsgType.S2C_ACTIVITY_DIAL_INFO, "ActivityDialProto",
+				MsgType.C2S_ACTIVITY_DIAL_DRAW, MsgType.S2C_DIAL_DRAW, "ActivityDialGetRewardResultProto",
+				MsgType.C2S_ACTIVITY_SPEND_GET_REWARD, MsgType.S2C_ACTIVITY_SPEND_GET_REWARD, "ActivitySpendGetRewardResultProto",
+				MsgType.C2S_ACTIVITY_LOGIN_GET_REWARD, MsgType.S2C_ACTIVITY_LOGIN_GET_REWARD, "ActivityLoginGetRewardResultProto",
+				MsgType.C2S_ACTIVITY_EXCHANGE_EXCHANGE, MsgType.S2C_ACTIVITY_EXCHANGE_EXCHANGE, "ActivityExchangeExchangeResultProto",
+				MsgType.C2S_ACTIVITY_ALTAR, MsgType.S2C_ACTIVITY_ALTAR, "ActivityAltarResponseProto",
+				MsgType.C2S_ACTIVITY_CUBE, MsgType.S2C_ACTIVITY_CUBE, "ActivityCubeResponseProto",
+				MsgType.C2S_DRAW_ACTIVITY_RETINUE, MsgType.S2C_DRAW_ACTIVITY_RETINUE, "DrawActivityRetinueResponseProto");
+			// Arena results came back as a message the client no longer reads (S2C_END_ARENA is
+			// marked removed): the end of a fight needs no answer.
+			On<IntIntProto>(MsgType.C2S_END_ARENA, (s, q) => { });
+		}
+	}
+}

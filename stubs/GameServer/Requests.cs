@@ -1,0 +1,284 @@
+// Stand-in for the game's server: what it answers to each request NetSender sends (MsgType.C2S_*),
+// with the numbers and contracts NetReceiver reads (MsgType.S2C_*).
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using lanmetia;
+
+namespace GameServer
+{
+	public static partial class Requests
+	{
+		// ErrorCodeConfig rows the client shows for a failed answer.
+		const int FAILED = 1;
+		const int NO_DIAMONDS = 2;
+		const int NO_GOLD = 3;
+
+		private static readonly Dictionary<int, Action<Session, byte[]>> sTable = new Dictionary<int, Action<Session, byte[]>>();
+		private static readonly Dictionary<int, string> sNames = new Dictionary<int, string>();
+		private static readonly object sPlayerLock = new object();
+		private static Player sPlayer;
+
+		static Requests()
+		{
+			foreach (FieldInfo field in typeof(MsgType).GetFields())
+			{
+				sNames[(int)field.GetValue(null)] = field.Name;
+			}
+			Login();
+			Stages();
+			Equipment();
+			Retinues();
+			ItemsAndShops();
+			Social();
+			Plain();
+		}
+
+		public static void Dispatch(Session session, int type, byte[] payload)
+		{
+			Action<Session, byte[]> handler;
+			if (!sTable.TryGetValue(type, out handler))
+			{
+				Console.WriteLine("socket: no answer for " + Name(type));
+				return;
+			}
+			if (type != MsgType.C2S_HEARTBEAT)
+			{
+				Console.WriteLine("socket: " + Name(type));
+			}
+			if (session.Player == null && type != MsgType.C2S_LOGIN)
+			{
+				return;
+			}
+			lock (sPlayerLock)
+			{
+				handler(session, payload);
+			}
+		}
+
+		private static string Name(int type)
+		{
+			string name;
+			return sNames.TryGetValue(type, out name) ? name : type.ToString();
+		}
+
+		// ---- the table's kinds of entry ----
+
+		/// <summary>
+		/// A request that carries a T.
+		/// </summary>
+		private static void On<T>(int c2s, Action<Session, T> act)
+		{
+			sTable[c2s] = (s, payload) => act(s, Proto.Decode<T>(payload));
+		}
+
+		/// <summary>
+		/// A request without payload.
+		/// </summary>
+		private static void On(int c2s, Action<Session> act)
+		{
+			sTable[c2s] = (s, payload) => act(s);
+		}
+
+		/// <summary>
+		/// A request that carries a TReq, answered with one TResp under s2c that fill sets.
+		/// </summary>
+		private static void Answer<TReq, TResp>(int c2s, int s2c, Action<Session, TReq, TResp> fill)
+		{
+			sTable[c2s] = (s, payload) =>
+			{
+				TResp reply = Proto.New<TResp>();
+				fill(s, Proto.Decode<TReq>(payload), reply);
+				s.Send(s2c, reply);
+			};
+		}
+
+		/// <summary>
+		/// The plain answers: each request gets its contract, named, as it stands (result 0),
+		/// under its S2C number. A contract not written yet leaves the request unanswered.
+		/// </summary>
+		private static void Ok(params object[] rows)
+		{
+			for (int i = 0; i < rows.Length; i += 3)
+			{
+				int c2s = (int)rows[i];
+				int s2c = (int)rows[i + 1];
+				Type type = Proto.Find((string)rows[i + 2]);
+				if (type == null)
+				{
+					Console.WriteLine("contract lanmetia." + rows[i + 2] + " is missing: " + Name(c2s) + " goes unanswered");
+					continue;
+				}
+				sTable[c2s] = (s, payload) => s.Send(s2c, Proto.New(type));
+			}
+		}
+
+		private static IntValueProto Int(int value)
+		{
+			return new IntValueProto { value = value };
+		}
+
+		private static ItemProto Item(int id, double num)
+		{
+			return new ItemProto { id = id, num = num, type = sPlayer.ItemType(id) };
+		}
+
+		// ---- login and entering the game ----
+
+		private static void Login()
+		{
+			On<LoginRequestProto>(MsgType.C2S_LOGIN, (s, q) =>
+			{
+				// A Project_L account logs in with "account|password": a registered account must match.
+				string[] parts = q.session.Split('|');
+				string password;
+				lock (LoginHttp.Accounts)
+				{
+					if (parts.Length == 2 && LoginHttp.Accounts.TryGetValue(parts[0], out password) && password != parts[1])
+					{
+						s.Send(MsgType.S2C_LOGINERROR, Int(-4));
+						return;
+					}
+				}
+				lock (sPlayerLock)
+				{
+					if (sPlayer == null)
+					{
+						sPlayer = Player.Load(Program.PlayerFile);
+					}
+					s.Player = sPlayer;
+					s.Send(MsgType.S2C_SESSION, new LoginUserInfoProto { session = q.session, userInfo = "" });
+					if (sPlayer.Name.Length == 0)
+					{
+						s.Send(MsgType.S2C_NOCHARRET);
+					}
+					else
+					{
+						EnterGame(s);
+					}
+				}
+			});
+			On<CreateCharRequestProto>(MsgType.C2S_CREATE_CHAR, (s, q) =>
+			{
+				s.Player.Name = q.name;
+				s.Player.IsMale = q.isMale;
+				EnterGame(s);
+			});
+			On(MsgType.C2S_HEARTBEAT, s => { });
+			On<StringValueProto>(MsgType.C2S_SERVERLOG, (s, q) => Console.WriteLine("client log: " + q.value));
+			On<IntValueProto>(MsgType.C2S_SERVER_TEST, (s, q) => s.Send(MsgType.S2C_SERVER_TEST, Int(q.value)));
+			On(MsgType.C2S_GET_NOTICE, s => s.Send(MsgType.S2C_NOTICE, new StringValueProto { value = s.Player.Notice }));
+			On<IntValueProto>(MsgType.C2S_GUIDE_DONE, (s, q) => s.Player.Guides.Add(q.value));
+			On<IntIntProto>(MsgType.C2S_FUNCTION_LOCK_CHANGE, (s, q) =>
+			{
+				FunctionLockChangeProto reply = new FunctionLockChangeProto();
+				reply.functions.Add(new IntBoolProto { intValue = q.intValue1, boolValue = q.intValue2 != 0 });
+				s.Send(MsgType.S2C_FUNCTION_LOCK_CHANGE, reply);
+			});
+			On<LongValueProto>(MsgType.C2S_ACHIEVEMENT_POWER_CHANGE, (s, q) => s.Send(MsgType.S2C_ACHIEVEMENT_POWER_CHANGE, new LongValueProto { value = q.value }));
+		}
+
+		/// <summary>
+		/// The enter-game message with the whole player, then the ten login messages whose
+		/// arrival GameMain waits for (flags 0x3FF) before it loads the main scene.
+		/// </summary>
+		private static void EnterGame(Session s)
+		{
+			Player p = s.Player;
+			s.Send(MsgType.S2C_ENTERGAMERET, new EnterGameRetProto { data = Proto.Encode(BuildChar(p)) });
+			s.Send(MsgType.S2C_LOGIN_NEW_CONFIG, new StringValueProto { value = "" });
+			s.Send(MsgType.S2C_LOGIN_RELATION, Proto.New<RelationProto>());
+			s.Send(MsgType.S2C_LOGIN_MAILNUM, new MailNumProto { unreadSystemMailNum = p.Mails.FindAll(m => !m.Read).Count });
+			s.Send(MsgType.S2C_LOGIN_INVITATIONNUM, Proto.New<InvitationNumProto>());
+			s.Send(MsgType.S2C_LOGIN_NOTICE, new StringValueProto { value = p.Notice });
+			s.Send(MsgType.S2C_LOGIN_EVENT, Proto.New<EventBriefInfoProto>());
+			s.Send(MsgType.S2C_LOGIN_BROADCAST, Proto.New<WorldBroadcastProto>());
+			s.Send(MsgType.S2C_LOGIN_BOSS, Proto.New<BossListDetailProto>());
+			s.Send(MsgType.S2C_LOGIN_PVP, Proto.New<PvPBriefProto>());
+			s.Send(MsgType.S2C_LOGIN_EXTRA, Proto.New<EnterGameCharExtraProto>());
+			s.InGame = true;
+			s.StartRealTime();
+		}
+
+		private static EnterGameCharProto BuildChar(Player p)
+		{
+			long now = Player.Now();
+			EnterGameCharProto c = Proto.New<EnterGameCharProto>();
+			c.cid = p.Id;
+			c.TDPlayerID = p.Id;
+			c.TDServerID = 1;
+			c.name = p.Name;
+			c.isMale = p.IsMale;
+			c.lv = p.Level;
+			c.exp = p.Exp;
+			c.reborns = p.Reborns;
+			c.gold = p.Gold;
+			c.diamond = p.Diamonds;
+			c.energy = p.Energy;
+			c.stamina = p.Stamina;
+			c.viplevel = p.VipLevel;
+			c.currentTime = now;
+			c.lastStaminaUseTime = now;
+			foreach (Player.Weapon w in p.Weapons)
+			{
+				c.weapons.weapons.Add(BuildWeapon(w));
+				if (w.Equipped)
+				{
+					c.weapons.equippedIds.values.Add(w.Id);
+				}
+			}
+			foreach (Player.Retinue r in p.Retinues)
+			{
+				RetinueProto retinue = Proto.New<RetinueProto>();
+				retinue.id = r.Id;
+				retinue.lv = r.Level;
+				retinue.exp = r.Exp;
+				retinue.rank = r.Rank;
+				retinue.star = r.Star;
+				c.retinues.Add(retinue);
+			}
+			// Ten formation slots, as the client makes when it gets none.
+			for (int slot = 0; slot < 10; slot++)
+			{
+				c.retinueFormation.Add(new RetinueFormationProto { formationId = slot, retinueId = slot < p.Formation.Count ? p.Formation[slot] : 0 });
+			}
+			// The challenge counters ClientClass routes by id (boss, arena, secret place, ladder,
+			// goblin, mine, grand secret place, reborn stones, rules).
+			foreach (int id in new[] { 1, 2, 3, 4, 5, 6, 8, 10, 12 })
+			{
+				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = id == 1 ? p.BossBattleTimes : 0, totalTimes = 5 });
+			}
+			foreach (KeyValuePair<int, double> item in p.Items)
+			{
+				c.items.items.Add(Item(item.Key, item.Value));
+			}
+			Player.Stage stage = p.GetStage(p.CurrentStageId);
+			c.normalstage.currentStageId = stage.Id;
+			c.normalstage.level = stage.Level;
+			c.normalstage.bossId = stage.BossId;
+			c.normalstage.progress = p.StageProgress;
+			c.normalstage.difficulty = stage.Difficulty;
+			c.normalstage.openedStageDetail = OpenedStage(p);
+			c.stagehangup.currentHangUpTime = p.HangUpStart;
+			c.guide.values.AddRange(p.Guides);
+			return c;
+		}
+
+		private static WeaponProto BuildWeapon(Player.Weapon w)
+		{
+			WeaponProto weapon = Proto.New<WeaponProto>();
+			weapon.id = w.Id;
+			weapon.lv = w.Level;
+			weapon.rank = w.Rank;
+			weapon.raise = w.Raise;
+			weapon.equipped = w.Equipped;
+			return weapon;
+		}
+
+		private static NormalStageOpenProto OpenedStage(Player p)
+		{
+			Player.Stage stage = p.GetStage(p.CurrentStageId);
+			return new NormalStageOpenProto { rankId = p.CurrentRankId, bigStageId = stage.Big, smallStageId = stage.Id, process = p.StageProgress };
+		}
+	}
+}
