@@ -79,7 +79,7 @@ public class EquipmentConfigManger : ProtoBase
 		public int realID;
 		public string name;
 		public int itemType;
-		public int aptitude;
+		public string aptitude;
 		public int crackID;
 		public int needCrackNum;
 		public int startRaise;

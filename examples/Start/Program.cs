@@ -30,6 +30,7 @@ static class Program
 	const float FrameTime = 1f / 30f;
 	const int LineTimeoutFrames = 300;
 	const int EndFrames = 30;
+	const int StartFrames = 5;
 
 	static readonly ConcurrentQueue<string> input = new ConcurrentQueue<string>();
 	static volatile bool inputEnded;
@@ -53,6 +54,7 @@ static class Program
 		reader.IsBackground = true;
 		reader.Start();
 
+		int frames = 0;
 		int idleFrames = 0;
 		Stopwatch clock = new Stopwatch();
 		while (!Engine.QuitRequested)
@@ -66,7 +68,8 @@ static class Program
 			{
 				Console.Error.WriteLine("Exception: " + e);
 			}
-			if (!RunLines()) break;
+			// Touches count once the start scene's scripts have started, as on the first drawn frame.
+			if (++frames >= StartFrames && !RunLines()) break;
 			bool idle = inputEnded && line == null && waitFrames == 0 && input.IsEmpty;
 			idleFrames = idle ? idleFrames + 1 : 0;
 			if (idleFrames >= EndFrames) break;

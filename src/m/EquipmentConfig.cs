@@ -37,9 +37,9 @@ namespace m
             get { return _ItemType; }
             set { _ItemType = value; }
         }
-        private int _Aptitude;
-        [ProtoBuf.ProtoMember(5, IsRequired = true, Name = @"Aptitude", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
-        public int Aptitude
+        private string _Aptitude;
+        [ProtoBuf.ProtoMember(5, IsRequired = true, Name = @"Aptitude", DataFormat = ProtoBuf.DataFormat.Default)]
+        public string Aptitude
         {
             get { return _Aptitude; }
             set { _Aptitude = value; }

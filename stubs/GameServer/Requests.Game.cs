@@ -362,7 +362,7 @@ namespace GameServer
 				{
 					Player.Retinue retinue = s.Player.Retinues[i % s.Player.Retinues.Count];
 					s.Give(40000 + retinue.Id, 1);
-					r.drawCardRewardList.Add(new DrawCardRewardProto { type = 2, id = 40000 + retinue.Id, num = 1, isFragMent = true });
+					r.drawCardRewardList.Add(new DrawCardRewardProto { type = s.Player.ItemType(40000 + retinue.Id), id = 40000 + retinue.Id, num = 1, isFragMent = true });
 				}
 			});
 		}
@@ -443,6 +443,17 @@ namespace GameServer
 				}
 				TakeMail(s, mail);
 			});
+			Answer<IntValueProto, OneKeyOpenMaisProto>(MsgType.C2S_MAIL_OPEN_ALL, MsgType.S2C_MAIL_OPEN_ALL, (s, q, r) =>
+			{
+				foreach (Player.Mail mail in s.Player.Mails.FindAll(m => !m.Gotten))
+				{
+					TakeMail(s, mail);
+					foreach (KeyValuePair<int, double> item in mail.Rewards)
+					{
+						r.rewards.Add(new BaseItemProto { type = s.Player.ItemType(item.Key), id = item.Key, num = (int)item.Value });
+					}
+				}
+			});
 			Answer<IntValueProto, IntIntProto>(MsgType.C2S_MAIL_REMOVE_ALL_READED, MsgType.S2C_MAIL_REMOVE_ALL_READED, (s, q, r) =>
 			{
 				s.Player.Mails.RemoveAll(m => m.Read && (m.Gotten || m.Rewards.Count == 0));
@@ -522,7 +533,6 @@ namespace GameServer
 				MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, "CouponRewardProto",
 				MsgType.C2S_CONTSIGN_SIGN, MsgType.S2C_CONTSIGN_SIGN, "ContSignResponseProto",
 				MsgType.C2S_VITALITY_GET_INFO, MsgType.S2C_VITALITY_GET_INFO, "VitalityProto",
-				MsgType.C2S_MAIL_OPEN_ALL, MsgType.S2C_MAIL_OPEN_ALL, "OneKeyOpenMaisProto",
 				MsgType.C2S_UNION_LIST, MsgType.S2C_UNION_LIST, "UnionListResponseProto",
 				MsgType.C2S_UNION_DETAIL, MsgType.S2C_UNION_DETAIL, "UnionDetailResponseProto",
 				MsgType.C2S_HANGUP_RECEIVE_REWARD, MsgType.S2C_HANGUP_BAG_RECEIVE, "HangupBagReceiveProto",

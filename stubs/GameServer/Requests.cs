@@ -52,7 +52,14 @@ namespace GameServer
 			}
 			lock (sPlayerLock)
 			{
-				handler(session, payload);
+				try
+				{
+					handler(session, payload);
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine("socket: " + Name(type) + " failed: " + e.Message);
+				}
 			}
 		}
 
@@ -196,7 +203,6 @@ namespace GameServer
 			s.Send(MsgType.S2C_LOGIN_BOSS, Proto.New<BossListDetailProto>());
 			s.Send(MsgType.S2C_LOGIN_PVP, Proto.New<PvPBriefProto>());
 			s.Send(MsgType.S2C_LOGIN_EXTRA, Proto.New<EnterGameCharExtraProto>());
-			s.InGame = true;
 			s.StartRealTime();
 		}
 

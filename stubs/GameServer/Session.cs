@@ -4,7 +4,6 @@ using System.IO;
 using System.Net.Sockets;
 using System.Threading;
 using lanmetia;
-using ProtoBuf;
 
 namespace GameServer
 {
@@ -18,7 +17,6 @@ namespace GameServer
 		private Timer mRealTime;
 
 		public Player Player;
-		public bool InGame;
 
 		public Session(TcpClient tcp)
 		{
@@ -88,11 +86,7 @@ namespace GameServer
 
 		public void Send(int type, object contract)
 		{
-			using (MemoryStream ms = new MemoryStream())
-			{
-				Serializer.NonGeneric.Serialize(ms, contract);
-				SendFrame(type, ms.ToArray());
-			}
+			SendFrame(type, Proto.Encode(contract));
 		}
 
 		private void SendFrame(int type, byte[] payload)
