@@ -63,6 +63,7 @@ static class Program
 			try
 			{
 				Engine.RunFrame(FrameTime);
+				Scenes.AfterFrame();
 			}
 			catch (Exception e)
 			{

@@ -5,6 +5,8 @@ using UnityEngine;
 
 static class Scenes
 {
+	static LoadingManager builtLoadingManager;
+
 	// The names LoadingManager and RestartLogic pass to Application.LoadLevel(Async).
 	public static void Register()
 	{
@@ -35,6 +37,7 @@ static class Scenes
 		loading.loadingBlackScreen = blackScreen;
 		loading.tipsLabelOnLoadingBlackScreen = tips;
 		loading.cameraOnLoadingBlackScreen = blackScreenCamera;
+		builtLoadingManager = loading;
 
 		GameObject root = new GameObject("UIRoot");
 		root.AddComponent<UIRoot>();
@@ -43,6 +46,19 @@ static class Scenes
 		UIStart uiStart = start.AddComponent<UIStart>();
 		start.SetActive(false);
 		Child(root, "UIStart_AssetBundle").AddComponent<UIStart_AssetBundle>().theUIStart = uiStart;
+	}
+
+	// The scene leaves empty the kept interface roots that LoadingManager makes or finds itself;
+	// the engine stand-in gave every unset field a placeholder, so they are emptied once the scene
+	// is built (the program calls this after each frame).
+	public static void AfterFrame()
+	{
+		if (builtLoadingManager == null) return;
+		Object.Destroy(builtLoadingManager.mainSceneGO);
+		Object.Destroy(builtLoadingManager.battleSceneGO);
+		builtLoadingManager.mainSceneGO = null;
+		builtLoadingManager.battleSceneGO = null;
+		builtLoadingManager = null;
 	}
 
 	// The main screen's root, found by LoadingManager as "UIMain" on the first entry.
