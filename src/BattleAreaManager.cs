@@ -57,13 +57,18 @@ public class BattleAreaManager : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Drops the running timer, the taps still owed and the floating shields; the type stays (a
+    /// battle sets it to None itself when it ends).
+    /// </summary>
     public void Clear()
     {
         isTimed = false;
         restTime = 0f;
         restTapTimes = 0;
         floatingShieldCapacityList.Clear();
-        ApplyAreaType(BattleAreaType.None);
+        ApplyRestCount();
+        ApplyShield();
     }
 
     public void SetBattleAreaType(BattleAreaType inputBattleAreaType)
@@ -123,10 +128,19 @@ public class BattleAreaManager : MonoBehaviour
     #region Clicks
 
     /// <summary>
+    /// NGUI's click on the area's collider.
+    /// </summary>
+    void OnClick()
+    {
+        OnBattleAreaClicked();
+    }
+
+    /// <summary>
     /// A tap on the area: what it does depends on the area's type.
     /// </summary>
     public void OnBattleAreaClicked()
     {
+        System.Console.Error.WriteLine("DBG2 pause=" + typeof(BattleManager).GetField("pauseFlag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(BattleManager.Instance) + " type=" + recentBattleAreaType + " state=" + BattleManager.Instance.theEnemyController.RecentEnemyState + " hp=" + BattleManager.Instance.enemyBattleInfo.recentHP);
         if (BattleManager.Instance.IsPause())
         {
             return;

@@ -169,12 +169,13 @@ public class BattleLogic
 	}
 
 	/// <summary>
-	/// Damage per second of the attacker less what the defender heals per second; it can be
-	/// negative (the defender outheals it).
+	/// The attacker's damage per second less the defender's damageReduction, which soaks each
+	/// second of it as it soaks each hit; it can be negative. (The defender's own regeneration is
+	/// added to it apart, by BattleManager.)
 	/// </summary>
 	public double CalculateDPS(BaseBattleInfo attacker, BaseBattleInfo defender)
 	{
-		return attacker.dps - defender.hpps;
+		return attacker.dps - defender.damageReduction;
 	}
 
 	/// <summary>

@@ -424,15 +424,16 @@ public partial class NetReceiverHandler
             }
 
             // In the main scene the detail, select and reborn panels are refreshed only if they
-            // exist. Any other scene is assumed to show the quick-buy stamina popup in battle.
+            // exist, a stage detail only while shown (its Refresh needs a stage applied first).
+            // Any other scene is assumed to show the quick-buy stamina popup in battle.
             if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.MainScene)
             {
-                if (UIMain.Instance.theSmallLevelDetailPanel != null)
+                if (UIMain.Instance.theSmallLevelDetailPanel != null && UIMain.Instance.theSmallLevelDetailPanel.gameObject.activeInHierarchy)
                 {
                     UIMain.Instance.theSmallLevelDetailPanel.Refresh(false);
                 }
                 //没有打开普通章节战斗详情面板前 theSmallLevelSelectPanel是null
-                if (UIMain.Instance.theSmallLevelSelectPanel != null)
+                if (UIMain.Instance.theSmallLevelSelectPanel != null && UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel.gameObject.activeInHierarchy)
                 {
                     UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel.Refresh(true);
                 }

@@ -1,4 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using lanmetia;
+using ProjectL.Network;
+using UnityEngine;
 using Xunit;
 
 // The engine stand-in and the game's singletons are static: no two tests may run at once.
@@ -119,11 +127,10 @@ public class BattleTests
 		Assert.Equal(100, sandbag.recentHP, 6);
 		Assert.Equal(300, sandbag.accumulatedDamage, 6);
 
-		// Passive damage per second less the defender's regeneration, and it can be negative.
+		// Passive damage per second less the defender's reduction (30), and it can be negative.
 		monster.dps = 40;
-		player.hpps = 15;
-		Assert.Equal(25, BattleLogic.Instance.CalculateDPS(monster, player), 6);
-		player.hpps = 55;
+		Assert.Equal(10, BattleLogic.Instance.CalculateDPS(monster, player), 6);
+		monster.dps = 15;
 		Assert.Equal(-15, BattleLogic.Instance.CalculateDPS(monster, player), 6);
 	}
 
@@ -215,6 +222,215 @@ public class BattleTests
 			EquipmentConfigManger.equipmentConfigDic.Remove(equipmentID);
 			EquipmentConfigManger.equipmentRankConfigDic.Remove(rankID);
 			EquipmentConfigManger.equipmentRaiseConfigDic.Remove(raiseID);
+		}
+	}
+
+	// What the battle prefab sets and the engine stand-in leaves as the code leaves it: the arrays of
+	// parts (skill slots, stars, ...), five blank prefab parts each.
+	static void FillPrefabArrays(GameObject root)
+	{
+		for (int pass = 0; pass < 3; pass++)
+		{
+			foreach (MonoBehaviour b in root.GetComponentsInChildren<MonoBehaviour>(true))
+			{
+				foreach (FieldInfo f in b.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+				{
+					if (!f.FieldType.IsArray || f.GetValue(b) != null) continue;
+					Type e = f.FieldType.GetElementType();
+					if (e != typeof(GameObject) && !typeof(Component).IsAssignableFrom(e)) continue;
+					Array parts = Array.CreateInstance(e, 5);
+					for (int i = 0; i < 5; i++)
+					{
+						// A prefab that has no file loads as a blank placeholder, which has the components asked of it.
+						GameObject part = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("BattleTests/" + f.Name));
+						part.name = f.Name + i;
+						part.transform.parent = b.transform;
+						parts.SetValue(e == typeof(GameObject) ? (object)part : (e == typeof(Transform) ? (object)part.transform : part.GetComponent(e)), i);
+					}
+					f.SetValue(b, parts);
+				}
+			}
+		}
+	}
+
+	static byte[] ReadFrame(NetworkStream stream, out int type)
+	{
+		byte[] header = ReadExactly(stream, 8);
+		int length = (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3];
+		type = (header[4] << 24) | (header[5] << 16) | (header[6] << 8) | header[7];
+		return ReadExactly(stream, length);
+	}
+
+	static byte[] ReadExactly(NetworkStream stream, int count)
+	{
+		byte[] buffer = new byte[count];
+		int offset = 0;
+		while (offset < count)
+		{
+			int read = stream.Read(buffer, offset, count - offset);
+			Assert.True(read > 0, "connection ended inside a frame");
+			offset += read;
+		}
+		return buffer;
+	}
+
+	[Fact]
+	public void BossStageIsFoughtToItsEndAndReported()
+	{
+		const int bossID = 990201;
+		const int stageID = 990;
+		const int rankID = 1;
+		GameObject global = new GameObject("Global");
+		GameObject cameraGO = new GameObject("Main Camera");
+		GameObject timeGO = new GameObject("GameTimeManager");
+		GameObject battleGO = new GameObject("BattleScene");
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		C_PlayerInfo formerPlayerInfo = GameData.Instance.playerInfo;
+		C_BossStageBrief formerBrief = GameData.Instance.recentBossStageBrief;
+		DifficultyConfigManager.DifficultyConfig formerDifficulty = null;
+		try
+		{
+			// The start scene's objects the battle reaches (GameMain loads the configs in Awake).
+			GameMain gameMain = global.AddComponent<GameMain>();
+			gameMain.enabled = false;
+			LoadingManager loading = global.AddComponent<LoadingManager>();
+			loading.enabled = false;
+			loading.mainSceneGO = null;
+			loading.battleSceneGO = battleGO;
+			cameraGO.AddComponent<Camera>();
+			timeGO.AddComponent<GameTimeManager>();
+
+			// A level 3 boss of plain multipliers: 10 HP a point, 3 squared points, times the data's
+			// level-3 tuning (LvRaiseAttributeBonusConfig; reborn 0).
+			BossConfigManager.BossConfig boss = new BossConfigManager.BossConfig();
+			boss.ID = bossID;
+			boss.name = "sandbag";
+			boss.relatedPrefab = "sandbag";
+			boss.HPMultiplier = 1f;
+			boss.attackMultiplier = 1f;
+			boss.criticalRateMultiplier = 1f;
+			boss.parryRateMultiplier = 1f;
+			BossConfigManager.bossConfigDic[bossID] = boss;
+			DifficultyConfigManager.DifficultyConfig difficulty = new DifficultyConfigManager.DifficultyConfig();
+			difficulty.monsterHPMultiplier = 1;
+			difficulty.monsterAbilityMultiplier = 1;
+			difficulty.monsterCriticalParryRateMultiplier = 1;
+			DifficultyConfigManager.difficultyConfigDic.TryGetValue(0, out formerDifficulty);
+			DifficultyConfigManager.difficultyConfigDic[0] = difficulty;
+
+			C_PlayerInfo playerInfo = new C_PlayerInfo();
+			playerInfo.Weapons = new C_Weapons();
+			playerInfo.equippedWeaponList = new List<C_Weapon>();
+			playerInfo.notEquipppedWeaponList = new List<C_Weapon>();
+			playerInfo.Items = new C_Items();
+			PlayerBattleInfo player = new PlayerBattleInfo();
+			player.HP = player.recentHP = 1000;
+			player.damageAttack = 30;
+			player.criticalDamage = 60;
+			player.criticalRate = 1;
+			player.parryRate = 1;
+			playerInfo.playerBattleInfo = player;
+			GameData.Instance.playerInfo = playerInfo;
+			C_BossStageBrief brief = new C_BossStageBrief();
+			brief.enemyID = bossID;
+			brief.stageID = stageID;
+			brief.rankID = rankID;
+			brief.enemyLevel = 3;
+			brief.itemList = new List<C_Item>();
+			GameData.Instance.recentBossStageBrief = brief;
+
+			// The battle scene, started the way LoadingManager starts a boss stage.
+			BattleManager battle = battleGO.AddComponent<BattleManager>();
+			FillPrefabArrays(battleGO);
+			battle.SetBattleStageType(BattleStageType.BossStage);
+			battle.InitSceneSetting("sandbag");
+			battle.InitAccountInfo();
+			battle.InitBattleInfo();
+			Assert.Equal(BattleAreaType.Normal, battle.theBattleAreaManager.recentBattleAreaType);
+			double bossHP = battle.enemyBattleInfo.HP;
+			double levelTuning = PlayerEXPConfigManager.GetLevelRebornMultiplier(3, 0);
+			Assert.Equal(BattleLogic.Instance.HPMultiplier * 9 * levelTuning, bossHP, 6);
+
+			// Tap the battle area until the boss falls.
+			int taps = 0;
+			while (battle.enemyBattleInfo.recentHP > 0 && taps < 100)
+			{
+				UICamera.Click(battle.theBattleAreaManager.gameObject);
+				taps++;
+				Engine.RunFrame(0.03f);
+			}
+			Assert.True(battle.enemyBattleInfo.recentHP <= 0, "the boss did not fall");
+			Assert.Equal(taps, battle.clickDamageList.Count);
+			double dealt = 0;
+			foreach (double hit in battle.clickDamageList)
+			{
+				// Each tap is the plain attack or the critical damage (the boss has no defence or parry damage).
+				Assert.True(hit == 30 || hit == 60, "tap damage " + hit);
+				dealt += hit;
+			}
+			Assert.Equal(dealt, battle.enemyBattleInfo.accumulatedDamage, 6);
+			Assert.True(dealt >= bossHP && dealt - bossHP < 60);
+			Assert.Equal(EnemyState.Dead, battle.theEnemyController.RecentEnemyState);
+
+			// The death, the chests and the result panel take a few seconds.
+			for (int i = 0; i < 200; i++)
+			{
+				Engine.RunFrame(0.03f);
+			}
+
+			listener.Start();
+			Assert.True(Client.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+			using (TcpClient server = listener.AcceptTcpClient())
+			{
+				// The panel's animation events, then the tap on its mask that closes it.
+				battle.theBattleResultPanel.OnAnimationFinished();
+				battle.theBattleResultPanel.OnSecondAnimationFinished();
+				battle.theBattleResultPanel.OnMaskClicked();
+				Engine.RunFrame(0.03f);
+
+				NetworkStream stream = server.GetStream();
+				stream.ReadTimeout = 5000;
+				StageBattleEndRequestProto end = null;
+				for (int n = 0; n < 10 && end == null; n++)
+				{
+					int type;
+					byte[] payload = ReadFrame(stream, out type);
+					if (type == MsgType.C2S_STAGE_BATTLEEND)
+					{
+						end = ProtoBuf.Serializer.Deserialize<StageBattleEndRequestProto>(new MemoryStream(payload));
+					}
+				}
+				Assert.NotNull(end);
+				Assert.Equal(stageID, end.stageId);
+				Assert.Equal(rankID, end.rankId);
+				Assert.Equal(1, end.result);
+				Assert.Equal(taps, end.battleInfo.clickTimes);
+				Assert.Equal(bossID, end.battleInfo.enemyID);
+				// The boss never struck: the player ends at full health.
+				Assert.Equal(1000, end.battleInfo.remainingHP, 6);
+				Assert.True(end.battleTime > 0 && end.battleTime <= (long)(battle.AccumulatedBattleTime * 1000f));
+			}
+		}
+		finally
+		{
+			Client.Instance.Close();
+			listener.Stop();
+			BossConfigManager.bossConfigDic.Remove(bossID);
+			if (formerDifficulty != null)
+			{
+				DifficultyConfigManager.difficultyConfigDic[0] = formerDifficulty;
+			}
+			else
+			{
+				DifficultyConfigManager.difficultyConfigDic.Remove(0);
+			}
+			GameData.Instance.playerInfo = formerPlayerInfo;
+			GameData.Instance.recentBossStageBrief = formerBrief;
+			UnityEngine.Object.Destroy(battleGO);
+			UnityEngine.Object.Destroy(timeGO);
+			UnityEngine.Object.Destroy(cameraGO);
+			UnityEngine.Object.Destroy(global);
+			Engine.RunFrame(0.03f);
 		}
 	}
 }

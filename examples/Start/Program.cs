@@ -139,7 +139,8 @@ static class Program
 				lineFrames++;
 				return true;
 			}
-			if (line == "quit") return false;
+			string rest;
+			if (Word(line, out rest) == "quit") return false;
 			line = null;
 		}
 	}
@@ -263,7 +264,8 @@ static class Program
 	}
 
 	// The display's stand-in: each shown object with a text, sprite, text field or click target,
-	// and the click handlers its scripts have. A panel faded out shows nothing.
+	// and the click handlers its scripts have. A panel faded out, an empty text or sprite show
+	// nothing.
 	static void PrintScreen()
 	{
 		foreach (GameObject root in Engine.AllObjects) PrintObject(root, root.name);
@@ -281,8 +283,8 @@ static class Program
 		List<string> handlers = new List<string>();
 		foreach (Component c in go.GetComponents<Component>())
 		{
-			if (c is UILabel) shown.Add("\"" + ((UILabel)c).text + "\"");
-			else if (c is UISprite) shown.Add("sprite " + ((UISprite)c).spriteName);
+			if (c is UILabel && !string.IsNullOrEmpty(((UILabel)c).text)) shown.Add("\"" + ((UILabel)c).text + "\"");
+			else if (c is UISprite && !string.IsNullOrEmpty(((UISprite)c).spriteName)) shown.Add("sprite " + ((UISprite)c).spriteName);
 			else if (c is UIInput) shown.Add("input \"" + ((UIInput)c).value + "\"");
 			if (c is UIToggle) shown.Add(((UIToggle)c).value ? "on" : "off");
 			if (c is UIButton || c is UIToggle || c is Collider || c.GetType().Name == "UIEventListener") target = true;
@@ -294,12 +296,14 @@ static class Program
 		foreach (Transform child in go.transform) PrintObject(child.gameObject, path + "/" + child.name);
 	}
 
-	// A screen script's button handlers: On...Click... methods taking nothing or the clicked object.
+	// A screen script's button handlers: On...Click... methods (and the main screen's FadeTo...)
+	// taking nothing or the clicked object.
 	static void AddHandlers(Type type, List<string> handlers)
 	{
 		foreach (MethodInfo m in type.GetMethods(BindingFlags.Instance | BindingFlags.Public))
 		{
-			if (!m.Name.StartsWith("On") || m.Name.IndexOf("Cli", StringComparison.Ordinal) < 0 || m.Name == "OnClick") continue;
+			bool onClick = m.Name.StartsWith("On") && m.Name.IndexOf("Cli", StringComparison.Ordinal) > 0 && m.Name != "OnClick";
+			if (!onClick && !m.Name.StartsWith("FadeTo")) continue;
 			if (handlers.Contains(m.Name) || Handler(type, m.Name) == null) continue;
 			handlers.Add(m.Name);
 		}

@@ -1,6 +1,7 @@
 // The scenes the game's scripts load, as the scene files would hold them: their root objects and
 // the scripts on them are named here. What a script's serialized fields point at, the engine
 // stand-in fills as a prefab would.
+using System.Reflection;
 using UnityEngine;
 
 static class Scenes
@@ -15,17 +16,26 @@ static class Scenes
 		Engine.RegisterScene("MainScene_Empty", BuildEmptyScene);
 		Engine.RegisterScene("BattleScene", BuildBattleScene);
 		Engine.RegisterScene("RestartScene", BuildRestartScene);
+		RegisterEquipmentParts();
+		RegisterBattleParts();
+		RegisterRetinueParts();
+		RegisterSocialParts();
+		RegisterPlayerParts();
 	}
 
-	// "Global" carries the managers that look themselves up there; LoadingManager and its black
-	// screen are roots of their own (both are kept across scenes); the login screen (UIStart) waits,
-	// inactive, behind the resource check (UIStart_AssetBundle), which opens it.
+	// "Global" carries the kept managers (found there by name, through GameMain.instance, or by the
+	// instance each sets in Awake); LoadingManager and its black screen are roots of their own (both
+	// are kept across scenes); the login screen (UIStart) waits, inactive, behind the resource check
+	// (UIStart_AssetBundle), which opens it.
 	static void BuildStartScene()
 	{
 		GameObject global = new GameObject("Global");
 		global.AddComponent<GameMain>();
 		global.AddComponent<NetworkSys>();
 		global.AddComponent<TutorialManager>();
+		global.AddComponent<GameTimeManager>();
+		global.AddComponent<NoticeManager>();
+		global.AddComponent<UpdateRarityShinningEffect>();
 
 		GameObject blackScreen = new GameObject("LoadingBlackScreen");
 		blackScreen.AddComponent<UIPanel>();
@@ -61,12 +71,333 @@ static class Scenes
 		builtLoadingManager = null;
 	}
 
-	// The main screen's root, found by LoadingManager as "UIMain" on the first entry.
+	// The main screen's root, found by LoadingManager as "UIMain" on the first entry. UIMain is off
+	// until LoadingManager's Init turns it on; its panels and pop-ups (the fields "the...Panel",
+	// "the...PopUp" and those of a ...Panel or ...PopUp type) are hidden, each shown when its
+	// screen opens.
 	static void BuildMainScene()
 	{
 		GameObject main = new GameObject("UIMain");
 		main.AddComponent<UIRoot>();
-		main.AddComponent<UIMain>();
+		UIMain ui = main.AddComponent<UIMain>();
+		ui.enabled = false;
+		foreach (FieldInfo f in typeof(UIMain).GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			if (!f.Name.StartsWith("the") || !(IsPanel(f.Name) || IsPanel(f.FieldType.Name))) continue;
+			bool component = typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract;
+			if (f.FieldType != typeof(GameObject) && !component) continue;
+			GameObject panel = Child(main, f.Name);
+			panel.SetActive(false);
+			f.SetValue(ui, component ? (object)panel.AddComponent(f.FieldType) : panel);
+		}
+		// The change-equipment list is the one that equips.
+		ui.theEquipmentListPanelForChangingEquipment.isForChangingEquipment = true;
+		BuildMenuButtons(ui);
+	}
+
+	// The main screen's menu buttons without a handler of their own: the prefab binds each to
+	// UIMain.FadeToUIState with the screen it opens, or to the NetSender request whose answer opens
+	// it (the mailbox's list is the system mail group's, asked for without a mail id; the store's
+	// is the secret store's goods, shown as they are).
+	static void BuildMenuButtons(UIMain ui)
+	{
+		Button(ui.gameObject, "chatBtn", () => ui.FadeToUIState(UIState.ChatState));
+		Button(ui.gameObject, "friendBtn", () => ui.FadeToUIState(UIState.FriendState));
+		Button(ui.gameObject, "mineBtn", () => ui.FadeToUIState(UIState.MineState));
+		Button(ui.gameObject, "activityBtn", () => NetSender.instance.SEND_ACTIVITY_INFO((int)ActivityPanel.ActivityType.None, 0));
+		Button(ui.gameObject, "dailyTaskBtn", () => NetSender.instance.SEND_VITALITY_GET_INFO());
+		Button(ui.gameObject, "mailBtn", () => NetSender.instance.SEND_MAIL_INFO((int)MAIL_GROUP_TYPE.System, 0));
+		Button(ui.gameObject, "secretShopBtn", () => NetSender.instance.SendSecretStoreRefresh(2, true, 1));
+		Button(ui.gameObject, "rechargeBtn", () => ui.FadeToUIState(UIState.RechargeState));
+	}
+
+	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)
+	{
+		EventDelegate.Add(Child(parent, name).AddComponent<UIButton>().onClick, onClick);
+	}
+
+	// The rows the social screens' prefabs hold: the arena's three opponents, the chat's channel
+	// tabs with their unread marks, the two reward slots of a sign-in day; the got-items pop-up's
+	// ten slots; the formation screen's ten retinue slots (five main, five auxiliary).
+	static void RegisterSocialParts()
+	{
+		Engine.RegisterPrefabPart(typeof(ArenaPanel), c => ((ArenaPanel)c).opponentProps = Row<ArenaOpponentProp>(c.gameObject, "opponent", 3));
+		Engine.RegisterPrefabPart(typeof(ChatPanel), c =>
+		{
+			ChatPanel chat = (ChatPanel)c;
+			int channels = System.Enum.GetValues(typeof(ChatPanel.ChatType)).Length;
+			chat.channelSpList = new System.Collections.Generic.List<UISprite>(Row<UISprite>(c.gameObject, "channel", channels));
+			chat.SAMList = new System.Collections.Generic.List<SingleAlertMark>(Row<SingleAlertMark>(c.gameObject, "channelAlertMark", channels));
+		});
+		Engine.RegisterPrefabPart(typeof(BattleSimulationPanel), c =>
+		{
+			BattleSimulationPanel formation = (BattleSimulationPanel)c;
+			formation.retinueSlots = Row<ChangingFormationRetinueSlot>(c.gameObject, "retinueSlot", 10);
+			for (int i = 0; i < 10; i++)
+			{
+				formation.retinueSlots[i].slotNum = i;
+				formation.retinueSlots[i].gameObject.AddComponent<BoxCollider>();
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(GeneralGetItemPanel), c => ((GeneralGetItemPanel)c).theGeneralItems = Row<GeneralItem>(c.gameObject, "item", 10));
+		Engine.RegisterPrefabPart(typeof(SignInItemProp), c =>
+		{
+			SignInItemProp day = (SignInItemProp)c;
+			day.rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+			day.vipBonusSprites = new UISprite[0];
+			day.vipBonusLevelLabels = new UILabel[0];
+			day.gottenMarkArr = new GameObject[0];
+		});
+	}
+
+	// The rows the equipment screens' prefabs hold: the hero screen's slots (equipment types 1 to
+	// 4), the detail screen's four gem slots and four enchant slots, the five stars of a star row,
+	// the rows of stat changes.
+	static void RegisterEquipmentParts()
+	{
+		Engine.RegisterPrefabPart(typeof(EquipmentHUD), c =>
+		{
+			EquipmentHUD hud = (EquipmentHUD)c;
+			hud.equipmentSlots = Row<LeadingPanelEquipmentSlot>(hud.gameObject, "equipmentSlot", 4);
+			for (int i = 0; i < 4; i++) hud.equipmentSlots[i].equipmentTypeID = i + 1;
+		});
+		Engine.RegisterPrefabPart(typeof(EquipmentDetailPanel), c =>
+		{
+			EquipmentDetailPanel detail = (EquipmentDetailPanel)c;
+			detail.gemSlots = Row<EquipmentDetailGemSlot>(detail.gameObject, "gemSlot", 4);
+			for (int i = 0; i < 4; i++) detail.gemSlots[i].gemSlotNo = i;
+		});
+		Engine.RegisterPrefabPart(typeof(EquipmentDetailEnchantDetailRoot), c => ((EquipmentDetailEnchantDetailRoot)c).theProps = Row<EquipmentDetailEnchantDetailProp>(c.gameObject, "enchantSlot", 4));
+		Engine.RegisterPrefabPart(typeof(EquipmentStarRoot), c => ((EquipmentStarRoot)c).stars = Row<UISprite>(c.gameObject, "star", 5));
+		// The equipment list's rows sit in its scroll view (the rows' root clears its own children).
+		Engine.RegisterPrefabPart(typeof(EquipmentListPanel), c =>
+		{
+			EquipmentListPanel list = (EquipmentListPanel)c;
+			GameObject view = Child(c.gameObject, "theScrollView");
+			view.AddComponent<UIPanel>();
+			list.theScrollView = view.AddComponent<UIScrollView>();
+			list.theEquipmentPropRoot = Child(view, "theEquipmentPropRoot").AddComponent<EquipmentListPanelSingleEquipmentPropRoot>();
+		});
+		// The equipment list's rows (170 high) come from its row prefab.
+		Engine.RegisterPrefabPart(typeof(EquipmentListPanelSingleEquipmentPropRoot), c =>
+		{
+			EquipmentListPanelSingleEquipmentPropRoot root = (EquipmentListPanelSingleEquipmentPropRoot)c;
+			root.cellHeight = 170;
+			root.propPrefab = Resources.Load<GameObject>("SmallPanel/EquipmentListPanelSingleEquipmentProp");
+			if (root.propPrefab.GetComponent<EquipmentListPanelSingleEquipmentProp>() == null) root.propPrefab.AddComponent<EquipmentListPanelSingleEquipmentProp>();
+		});
+		// A row points at the main screen's equipment list.
+		Engine.RegisterPrefabPart(typeof(EquipmentListPanelSingleEquipmentProp), c => ((EquipmentListPanelSingleEquipmentProp)c).theEquipmentListPanel = GameObject.Find("UIMain").GetComponent<UIMain>().theEquipmentListPanel);
+		// The list's type buttons: all, then types 1 to 4.
+		Engine.RegisterPrefabPart(typeof(EquipmentListPanelEquipmentTypeSelectRootKai), c => ((EquipmentListPanelEquipmentTypeSelectRootKai)c).propKais = Row<EquipmentListPanelEquipmentTypeSelectPropKai>(c.gameObject, "typeSelect", 5));
+		// The result screen's opening animation ends by telling it so (its confirm waits for that).
+		Engine.RegisterPrefabPart(typeof(RankRaisePanel), c =>
+		{
+			AnimationClip open = new AnimationClip();
+			open.name = "RankRaiseOpen";
+			open.AddEvent(new AnimationEvent { functionName = "OnAnimationFinished" });
+			c.gameObject.AddComponent<Animation>().clip = open;
+		});
+		Engine.RegisterPrefabPart(typeof(RankRaiseItemStarRoot), c => ((RankRaiseItemStarRoot)c).stars = Row<UISprite>(c.gameObject, "star", 5));
+		// The cards beside the shown one, to swipe to (the cards beside them show nothing).
+		Engine.RegisterPrefabPart(typeof(EquipmentDetailDraggableEquipment), c =>
+		{
+			if (c.gameObject.name != "theDraggableEquipment") return;
+			EquipmentDetailDraggableEquipment card = (EquipmentDetailDraggableEquipment)c;
+			card.leftChangableEquipment = Child(c.transform.parent.gameObject, "leftChangableEquipment").AddComponent<EquipmentDetailDraggableEquipment>();
+			card.rightChangableEquipment = Child(c.transform.parent.gameObject, "rightChangableEquipment").AddComponent<EquipmentDetailDraggableEquipment>();
+		});
+		Engine.RegisterPrefabPart(typeof(EquipmentStrengthenPanelDraggableEquipment), c =>
+		{
+			if (c.gameObject.name != "theDraggableEquipment") return;
+			EquipmentStrengthenPanelDraggableEquipment card = (EquipmentStrengthenPanelDraggableEquipment)c;
+			card.leftChangableEquipment = Child(c.transform.parent.gameObject, "leftChangableEquipment").AddComponent<EquipmentStrengthenPanelDraggableEquipment>();
+			card.rightChangableEquipment = Child(c.transform.parent.gameObject, "rightChangableEquipment").AddComponent<EquipmentStrengthenPanelDraggableEquipment>();
+		});
+		Engine.RegisterPrefabPart(typeof(EquipmentAttributeChangeRoot), c => ((EquipmentAttributeChangeRoot)c).attributeChangeProps = Row<EquipmentAttributeChangeProp>(c.gameObject, "attributeChange", 7));
+	}
+
+	// The rows the retinue screens' prefabs hold: the detail screen's formation row (ten slots, one
+	// for each formation entry), its four rune slots, four skill icons and their locks, the five
+	// stars of a star row, the list's four tab marks and the rune slots of its rows, the stars and
+	// four skills of the card a new retinue shows.
+	static void RegisterRetinueParts()
+	{
+		Engine.RegisterPrefabPart(typeof(EntourageDetailTopEntourageList), c =>
+		{
+			EntourageDetailTopEntourageList top = (EntourageDetailTopEntourageList)c;
+			top.retinueDetailArray = Row<EntourageSingleDetail>(top.gameObject, "retinueSlot", 10);
+			for (int i = 0; i < 10; i++) top.retinueDetailArray[i].slotNum = i;
+		});
+		Engine.RegisterPrefabPart(typeof(EntourageDetailPanel), c =>
+		{
+			EntourageDetailPanel detail = (EntourageDetailPanel)c;
+			detail.gemSlots = Row<EntourageDetailGemSlot>(detail.gameObject, "gemSlot", 4);
+			for (int i = 0; i < 4; i++) detail.gemSlots[i].gemSlotNo = i;
+			detail.retinueSkillSprites = Row<UISprite>(detail.gameObject, "retinueSkill", 4);
+			detail.retinueSkillLockedMark = Objects(detail.gameObject, "retinueSkillLockedMark", 4);
+			detail.GOHideWhenNullRetinue = Objects(detail.gameObject, "retinueInfo", 1);
+			detail.bottomTwoScrollViews = Row<UIScrollView>(detail.gameObject, "bottomScrollView", 2);
+		});
+		Engine.RegisterPrefabPart(typeof(EntourageStarRoot), c => ((EntourageStarRoot)c).stars = Row<UISprite>(c.gameObject, "star", 5));
+		Engine.RegisterPrefabPart(typeof(RetinueListPanel), c => ((RetinueListPanel)c).selectMarks = Objects(c.gameObject, "selectMark", 4));
+		Engine.RegisterPrefabPart(typeof(RetinueEntireCardInfo), c =>
+		{
+			RetinueEntireCardInfo card = (RetinueEntireCardInfo)c;
+			UISprite[] stars = Row<UISprite>(card.gameObject, "retinueStar", 5);
+			card.retinueStar = new GameObject[5];
+			for (int i = 0; i < 5; i++) card.retinueStar[i] = stars[i].gameObject;
+			card.retinueSkillIcons = Row<UISprite>(card.gameObject, "retinueSkillIcon", 4);
+			card.skillSmallDetailPanels = Row<SkillSmallDetailPanel>(card.gameObject, "skillSmallDetailPanel", 4);
+		});
+		// A list row's rune slots point at the main screen's detail panel.
+		Engine.RegisterPrefabPart(typeof(RetinueListRetinueProp), c =>
+		{
+			RetinueListRetinueProp prop = (RetinueListRetinueProp)c;
+			prop.runeSlotList = Row<EntourageDetailGemSlot>(prop.gameObject, "runeSlot", 4);
+			for (int i = 0; i < 4; i++) prop.runeSlotList[i].theRetinueDetailPanel = UIMain.Instance != null ? UIMain.Instance.theRetinueDetailPanel : null;
+		});
+	}
+
+	// The rows the player's screens' prefabs hold: the talent screen's two tabs and their selected
+	// marks, the reborn screen's now and after columns, a stage's three stars and four drops; the
+	// shop's four card bags, each turning between its two faces (front and back), a face with its
+	// draw-once and draw-ten buttons and its reward slots (the first for the week card).
+	static void RegisterPlayerParts()
+	{
+		Engine.RegisterPrefabPart(typeof(TalentPanel), c =>
+		{
+			TalentPanel talent = (TalentPanel)c;
+			talent.talentSystemTabs = Objects(talent.gameObject, "talentSystemTab", 2);
+			talent.selectedTabSprites = Objects(talent.gameObject, "selectedTab", 2);
+		});
+		Engine.RegisterPrefabPart(typeof(RebornPanel), c => ((RebornPanel)c).renbornDetailInfo = Row<RebornDetailInfo>(c.gameObject, "rebornDetailInfo", 2));
+		Engine.RegisterPrefabPart(typeof(LevelSelectSmallLevelDetailPanel), c =>
+		{
+			LevelSelectSmallLevelDetailPanel detail = (LevelSelectSmallLevelDetailPanel)c;
+			detail.stars = Objects(detail.gameObject, "star", 3);
+			detail.grayStars = Objects(detail.gameObject, "grayStar", 3);
+			detail.dropItems = Row<GeneralItem>(detail.gameObject, "dropItem", 4);
+		});
+		Engine.RegisterPrefabPart(typeof(ShopPanel), c =>
+		{
+			ShopPanel shop = (ShopPanel)c;
+			shop.cardBagProps = Row<RetinueRecruitProp>(shop.gameObject, "cardBag", 4);
+			foreach (RetinueRecruitProp bag in shop.cardBagProps)
+			{
+				FrontAndBackChange turn = bag.gameObject.AddComponent<FrontAndBackChange>();
+				turn.frontRoot = bag.retinueRecruitHUD[0].gameObject;
+				turn.backRoot = bag.retinueRecruitHUD[1].gameObject;
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(RetinueRecruitProp), c => ((RetinueRecruitProp)c).retinueRecruitHUD = Row<RetinueRecruitHUD>(c.gameObject, "face", 2));
+		Engine.RegisterPrefabPart(typeof(RetinueRecruitHUD), c =>
+		{
+			RetinueRecruitHUD face = (RetinueRecruitHUD)c;
+			face.drawCardClick = Row<DrawCardRewardClick>(face.gameObject, "drawCard", 2);
+			face.rewardGeneralItems = Row<GeneralItem>(face.gameObject, "reward", 4);
+		});
+	}
+
+	// A screen's panels and pop-ups, hidden until it shows them.
+	static void HidePanels(Component c)
+	{
+		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			bool panel = (f.Name.StartsWith("the") && (IsPanel(f.Name) || IsPanel(f.FieldType.Name))) || f.Name.EndsWith("PanelGO") || f.Name.EndsWith("PanelKai") || f.Name == "waitingServerPanel";
+			bool component = typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract;
+			if (!panel || (f.FieldType != typeof(GameObject) && !component)) continue;
+			GameObject go = Child(c.gameObject, f.Name);
+			go.SetActive(false);
+			f.SetValue(c, component ? (object)go.AddComponent(f.FieldType) : go);
+		}
+	}
+
+	static GameObject[] Objects(GameObject parent, string name, int count)
+	{
+		GameObject[] row = new GameObject[count];
+		for (int i = 0; i < count; i++) row[i] = Child(parent, name + (i + 1));
+		return row;
+	}
+
+	static T[] Row<T>(GameObject parent, string name, int count) where T : Component
+	{
+		T[] row = new T[count];
+		for (int i = 0; i < count; i++) row[i] = Child(parent, name + (i + 1)).AddComponent<T>();
+		return row;
+	}
+
+	// The battle screen's prefab (UIBattle): its panels and pop-ups (as on the main screen, and the
+	// ...PanelGO roots of the timed battles) hidden until shown; the player's HUD has the five skill
+	// slots of the formation and a level-up spot for each.
+	static void RegisterBattleParts()
+	{
+		Engine.RegisterPrefabPart(typeof(BattleManager), HidePanels);
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), HidePanels);
+		Engine.RegisterPrefabPart(typeof(PlayerHUD), c =>
+		{
+			PlayerHUD hud = (PlayerHUD)c;
+			hud.playerSkillHUDs = Row<PlayerSkillHUD>(hud.gameObject, "playerSkillHUD", 5);
+			hud.retinueLevelUpEffectParents = new Transform[5];
+			for (int i = 0; i < 5; i++)
+			{
+				// A slot is pressed through its collider.
+				hud.playerSkillHUDs[i].gameObject.AddComponent<BoxCollider>();
+				hud.retinueLevelUpEffectParents[i] = hud.playerSkillHUDs[i].transform;
+			}
+		});
+		// The quick-improvement tabs (equipment, retinues, recently got), each in its plain and its
+		// selected look; the boss's four skill slots; the enemy's two border glows; the result's
+		// three stars and three rank texts (normal and D mode).
+		Engine.RegisterPrefabPart(typeof(FastImprovementHUD), c =>
+		{
+			FastImprovementHUD hud = (FastImprovementHUD)c;
+			hud.bottomBtnUsualVersion = Objects(hud.gameObject, "bottomBtnUsual", 3);
+			hud.bottomBtnSelectedVersion = Objects(hud.gameObject, "bottomBtnSelected", 3);
+		});
+		Engine.RegisterPrefabPart(typeof(BossHUD), c => ((BossHUD)c).bossSkillHUDs = Row<BossSkillHUD>(c.gameObject, "bossSkillHUD", 4));
+		Engine.RegisterPrefabPart(typeof(EnemyController), c => ((EnemyController)c).borderEffectTextures = Row<UITexture>(c.gameObject, "borderEffect", 2));
+		// The level select: five rank buttons a page, each with its label, icon, selected mark, lock
+		// and clear mark; a boss stage's three stars (lit and grey) and four drops; the three star
+		// rewards of a big stage.
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanelLevelDifficultSelectRoot), c =>
+		{
+			LevelSelectPanelLevelDifficultSelectRoot root = (LevelSelectPanelLevelDifficultSelectRoot)c;
+			root.difficultySelectingBtns = Objects(root.gameObject, "difficultyBtn", 5);
+			root.showingFiveLevelDifficultLabels = new UILabel[5];
+			root.showingFiveLevelDifficultIcons = new UISprite[5];
+			root.tbIconSelected = new GameObject[5];
+			root.lockedMarks = new GameObject[5];
+			root.CLEARMarks = new GameObject[5];
+			root.singleAlertMarks = new SingleAlertMark[5];
+			for (int i = 0; i < 5; i++)
+			{
+				GameObject btn = root.difficultySelectingBtns[i];
+				btn.AddComponent<BoxCollider>();
+				root.showingFiveLevelDifficultLabels[i] = Child(btn, "label").AddComponent<UILabel>();
+				root.showingFiveLevelDifficultIcons[i] = Child(btn, "icon").AddComponent<UISprite>();
+				root.tbIconSelected[i] = Child(btn, "selected");
+				root.lockedMarks[i] = Child(btn, "locked");
+				root.CLEARMarks[i] = Child(btn, "clear");
+				root.CLEARMarks[i].AddComponent<UISprite>();
+				root.singleAlertMarks[i] = Child(btn, "alertMark").AddComponent<SingleAlertMark>();
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(LevelSelectSmallLevelDetailPanel), c =>
+		{
+			LevelSelectSmallLevelDetailPanel panel = (LevelSelectSmallLevelDetailPanel)c;
+			panel.stars = Objects(panel.gameObject, "star", 3);
+			panel.grayStars = Objects(panel.gameObject, "grayStar", 3);
+			panel.dropItems = Row<GeneralItem>(panel.gameObject, "dropItem", 4);
+		});
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanelStarNumRewardPanel), c => ((LevelSelectPanelStarNumRewardPanel)c).theRewardProps = Row<LevelSelectPanelStarNumRewardProp>(c.gameObject, "reward", 3));
+		Engine.RegisterPrefabPart(typeof(BattleResultPanel), c =>
+		{
+			BattleResultPanel panel = (BattleResultPanel)c;
+			panel.shinningStars = Objects(panel.gameObject, "star", 3);
+			panel.resultRankInfos = Objects(panel.gameObject, "resultRank", 3);
+			panel.resultRankInfoForDModes = Objects(panel.gameObject, "resultRankDMode", 3);
+		});
 	}
 
 	// Later entries to the main screen re-show the kept UIMain.
@@ -88,6 +419,11 @@ static class Scenes
 	static void BuildRestartScene()
 	{
 		new GameObject("RestartLogic").AddComponent<RestartLogic>();
+	}
+
+	static bool IsPanel(string name)
+	{
+		return name.EndsWith("Panel") || name.EndsWith("PopUp");
 	}
 
 	static GameObject Child(GameObject parent, string name)

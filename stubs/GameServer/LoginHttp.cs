@@ -55,23 +55,13 @@ namespace GameServer
 			{
 				case "/projectg_login/pc":
 					// NetworkSys.DisposeServersData: serverid and serverstatus are strings, serverport a number.
+					// The first entry is the server the login screen offers; the list shown to choose
+					// from is the rest (newest first). Both servers are this one socket and player.
 					reply = new Dictionary<string, object>
 					{
 						{ "result", 0 },
 						{ "notice", "" },
-						{ "servers", new object[]
-							{
-								new Dictionary<string, object>
-								{
-									{ "serverid", "1" },
-									{ "serverip", Program.Host },
-									{ "serverport", Program.SocketPort },
-									{ "servername", "S1(Local)" },
-									{ "serverstatus", "2" },
-									{ "servermessage", "" },
-								},
-							}
-						},
+						{ "servers", new object[] { Server(1, "S1(Local)", 2), Server(2, "S2(Local)", 2), Server(1, "S1(Local)", 2) } },
 					};
 					break;
 				case "/register/tryRegister":
@@ -131,6 +121,19 @@ namespace GameServer
 				Accounts[uid] = password;
 			}
 			return new Dictionary<string, object> { { "result", 0 } };
+		}
+
+		private static Dictionary<string, object> Server(int id, string name, int status)
+		{
+			return new Dictionary<string, object>
+			{
+				{ "serverid", id.ToString() },
+				{ "serverip", Program.Host },
+				{ "serverport", Program.SocketPort },
+				{ "servername", name },
+				{ "serverstatus", status.ToString() },
+				{ "servermessage", "" },
+			};
 		}
 
 		private static string Get(Dictionary<string, string> form, string key)

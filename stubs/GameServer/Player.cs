@@ -15,6 +15,8 @@ namespace GameServer
 			public int Rank { get; set; } = 1;
 			public int Raise { get; set; } = 1;
 			public bool Equipped { get; set; }
+			// The gems set in slots 1 to 4 (item ids, 0 for none).
+			public int[] Inlays { get; set; } = new int[4];
 		}
 
 		public class Retinue
@@ -45,6 +47,54 @@ namespace GameServer
 			public Dictionary<int, double> Rewards { get; set; } = new Dictionary<int, double>();
 			public bool Read { get; set; }
 			public bool Gotten { get; set; }
+			public long SendTime;
+		}
+
+		public class Talent
+		{
+			public int Id { get; set; }
+			public int Level { get; set; } = 1;
+		}
+
+		public class StoreItem
+		{
+			public int ItemId { get; set; }
+			public int Num { get; set; } = 1;
+			public int CostType { get; set; } = 1;
+			public long Cost { get; set; }
+			public bool Sold { get; set; }
+		}
+
+		// Another player: an arena opponent, and one the player can befriend.
+		public class Opponent
+		{
+			public int Id { get; set; }
+			public string Name { get; set; } = "";
+			public bool IsMale { get; set; } = true;
+			public int Level { get; set; } = 1;
+			public int Rank { get; set; }
+			public double BattlePower { get; set; }
+		}
+
+		public class Union
+		{
+			public int Id { get; set; }
+			public string Name { get; set; } = "";
+			public int Icon { get; set; } = 1;
+			public int Level { get; set; } = 1;
+			public int Members { get; set; } = 1;
+			public string Master { get; set; } = "";
+		}
+
+		// A daily task: what it counts (Kind), how many it needs, and its reward.
+		public class Task
+		{
+			public int Id { get; set; }
+			public string Kind { get; set; } = "";
+			public string Description { get; set; } = "";
+			public double Need { get; set; } = 1;
+			public Dictionary<int, double> Rewards { get; set; } = new Dictionary<int, double>();
+			public bool Gotten { get; set; }
 		}
 
 		public int Id { get; set; } = 10001;
@@ -71,7 +121,29 @@ namespace GameServer
 		public double BossExp { get; set; }
 		public Dictionary<int, int> ShopPrices { get; set; } = new Dictionary<int, int>();
 		public List<Mail> Mails { get; set; } = new List<Mail>();
+		// The functions (UnlockConfig ids) the player has unlocked.
+		public List<int> Functions { get; set; } = new List<int>();
 		public string Notice { get; set; } = "";
+		public List<Opponent> Opponents { get; set; } = new List<Opponent>();
+		public List<Union> Unions { get; set; } = new List<Union>();
+		public List<Task> Tasks { get; set; } = new List<Task>();
+		public List<Dictionary<int, double>> SignRewards { get; set; } = new List<Dictionary<int, double>>();
+		// Talents: the points left, the talents there are to learn (in turn), the points learning
+		// the next one costs while owning 0, 1, 2 ... (TalentCreateConfig); raising a talent from
+		// level L costs L points (TalentLevelConfig). A reborn gives RebornTalentPoints[reborns].
+		public long TalentPoints { get; set; }
+		public List<int> TalentIds { get; set; } = new List<int>();
+		public List<int> TalentCreateCosts { get; set; } = new List<int>();
+		public List<long> RebornTalentPoints { get; set; } = new List<long>();
+		public List<Talent> Talents { get; set; } = new List<Talent>();
+		// Buying times: the diamonds the n-th buy of a day costs (ConsumeConfig), what one buy of
+		// stamina or reborn stones gives.
+		public List<int> BuyTimesPrices { get; set; } = new List<int>();
+		public int StaminaPerBuy { get; set; }
+		public int RebornStonesPerBuy { get; set; }
+		public Dictionary<int, int> BuyTimes { get; set; } = new Dictionary<int, int>();
+		// The secret store's goods; a refresh puts them all on sale again.
+		public List<StoreItem> SecretStore { get; set; } = new List<StoreItem>();
 
 		// Kept while playing, not read from the file.
 		public int CurrentStageId;
@@ -80,6 +152,16 @@ namespace GameServer
 		public int BossBattleTimes;
 		public List<int> Guides = new List<int>();
 		public long HangUpStart;
+		public double BattlePower;
+		public int ArenaRank;
+		public int ArenaBattleTimes;
+		public int UnionId;
+		public List<int> Friends = new List<int>();
+		public int Vitality;
+		public int SignedDays;
+		public int LastSignDay;
+		public int MineTimes;
+		public int MineAccumulated;
 
 		public static Player Load(string path)
 		{
@@ -88,6 +170,7 @@ namespace GameServer
 			for (int i = 0; i < player.Mails.Count; i++)
 			{
 				player.Mails[i].Id = i + 1;
+				player.Mails[i].SendTime = Now();
 			}
 			player.CurrentStageId = player.Stages.Count > 0 ? player.Stages[0].Id : 0;
 			return player;

@@ -1,5 +1,6 @@
 // Stand-in for the game's server: the answers that change the player (stages, equipment,
-// retinues, items, shops, mail, chat) and the plain answers of the rest.
+// retinues, items, shops, mail, chat) and the plain answers of the rest (the social screens'
+// answers are in Requests.Social.cs).
 using System;
 using System.Collections.Generic;
 using lanmetia;
@@ -170,7 +171,7 @@ namespace GameServer
 			r.items.Add(Item(1, r.gold));
 		}
 
-		// ---- weapons: equip, and level, rank and raise paid in gold ----
+		// ---- weapons: equip, level and rank paid in gold, raise in cracks and stones ----
 
 		private static void Equipment()
 		{
@@ -204,8 +205,9 @@ namespace GameServer
 			{
 				Player.Weapon w;
 				r.weaponId = q.intValue1;
-				r.result = RaiseWeapon(s, q.intValue1, 1, x => x.Raise, (x, v) => x.Raise = v, 500, out w);
-				r.deltaRaise = r.result == 0 ? 1 : 0;
+				w = s.Player.GetWeapon(q.intValue1);
+				r.deltaRaise = w == null ? 0 : RaiseStars(s, w, q.intValue2);
+				r.result = r.deltaRaise > 0 ? 0 : FAILED;
 				if (w != null)
 				{
 					r.level = w.Level;
@@ -237,6 +239,29 @@ namespace GameServer
 				s.Player.Weapons.Add(weapon);
 				s.Send(MsgType.S2C_WEAPON_ADD, BuildWeapon(weapon));
 			});
+		}
+
+		/// <summary>
+		/// Raises a weapon's stars: one (times 1) or as many as the player can pay (times 0). The
+		/// star after raise r takes 2 * r of the weapon's cracks (item 30000 + id) and r raise
+		/// stones (50001), as EquipmentRaiseConfig's rows say. Gives the stars gained.
+		/// </summary>
+		private static int RaiseStars(Session s, Player.Weapon w, int times)
+		{
+			int gained = 0;
+			while (times == 0 || gained < times)
+			{
+				int cracks = 2 * w.Raise;
+				if (s.Player.Count(30000 + w.Id) < cracks || s.Player.Count(50001) < w.Raise)
+				{
+					break;
+				}
+				s.Spend(30000 + w.Id, cracks);
+				s.Spend(50001, w.Raise);
+				w.Raise++;
+				gained++;
+			}
+			return gained;
 		}
 
 		private static void Equip(Session s, int weaponId, bool equipped, int s2c)
@@ -277,11 +302,27 @@ namespace GameServer
 
 		private static void Retinues()
 		{
+			// Levels up as far as asked, up to the player's level, for experience books (50004):
+			// EntourageExpConfig's 1 a level below 100, 3 below 200, then 8.
 			Answer<IntIntIntProto, RetinueLevelUpResponseProto>(MsgType.C2S_RETINUE_LEVELUP, MsgType.S2C_RETINUE_LEVELUP, (s, q, r) =>
 			{
-				Player.Retinue x;
+				Player.Retinue x = s.Player.GetRetinue(q.intValue1);
+				int times = Math.Max(1, q.intValue3);
 				r.id = q.intValue1;
-				r.result = RaiseRetinue(s, q.intValue1, Math.Max(1, q.intValue3), y => y.Level, (y, v) => y.Level = v, 10, out x);
+				r.result = FAILED;
+				if (x != null && x.Level + times <= s.Player.Level)
+				{
+					double books = 0;
+					for (int level = x.Level; level < x.Level + times; level++)
+					{
+						books += level < 100 ? 1 : level < 200 ? 3 : 8;
+					}
+					if (s.Spend(50004, books))
+					{
+						x.Level += times;
+						r.result = 0;
+					}
+				}
 				if (x != null)
 				{
 					r.level = x.Level;
@@ -301,12 +342,28 @@ namespace GameServer
 					r.raise = x.Star;
 				}
 			});
+			// A star (type 1), or as many as the stock pays for (type 0, at most ten), each for the
+			// cracks (40000 + id) and raise stones (50003) of EntourageRaiseConfig's row of the
+			// star it starts from: 10 and 5 for each star above the first.
 			Answer<IntIntIntProto, RetinueStarUpResponseProto>(MsgType.C2S_RETINUE_STARUP, MsgType.S2C_RETINUE_STARUP, (s, q, r) =>
 			{
-				Player.Retinue x;
+				Player.Retinue x = s.Player.GetRetinue(q.intValue1);
 				r.id = q.intValue1;
-				r.result = RaiseRetinue(s, q.intValue1, 1, y => y.Star, (y, v) => y.Star = v, 500, out x);
-				r.deltaRaise = r.result == 0 ? 1 : 0;
+				r.result = FAILED;
+				for (int i = 0; x != null && i < (q.intValue3 == 1 ? 1 : 10); i++)
+				{
+					int cracks = 10 * (x.Star - 1);
+					int stones = 5 * (x.Star - 1);
+					if (s.Player.Count(40000 + x.Id) < cracks || s.Player.Count(50003) < stones)
+					{
+						break;
+					}
+					s.Spend(40000 + x.Id, cracks);
+					s.Spend(50003, stones);
+					x.Star++;
+					r.deltaRaise++;
+					r.result = 0;
+				}
 				if (x != null)
 				{
 					r.level = x.Level;
@@ -406,30 +463,17 @@ namespace GameServer
 			});
 			Answer<IntValueProto, EnterStoreResponseProto>(MsgType.C2S_STORE_ENTER, MsgType.S2C_STOREENTER, (s, q, r) =>
 			{
-				CardBagDetailProto bag = Proto.New<CardBagDetailProto>();
-				bag.cardType = 1;
-				bag.consumeType = 2;
-				bag.consumeOneTime = 100;
-				bag.consumeTenTimes = 1000;
-				r.cardBagDetailList.Add(bag);
-			});
-			Answer<MailRequestProto, MailProto>(MsgType.C2S_MAIL_INFO, MsgType.S2C_MAIL_INFO, (s, q, r) =>
-			{
-				Player.Mail mail = s.Player.Mails.Find(m => m.Id == q.mailId);
-				if (mail == null)
+				// The shop's four bags (ShopPanel reads all four): recruit tickets, diamonds, and two
+				// diamond bags for VIP 1 and 2, at the prices the recruit answer takes.
+				for (int type = 1; type <= 4; type++)
 				{
-					return;
-				}
-				mail.Read = true;
-				r.mailId = mail.Id;
-				r.typeGroup = q.typeGroup;
-				r.title = mail.Title;
-				r.content = mail.Content;
-				r.senderName = "GM";
-				r.status = mail.Gotten ? 2 : 1;
-				foreach (KeyValuePair<int, double> item in mail.Rewards)
-				{
-					r.rewardItems.Add(Item(item.Key, item.Value));
+					CardBagDetailProto bag = Proto.New<CardBagDetailProto>();
+					bag.cardType = type;
+					bag.consumeType = type == 1 ? 1 : 2;
+					bag.consumeOneTime = type == 1 ? 1 : 100;
+					bag.consumeTenTimes = type == 1 ? 10 : 1000;
+					bag.vipLevel = type <= 2 ? 0 : type - 2;
+					r.cardBagDetailList.Add(bag);
 				}
 			});
 			Answer<MailRequestProto, MailGottenProto>(MsgType.C2S_MAIL_GOTTEN, MsgType.S2C_MAIL_GOTTEN, (s, q, r) =>
@@ -459,7 +503,8 @@ namespace GameServer
 				s.Player.Mails.RemoveAll(m => m.Read && (m.Gotten || m.Rewards.Count == 0));
 				r.intValue1 = q.value;
 			});
-			// Reborn: 10 reborn stones (50002), back to level 1.
+			// Reborn: 10 reborn stones (50002) raise the level cap (the client checks level >= reborns *
+			// 100) and give the reborn's talent points.
 			Answer<IntValueProto, RebornsResponseProto>(MsgType.C2S_HUMAN_REBORN, MsgType.S2C_HUMAN_REBORN_CHANGE, (s, q, r) =>
 			{
 				if (!s.Spend(50002, 10))
@@ -469,11 +514,12 @@ namespace GameServer
 					return;
 				}
 				Player p = s.Player;
+				if (p.Reborns < p.RebornTalentPoints.Count)
+				{
+					p.TalentPoints += p.RebornTalentPoints[p.Reborns];
+				}
 				p.Reborns++;
-				p.Level = 1;
-				p.Exp = 0;
 				r.reborns = p.Reborns;
-				s.GiveExp(0);
 			});
 			// Recharge is not there: orders stay unpaid.
 			On<IntIntProto>(MsgType.C2S_ORDER_CREATE, (s, q) => Unpaid(s));
@@ -506,7 +552,6 @@ namespace GameServer
 				s.Send(MsgType.S2C_SEND_CHAT, new SendChatResponseProto());
 				s.Send(MsgType.S2C_NEW_CHAT, new ChatProto { tabId = q.tabId, playerName = s.Player.Name, content = q.content, sendTime = Player.Now(), playerId = s.Player.Id });
 			});
-			On<StringValueProto>(MsgType.C2S_SOCIAL_FRIEND_SEND_REQ, (s, q) => s.Send(MsgType.S2C_SOCIAL_FRIEND_SEND_REQ, Int(0)));
 			// The one player is the whole rank list.
 			Answer<IntValueProto, RankListResponseProto>(MsgType.C2S_RANKLIST, MsgType.S2C_RANKLIST, (s, q, r) =>
 			{
@@ -531,10 +576,6 @@ namespace GameServer
 			Ok(
 				MsgType.C2S_ONEBTN_OPEN_GIFTBOX, MsgType.S2C_OnKey_Item_Num_Change, "OneKeyItemsChangeProto",
 				MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, "CouponRewardProto",
-				MsgType.C2S_CONTSIGN_SIGN, MsgType.S2C_CONTSIGN_SIGN, "ContSignResponseProto",
-				MsgType.C2S_VITALITY_GET_INFO, MsgType.S2C_VITALITY_GET_INFO, "VitalityProto",
-				MsgType.C2S_UNION_LIST, MsgType.S2C_UNION_LIST, "UnionListResponseProto",
-				MsgType.C2S_UNION_DETAIL, MsgType.S2C_UNION_DETAIL, "UnionDetailResponseProto",
 				MsgType.C2S_HANGUP_RECEIVE_REWARD, MsgType.S2C_HANGUP_BAG_RECEIVE, "HangupBagReceiveProto",
 				MsgType.C2S_ACHIEVEMENT_BOSS_GET_REWARD, MsgType.S2C_Achivement_Boss_Get_Reward, "BossAchievementGetRewardResponseProto",
 				MsgType.C2S_WEAPON_INLAY_ONEKEY, MsgType.S2C_WEAPON_INLAY_ONEKEY, "WeaponInlayOneKeyResponseProto",
@@ -546,18 +587,11 @@ namespace GameServer
 				MsgType.C2S_GODHOOD_SET, MsgType.S2C_GodHood_Set, "GodhoodSetResponseProto",
 				MsgType.C2S_GODHOOD_REFRESH, MsgType.S2C_GodHood_Refresh, "GodhoodRefreshResponseProto",
 				MsgType.C2S_GODHOOD_REFRESH_CONFIRM, MsgType.S2C_GodHood_Refresh_Confirm, "GodhoodRefreshConfirmResponseProto",
-				MsgType.C2S_BUY_TIMES, MsgType.S2C_BUY_TIMES, "BuyTimesResponseProto",
-				MsgType.C2S_SECRETSTORE_REFRESH, MsgType.S2C_SECRETSTORE_REFRESH_ITEM, "StoreRefreshResponseProto",
-				MsgType.C2S_SECRETSTORE_BUY, MsgType.S2C_SECRETSTORE_BUY, "StoreBuyItemResponseProto",
-				MsgType.C2S_TALENT_CREATE, MsgType.S2C_TALENT_CREATE, "TalentCreateResponseProto",
-				MsgType.C2S_TALENT_LEVELUP, MsgType.S2C_TATLENT_LEVELUP, "TalentLevelupResponseProto",
 				MsgType.C2S_TALENT_LOCK, MsgType.S2C_TALENTLOCK, "TalentLockResponseProto",
 				MsgType.C2S_TALENT_REMOVE, MsgType.S2C_TALENT_REMOVE, "TalentRemoveResponseProto",
 				MsgType.C2S_CHANGE_TALENT_TAB, MsgType.S2C_CHANGE_TALENT_TAB, "IntIntProto",
 				MsgType.C2S_RULE_UP, MsgType.S2C_RULE_UP, "RuleUpLevelResponseProto",
 				MsgType.C2S_REALM_UP, MsgType.S2C_REALM_UP, "RealmUpLevelResponseProto",
-				MsgType.C2S_START_ARENA, MsgType.S2C_START_ARENA, "StartArenaResponseProto",
-				MsgType.C2S_CURRENT_OPPONENT, MsgType.S2C_CURRENT_OPPONENT, "CurrentOpponentResponseProto",
 				MsgType.C2S_ARENA_FORMATION_CHANGE, MsgType.S2C_ARENA_FORMATION_CHANGE, "ArenaFormationChangeResponseProto",
 				MsgType.C2S_ENTER_DAMAGE, MsgType.S2C_ENTER_DAMAGE, "EventDamageEnterResponseProto",
 				MsgType.C2S_END_DAMAGE, MsgType.S2C_END_DAMAGE, "EventDamageEndResponseProto",
@@ -585,7 +619,6 @@ namespace GameServer
 				MsgType.C2S_BOSS_OPERATE, MsgType.S2C_BOSS_OPERATE, "BossOperateResponseProto",
 				MsgType.C2S_WANTED_DAMAGEREWARD, MsgType.S2C_WANTED_DAMAGEREWARD, "WantedDamageRewardResponseProto",
 				MsgType.C2S_GUILDBOSS_END, MsgType.S2C_GUILDBOSS_END, "GuildBossEndBattleResponseProto",
-				MsgType.C2S_MINER_REQUEST, MsgType.S2C_MINER_RESPONSE, "MineResponseProto",
 				MsgType.C2S_MINER_MANULRESET, MsgType.S2C_MINER_MANULRESET, "ResetMinerResponseProto",
 				MsgType.C2S_ENTER_BACKYARDMINE, MsgType.S2C_ENTER_BACKYARDMINE, "BackyardMineProto",
 				MsgType.C2S_UPGRADE_BACKYARDMINE, MsgType.S2C_UPGRADE_BACKYARDMINE, "BackyardMineUpgradeResponseProto",

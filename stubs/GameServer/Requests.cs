@@ -32,6 +32,8 @@ namespace GameServer
 			ItemsAndShops();
 			Social();
 			Plain();
+			PlayerRequests();
+			SocialScreens();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -182,7 +184,11 @@ namespace GameServer
 				reply.functions.Add(new IntBoolProto { intValue = q.intValue1, boolValue = q.intValue2 != 0 });
 				s.Send(MsgType.S2C_FUNCTION_LOCK_CHANGE, reply);
 			});
-			On<LongValueProto>(MsgType.C2S_ACHIEVEMENT_POWER_CHANGE, (s, q) => s.Send(MsgType.S2C_ACHIEVEMENT_POWER_CHANGE, new LongValueProto { value = q.value }));
+			On<LongValueProto>(MsgType.C2S_ACHIEVEMENT_POWER_CHANGE, (s, q) =>
+			{
+				s.Player.BattlePower = q.value;
+				s.Send(MsgType.S2C_ACHIEVEMENT_POWER_CHANGE, new LongValueProto { value = q.value });
+			});
 		}
 
 		/// <summary>
@@ -194,7 +200,7 @@ namespace GameServer
 			Player p = s.Player;
 			s.Send(MsgType.S2C_ENTERGAMERET, new EnterGameRetProto { data = Proto.Encode(BuildChar(p)) });
 			s.Send(MsgType.S2C_LOGIN_NEW_CONFIG, new StringValueProto { value = "" });
-			s.Send(MsgType.S2C_LOGIN_RELATION, Proto.New<RelationProto>());
+			s.Send(MsgType.S2C_LOGIN_RELATION, BuildRelation(p));
 			s.Send(MsgType.S2C_LOGIN_MAILNUM, new MailNumProto { unreadSystemMailNum = p.Mails.FindAll(m => !m.Read).Count });
 			s.Send(MsgType.S2C_LOGIN_INVITATIONNUM, Proto.New<InvitationNumProto>());
 			s.Send(MsgType.S2C_LOGIN_NOTICE, new StringValueProto { value = p.Notice });
@@ -252,7 +258,9 @@ namespace GameServer
 			// goblin, mine, grand secret place, reborn stones, rules).
 			foreach (int id in new[] { 1, 2, 3, 4, 5, 6, 8, 10, 12 })
 			{
-				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = id == 1 ? p.BossBattleTimes : 0, totalTimes = 5 });
+				int bought;
+				p.BuyTimes.TryGetValue(id, out bought);
+				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = id == 1 ? p.BossBattleTimes : 0, buyTimes = bought, totalTimes = 5 });
 			}
 			foreach (KeyValuePair<int, double> item in p.Items)
 			{
@@ -267,6 +275,20 @@ namespace GameServer
 			c.normalstage.openedStageDetail = OpenedStage(p);
 			c.stagehangup.currentHangUpTime = p.HangUpStart;
 			c.guide.values.AddRange(p.Guides);
+			AddTalents(p, c);
+			// The arena formation starts as the main one.
+			c.arena.retinueFormation.AddRange(c.retinueFormation);
+			c.arena.rank = p.ArenaRank;
+			foreach (Player.Opponent o in p.Opponents)
+			{
+				c.arena.opponents.Add(BuildOpponent(o));
+			}
+			c.unionInfo.unionId = p.UnionId;
+			c.contSign = BuildContSign(p);
+			foreach (int function in p.Functions)
+			{
+				c.lockinfo.functions.Add(new IntBoolProto { intValue = function, boolValue = true });
+			}
 			return c;
 		}
 
@@ -278,6 +300,10 @@ namespace GameServer
 			weapon.rank = w.Rank;
 			weapon.raise = w.Raise;
 			weapon.equipped = w.Equipped;
+			weapon.inlay1 = w.Inlays[0];
+			weapon.inlay2 = w.Inlays[1];
+			weapon.inlay3 = w.Inlays[2];
+			weapon.inlay4 = w.Inlays[3];
 			return weapon;
 		}
 

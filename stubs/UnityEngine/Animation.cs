@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: legacy Animation (clips and the last played recorded; nothing moves).
+// Stand-in for the Unity engine: legacy Animation (clips and the last played recorded; nothing moves,
+// a play ends at once and runs its clip's events).
 // On a blank placeholder object it answers for any clip asked for, as its prefab would have had it.
 using System.Collections;
 using System.Collections.Generic;
@@ -58,6 +59,7 @@ namespace UnityEngine
 		{
 			if (clip == null) return false;
 			lastPlayed = clip.name;
+			RunEvents(clip);
 			return true;
 		}
 
@@ -67,9 +69,25 @@ namespace UnityEngine
 
 		public bool Play(string animation, PlayMode mode)
 		{
-			if (State(animation) == null) return false;
+			AnimationState s = State(animation);
+			if (s == null) return false;
 			lastPlayed = animation;
+			RunEvents(s.clip);
 			return true;
+		}
+
+		// A play finishes at once, so the clip's events call their methods on the object's scripts
+		// at the next Invoke pass of the frame loop.
+		void RunEvents(AnimationClip played)
+		{
+			if (played == null) return;
+			foreach (AnimationEvent e in played.events)
+			{
+				foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+				{
+					if (Messages.FindMethod(b.GetType(), e.functionName, 0) != null) Engine.AddInvoke(b, e.functionName, 0f, -1f);
+				}
+			}
 		}
 
 		public AnimationState PlayQueued(string animation)

@@ -11,6 +11,7 @@ namespace UnityEngine
 	{
 		static readonly List<GameObject> roots = new List<GameObject>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
+		static readonly Dictionary<Type, Action<Component>> prefabParts = new Dictionary<Type, Action<Component>>();
 		static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
@@ -35,6 +36,20 @@ namespace UnityEngine
 		public static void RegisterScene(string sceneName, Action build)
 		{
 			scenes[sceneName] = build;
+		}
+
+		// What a prefab holds beyond single fields (the rows of children its arrays list), named by
+		// the start program for a script type; built when the stand-in fills a new component's
+		// unset fields, before it does.
+		public static void RegisterPrefabPart(Type type, Action<Component> build)
+		{
+			prefabParts[type] = build;
+		}
+
+		internal static void BuildPrefabPart(Component c)
+		{
+			Action<Component> build;
+			if (prefabParts.TryGetValue(c.GetType(), out build)) build(c);
 		}
 
 		// The scene's root objects, in creation order.

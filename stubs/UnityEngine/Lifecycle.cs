@@ -173,6 +173,7 @@ namespace UnityEngine
 		internal static void FillPlaceholders(Component c)
 		{
 			if (c.GetType().Assembly == StandIns) return;
+			Engine.BuildPrefabPart(c);
 			foreach (FieldInfo f in OwnFields(c.GetType()))
 			{
 				if (!IsSerialized(f)) continue;

@@ -1,0 +1,142 @@
+// Stand-in for the game's server: the player's own requests (talents, buying times, the secret store).
+using System;
+using lanmetia;
+
+namespace GameServer
+{
+	public static partial class Requests
+	{
+		// The secret store's price currencies by cost type (SecretShopItemProp's icons): diamonds,
+		// equipment rank stones, retinue rank stones, soul stones, death coins.
+		private static readonly int[] sCostItems = { 0, 2, 50001, 50003, 0, 0, 23, 26 };
+
+		private static void PlayerRequests()
+		{
+			// Learning the next talent costs the points of TalentCreateCosts for the talents owned.
+			Answer<Nothing, TalentCreateResponseProto>(MsgType.C2S_TALENT_CREATE, MsgType.S2C_TALENT_CREATE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				int owned = p.Talents.Count;
+				r.tabId = 1;
+				if (owned >= p.TalentIds.Count || owned >= p.TalentCreateCosts.Count || p.TalentPoints < p.TalentCreateCosts[owned])
+				{
+					r.result = FAILED;
+					return;
+				}
+				p.TalentPoints -= p.TalentCreateCosts[owned];
+				Player.Talent talent = new Player.Talent { Id = p.TalentIds[owned] };
+				p.Talents.Add(talent);
+				r.id = talent.Id;
+				r.recentTalentPt = p.TalentPoints;
+			});
+			// Raising a talent from level L costs L points a level.
+			Answer<IntIntProto, TalentLevelupResponseProto>(MsgType.C2S_TALENT_LEVELUP, MsgType.S2C_TATLENT_LEVELUP, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Player.Talent talent = p.Talents.Find(t => t.Id == q.intValue1);
+				r.tabId = 1;
+				r.id = q.intValue1;
+				if (talent == null)
+				{
+					r.result = FAILED;
+					return;
+				}
+				for (int i = 0; i < Math.Max(1, q.intValue2) && p.TalentPoints >= talent.Level; i++)
+				{
+					p.TalentPoints -= talent.Level;
+					talent.Level++;
+				}
+				r.level = talent.Level;
+				r.talent = p.TalentPoints;
+			});
+			// A buy of times costs the diamonds of BuyTimesPrices for the buys made; buying stage
+			// boss times (1) gives stamina, buying reborn stones (10) gives the stones.
+			Answer<IntValueProto, BuyTimesResponseProto>(MsgType.C2S_BUY_TIMES, MsgType.S2C_BUY_TIMES, (s, q, r) =>
+			{
+				Player p = s.Player;
+				int bought;
+				p.BuyTimes.TryGetValue(q.value, out bought);
+				r.type = q.value;
+				r.buyTimes = bought;
+				r.battleTimes = q.value == 1 ? p.BossBattleTimes : 0;
+				if (p.BuyTimesPrices.Count == 0)
+				{
+					r.result = FAILED;
+					return;
+				}
+				if (!s.Spend(2, p.BuyTimesPrices[Math.Min(bought, p.BuyTimesPrices.Count - 1)]))
+				{
+					r.result = NO_DIAMONDS;
+					return;
+				}
+				p.BuyTimes[q.value] = r.buyTimes = bought + 1;
+				if (q.value == 1)
+				{
+					p.Stamina += p.StaminaPerBuy;
+					s.Send(MsgType.S2C_HUMAN_STAMINA_CHANGE, new StaminaChangeProto { stamina = p.Stamina, lastStaminaUseTime = Player.Now() });
+				}
+				else if (q.value == 10)
+				{
+					s.Give(50002, p.RebornStonesPerBuy);
+				}
+			});
+			// The secret store: showing it costs nothing; a refresh costs a refresh stone (type 1),
+			// 20 diamonds (2) or 40 diamonds (3) and puts every good on sale again.
+			Answer<StoreRefreshRequestProto, StoreRefreshResponseProto>(MsgType.C2S_SECRETSTORE_REFRESH, MsgType.S2C_SECRETSTORE_REFRESH_ITEM, (s, q, r) =>
+			{
+				Player p = s.Player;
+				r.storeId = q.storeId;
+				if (!q.onlyShow)
+				{
+					bool paid = q.refreshType == 1 ? s.Spend(22, 1) : s.Spend(2, q.refreshType == 3 ? 40 : 20);
+					if (!paid)
+					{
+						r.result = q.refreshType == 1 ? FAILED : NO_DIAMONDS;
+						return;
+					}
+					p.SecretStore.ForEach(item => item.Sold = false);
+				}
+				for (int i = 0; i < p.SecretStore.Count; i++)
+				{
+					Player.StoreItem item = p.SecretStore[i];
+					r.items.Add(new RefreshItemProto { id = i + 1, itemId = item.ItemId, num = item.Num, type = p.ItemType(item.ItemId), costType = item.CostType, cost = item.Cost, isSold = item.Sold });
+				}
+			});
+			Answer<IntIntProto, StoreBuyItemResponseProto>(MsgType.C2S_SECRETSTORE_BUY, MsgType.S2C_SECRETSTORE_BUY, (s, q, r) =>
+			{
+				Player p = s.Player;
+				r.storeId = q.intValue1;
+				r.storeItemId = q.intValue2;
+				int index = q.intValue2 - 1;
+				Player.StoreItem item = index >= 0 && index < p.SecretStore.Count ? p.SecretStore[index] : null;
+				int costItem = item != null && item.CostType >= 0 && item.CostType < sCostItems.Length ? sCostItems[item.CostType] : 0;
+				if (item == null || item.Sold || costItem == 0)
+				{
+					r.result = FAILED;
+					return;
+				}
+				if (!s.Spend(costItem, item.Cost))
+				{
+					r.result = costItem == 2 ? NO_DIAMONDS : FAILED;
+					return;
+				}
+				item.Sold = true;
+				s.Give(item.ItemId, item.Num);
+			});
+		}
+
+		/// <summary>
+		/// The talent pages: the first, in use, with the player's talents; the second empty.
+		/// </summary>
+		private static void AddTalents(Player p, EnterGameCharProto c)
+		{
+			TalentSystemProto first = new TalentSystemProto { tabId = 1, isEnabled = true, remainTalent = p.TalentPoints, totalTalent = p.TalentPoints };
+			foreach (Player.Talent talent in p.Talents)
+			{
+				first.talentSkills.Add(new TalentSkillProto { id = talent.Id, level = talent.Level });
+			}
+			c.talentSkillSystem.Add(first);
+			c.talentSkillSystem.Add(new TalentSystemProto { tabId = 2 });
+		}
+	}
+}

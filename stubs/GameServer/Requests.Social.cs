@@ -1,0 +1,346 @@
+// Stand-in for the game's server: the answers of the social and activity screens (mailbox list,
+// arena, guild, friends, daily tasks, sign-in, mining).
+using System;
+using System.Collections.Generic;
+using lanmetia;
+
+namespace GameServer
+{
+	public static partial class Requests
+	{
+		private static void SocialScreens()
+		{
+			// Opening a mail asks for it by id; the mailbox asks without one and gets its group's list.
+			On<MailRequestProto>(MsgType.C2S_MAIL_INFO, (s, q) =>
+			{
+				if (q.mailId != 0)
+				{
+					s.Send(MsgType.S2C_MAIL_INFO, BuildMail(s.Player, q.typeGroup, q.mailId, true));
+					return;
+				}
+				MailListProto list = new MailListProto { typeGroup = q.typeGroup };
+				foreach (Player.Mail mail in s.Player.Mails)
+				{
+					list.mails.Add(BuildMail(s.Player, q.typeGroup, mail.Id, false));
+				}
+				s.Send(MsgType.S2C_MAIL_LIST, list);
+			});
+
+			// The arena: a fight with an opponent is won when the player's battle power is the
+			// higher; a win takes the opponent's rank if it is better and gives arena tokens.
+			Answer<IntValueProto, StartArenaResponseProto>(MsgType.C2S_START_ARENA, MsgType.S2C_START_ARENA, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Player.Opponent opponent = p.Opponents.Find(o => o.Id == q.value);
+				if (opponent == null || p.ArenaBattleTimes >= 5)
+				{
+					r.result = FAILED;
+					return;
+				}
+				p.ArenaBattleTimes++;
+				r.isWin = p.BattlePower >= opponent.BattlePower;
+				if (r.isWin)
+				{
+					if (p.ArenaRank == 0 || opponent.Rank < p.ArenaRank)
+					{
+						int old = p.ArenaRank;
+						p.ArenaRank = opponent.Rank;
+						opponent.Rank = old;
+					}
+					s.Give(ArenaTokenItem, 10);
+					r.rewardItems.Add(Item(ArenaTokenItem, 10));
+				}
+				r.rank = p.ArenaRank;
+				r.battleTimes = p.ArenaBattleTimes;
+				foreach (Player.Opponent o in p.Opponents)
+				{
+					r.opponents.Add(BuildOpponent(o));
+				}
+				r.battleInfo = Proto.New<ArenaBattleInfoProto>();
+			});
+			Answer<Nothing, CurrentOpponentResponseProto>(MsgType.C2S_CURRENT_OPPONENT, MsgType.S2C_CURRENT_OPPONENT, (s, q, r) =>
+			{
+				foreach (Player.Opponent o in s.Player.Opponents)
+				{
+					r.opponentInfoList.Add(BuildOpponent(o));
+				}
+			});
+
+			// The guilds: those of player.json, and the one the player creates.
+			Answer<Nothing, UnionListResponseProto>(MsgType.C2S_UNION_LIST, MsgType.S2C_UNION_LIST, (s, q, r) =>
+			{
+				foreach (Player.Union u in s.Player.Unions)
+				{
+					r.unions.Add(new UnionSummaryProto { id = u.Id, unionName = u.Name, unionLevel = u.Level, unionIcon = u.Icon, num = u.Members, guildMasterName = u.Master });
+				}
+			});
+			Answer<IntStringProto, UnionCreateResponseProto>(MsgType.C2S_UNION_CREATE, MsgType.S2C_UNION_CREATE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				if (p.UnionId != 0 || p.Unions.Exists(u => u.Name == q.stringValue) || !s.Spend(2, UnionPrice))
+				{
+					r.result = p.UnionId != 0 || p.Diamonds >= UnionPrice ? FAILED : NO_DIAMONDS;
+					return;
+				}
+				Player.Union union = new Player.Union { Id = 900 + p.Unions.Count + 1, Name = q.stringValue, Icon = q.intValue, Level = 1, Members = 1, Master = p.Name };
+				p.Unions.Add(union);
+				p.UnionId = union.Id;
+				r.id = union.Id;
+				r.name = union.Name;
+				r.icon = union.Icon;
+			});
+			Answer<Nothing, UnionDetailResponseProto>(MsgType.C2S_UNION_DETAIL, MsgType.S2C_UNION_DETAIL, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Player.Union union = p.Unions.Find(u => u.Id == p.UnionId);
+				if (union == null)
+				{
+					r.result = FAILED;
+					return;
+				}
+				r.unionDetail = new UnionDetailProto { id = union.Id, unionName = union.Name, unionLevel = union.Level, unionIcon = union.Icon };
+				r.unionDetail.members.Add(new UnionMemberProto { id = p.Id, type = union.Master == p.Name ? 1 : 3, name = p.Name, lv = p.Level, reborns = p.Reborns, isMale = p.IsMale, lastOnlineTime = Player.Now() });
+			});
+			// Applying to a guild (action 1) is accepted at once.
+			Answer<IntIntProto, UnionApplyResponseProto>(MsgType.C2S_UNION_APPLY, MsgType.S2C_UNION_APPLY, (s, q, r) =>
+			{
+				r.id = q.intValue1;
+				r.action = q.intValue2;
+				Player.Union union = s.Player.Unions.Find(u => u.Id == q.intValue1);
+				if (union == null || s.Player.UnionId != 0)
+				{
+					r.result = FAILED;
+					return;
+				}
+				if (q.intValue2 == 1)
+				{
+					s.Player.UnionId = union.Id;
+					union.Members++;
+				}
+			});
+
+			// Friends: the arena's opponents are the other players; a friend request is accepted at once.
+			On(MsgType.C2S_SOCIAL_FRIEND_RECOMMEND_LIST, s =>
+			{
+				BriefPlayersProto list = new BriefPlayersProto();
+				foreach (Player.Opponent o in s.Player.Opponents)
+				{
+					if (!s.Player.Friends.Contains(o.Id))
+					{
+						list.players.Add(BuildBriefPlayer(o, false));
+					}
+				}
+				s.Send(MsgType.S2C_SOCIAL_FRIEND_RECOMMEND_LIST, list);
+			});
+			On<StringValueProto>(MsgType.C2S_SOCIAL_FRIEND_SEND_REQ, (s, q) =>
+			{
+				Player.Opponent other = s.Player.Opponents.Find(o => o.Id.ToString() == q.value || o.Name == q.value);
+				if (other == null || s.Player.Friends.Contains(other.Id) || s.Player.Friends.Count >= FriendLimit)
+				{
+					s.Send(MsgType.S2C_SOCIAL_FRIEND_SEND_REQ, Int(FAILED));
+					return;
+				}
+				s.Send(MsgType.S2C_SOCIAL_FRIEND_SEND_REQ, Int(0));
+				s.Player.Friends.Add(other.Id);
+				s.Send(MsgType.S2C_SOCIAL_FRIEND_ADDED, BuildBriefPlayer(other, true));
+			});
+
+			// Daily tasks: each counts what the player has done today; a finished one gives its reward once.
+			Answer<Nothing, VitalityProto>(MsgType.C2S_VITALITY_GET_INFO, MsgType.S2C_VITALITY_GET_INFO, (s, q, r) =>
+			{
+				r.vitality = s.Player.Vitality;
+				foreach (Player.Task task in s.Player.Tasks)
+				{
+					VitalityItemProto item = new VitalityItemProto { id = task.Id, description = task.Description, currentNum = TaskProgress(s.Player, task), maxNum = task.Need, rewardGotten = task.Gotten };
+					foreach (KeyValuePair<int, double> reward in task.Rewards)
+					{
+						item.reward.Add(Item(reward.Key, reward.Value));
+					}
+					r.items.Add(item);
+				}
+			});
+			Answer<IntValueProto, VitalityGetRewardProto>(MsgType.C2S_VITALITY_GET_REWARD, MsgType.S2C_VITALITY_GET_REWARD, (s, q, r) =>
+			{
+				Player.Task task = s.Player.Tasks.Find(t => t.Id == q.value);
+				if (task == null || task.Gotten || TaskProgress(s.Player, task) < task.Need)
+				{
+					r.result = FAILED;
+					return;
+				}
+				task.Gotten = true;
+				r.reward = new RewardProto();
+				foreach (KeyValuePair<int, double> reward in task.Rewards)
+				{
+					s.Give(reward.Key, reward.Value);
+					r.reward.items.Add(new RewardItemProto { type = s.Player.ItemType(reward.Key), id = reward.Key, num = reward.Value });
+				}
+			});
+
+			// The activity screen asks for the info of no activity and gets the running ones: none
+			// beyond the sign-in the client adds itself.
+			On<IntIntProto>(MsgType.C2S_ACTIVITY_INFO, (s, q) =>
+			{
+				if (q.intValue1 == 0)
+				{
+					s.Send(MsgType.S2C_ENTER_ACTIVITY, new EnterActivityProto());
+				}
+			});
+			// Signing in: once a day (days counted as the client counts them, from the epoch at
+			// UTC+8), the next day of player.json's rewards.
+			Answer<IntValueProto, ContSignResponseProto>(MsgType.C2S_CONTSIGN_SIGN, MsgType.S2C_CONTSIGN_SIGN, (s, q, r) =>
+			{
+				Player p = s.Player;
+				int today = Today();
+				if (q.value != p.SignedDays + 1 || q.value > p.SignRewards.Count || p.LastSignDay >= today)
+				{
+					r.result = FAILED;
+					r.lastSignDay = p.LastSignDay;
+					r.signNum = p.SignedDays;
+					return;
+				}
+				p.SignedDays++;
+				p.LastSignDay = today;
+				r.lastSignDay = p.LastSignDay;
+				r.signNum = p.SignedDays;
+				r.isGotten = 2;
+				foreach (KeyValuePair<int, double> reward in p.SignRewards[q.value - 1])
+				{
+					s.Give(reward.Key, reward.Value);
+					r.rewardItemList.Add(new RewardItemProto { type = p.ItemType(reward.Key), id = reward.Key, num = reward.Value });
+				}
+			});
+
+			// Mining: the first dig of the day is free, the others cost 100 diamonds each; each dig
+			// gives ore (item 22) and raises the ore level's progress.
+			Answer<IntValueProto, MineResponseProto>(MsgType.C2S_MINER_REQUEST, MsgType.S2C_MINER_RESPONSE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				int times = Math.Max(1, q.value);
+				int paid = p.MineTimes == 0 ? times - 1 : times;
+				if (!s.Spend(2, 100 * paid))
+				{
+					r.result = NO_DIAMONDS;
+					return;
+				}
+				for (int i = 0; i < times; i++)
+				{
+					MineDetailProto detail = new MineDetailProto { critValue = 1, luckValue = 1 };
+					detail.items.Add(Item(MineOreItem, 1));
+					s.Give(MineOreItem, 1);
+					r.mineDetails.Add(detail);
+				}
+				p.MineTimes += times;
+				p.MineAccumulated += times;
+				r.level = p.MineAccumulated / 30;
+				r.mineTimes = p.MineTimes;
+				r.accumulatedTimes = p.MineAccumulated % 30;
+			});
+		}
+
+		const int ArenaTokenItem = 23;
+		const int MineOreItem = 22;
+		const int UnionPrice = 100;
+		const int FriendLimit = 20;
+
+		public static int Today()
+		{
+			return (int)((Player.Now() + 8 * 3600000L) / 86400000L);
+		}
+
+		/// <summary>
+		/// The sign-in month: each day of player.json's rewards, claimed (2) or not (0).
+		/// </summary>
+		private static ContSignProto BuildContSign(Player p)
+		{
+			ContSignProto sign = new ContSignProto { signMonth = DateTime.UtcNow.AddHours(8).Month, signNum = p.SignedDays, lastSignDay = p.LastSignDay };
+			for (int day = 1; day <= p.SignRewards.Count; day++)
+			{
+				ContSignDetailProto detail = new ContSignDetailProto { day = day, isGottenState = day <= p.SignedDays ? 2 : 0 };
+				foreach (KeyValuePair<int, double> reward in p.SignRewards[day - 1])
+				{
+					detail.rewardList.Add(new RewardItemProto { type = p.ItemType(reward.Key), id = reward.Key, num = reward.Value });
+				}
+				sign.contSignDetailList.Add(detail);
+			}
+			return sign;
+		}
+
+		private static MailProto BuildMail(Player p, int typeGroup, long mailId, bool open)
+		{
+			MailProto r = Proto.New<MailProto>();
+			Player.Mail mail = p.Mails.Find(m => m.Id == mailId);
+			if (mail == null)
+			{
+				return r;
+			}
+			if (open)
+			{
+				mail.Read = true;
+			}
+			r.mailId = mail.Id;
+			r.typeGroup = typeGroup;
+			r.title = mail.Title;
+			r.content = mail.Content;
+			r.senderName = "GM";
+			r.sendTime = mail.SendTime;
+			r.status = mail.Gotten ? 2 : mail.Read ? 1 : 0;
+			foreach (KeyValuePair<int, double> item in mail.Rewards)
+			{
+				r.rewardItems.Add(Item(item.Key, item.Value));
+			}
+			return r;
+		}
+
+		private static OpponentProto BuildOpponent(Player.Opponent o)
+		{
+			OpponentProto r = Proto.New<OpponentProto>();
+			r.id = o.Id;
+			r.name = o.Name;
+			r.isMale = o.IsMale;
+			r.lv = o.Level;
+			r.rank = o.Rank;
+			r.battlePower = o.BattlePower;
+			r.isReal = true;
+			r.hp = o.BattlePower * 10;
+			r.clickDamage = o.BattlePower;
+			return r;
+		}
+
+		/// <summary>
+		/// The player's friends (others of player.json befriended) and how many there may be.
+		/// </summary>
+		private static RelationProto BuildRelation(Player p)
+		{
+			RelationProto relation = Proto.New<RelationProto>();
+			relation.friendNumLimit = FriendLimit;
+			foreach (Player.Opponent o in p.Opponents.FindAll(x => p.Friends.Contains(x.Id)))
+			{
+				relation.friends.players.Add(BuildBriefPlayer(o, true));
+			}
+			return relation;
+		}
+
+		private static BriefPlayerProto BuildBriefPlayer(Player.Opponent o, bool friend)
+		{
+			return new BriefPlayerProto { id = o.Id, name = o.Name, isMale = o.IsMale, level = o.Level, inGame = true, isFriend = friend };
+		}
+
+		/// <summary>
+		/// A task's count: kind "login" is done by being in game, "mail" counts mails claimed,
+		/// "friend" the friends made, "mine" the digs.
+		/// </summary>
+		private static double TaskProgress(Player p, Player.Task task)
+		{
+			double done;
+			switch (task.Kind)
+			{
+				case "login": done = 1; break;
+				case "mail": done = p.Mails.FindAll(m => m.Gotten).Count; break;
+				case "friend": done = p.Friends.Count; break;
+				case "mine": done = p.MineTimes; break;
+				default: done = 0; break;
+			}
+			return Math.Min(done, task.Need);
+		}
+	}
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+
+/// <summary>
+/// Plays the game as its user does: starts the server stand-in and the start program as processes
+/// on free loopback ports, types the given lines into the program and gives back what it printed.
+/// </summary>
+static class GameRun
+{
+	/// <summary>A new account logs in, creates its character and reaches the main screen.</summary>
+	public static readonly string[] NewAccount =
+	{
+		"click UIRoot/UIStart/loginPartPanel OnEnterBtnClick",
+		"send Global CX_LoginEvent tester",
+		"type UIRoot/UIStart/createCharPanel/NameInput Hero1",
+		"click UIRoot/UIStart/createCharPanel OnStartBtnClick",
+		"wait 3",
+	};
+
+	public static string Play(params string[] lines)
+	{
+		return PlayAs(null, lines);
+	}
+
+	// The server holds the player of playerFile (GAME_PLAYER_FILE), or of its own player.json.
+	static string PlayAs(string playerFile, string[] lines)
+	{
+		string dir = AppContext.BaseDirectory;
+		int httpPort = FreePort();
+		int socketPort = FreePort();
+		using (Process server = Run(dir, "GameServer.dll", httpPort, socketPort, playerFile))
+		{
+			try
+			{
+				WaitForPort(httpPort);
+				using (Process game = Run(dir, "Start.dll", httpPort, socketPort, null))
+				{
+					Task<string> output = game.StandardOutput.ReadToEndAsync();
+					Task<string> errors = game.StandardError.ReadToEndAsync();
+					foreach (string line in lines) game.StandardInput.WriteLine(line);
+					game.StandardInput.Close();
+					if (!game.WaitForExit(120000)) game.Kill(true);
+					return output.Result + errors.Result;
+				}
+			}
+			finally
+			{
+				server.Kill(true);
+			}
+		}
+	}
+
+	/// <summary>Plays a new account to the main screen, then the given lines.</summary>
+	public static string FromMainScreen(params string[] lines)
+	{
+		return Play(NewAccount.Concat(lines).ToArray());
+	}
+
+	/// <summary>As FromMainScreen, the server holding the player of the given file.</summary>
+	public static string FromMainScreenAs(string playerFile, params string[] lines)
+	{
+		return PlayAs(playerFile, NewAccount.Concat(lines).ToArray());
+	}
+
+	static Process Run(string dir, string dll, int httpPort, int socketPort, string playerFile)
+	{
+		ProcessStartInfo info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(dir, dll) + "\"");
+		info.WorkingDirectory = RepoFolder.Path;
+		info.RedirectStandardInput = true;
+		info.RedirectStandardOutput = true;
+		info.RedirectStandardError = true;
+		info.UseShellExecute = false;
+		info.Environment["GAME_HOST"] = "127.0.0.1";
+		info.Environment["GAME_HTTP_PORT"] = httpPort.ToString();
+		info.Environment["GAME_SOCKET_PORT"] = socketPort.ToString();
+		if (playerFile != null) info.Environment["GAME_PLAYER_FILE"] = playerFile;
+		Process process = Process.Start(info);
+		if (dll == "GameServer.dll")
+		{
+			process.OutputDataReceived += delegate { };
+			process.ErrorDataReceived += delegate { };
+			process.BeginOutputReadLine();
+			process.BeginErrorReadLine();
+		}
+		return process;
+	}
+
+	static int FreePort()
+	{
+		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		return port;
+	}
+
+	static void WaitForPort(int port)
+	{
+		for (int i = 0; i < 100; i++)
+		{
+			try
+			{
+				using (TcpClient client = new TcpClient())
+				{
+					client.Connect(IPAddress.Loopback, port);
+					return;
+				}
+			}
+			catch (SocketException)
+			{
+				System.Threading.Thread.Sleep(100);
+			}
+		}
+	}
+}
