@@ -140,7 +140,6 @@ public class BattleAreaManager : MonoBehaviour
     /// </summary>
     public void OnBattleAreaClicked()
     {
-        System.Console.Error.WriteLine("DBG2 pause=" + typeof(BattleManager).GetField("pauseFlag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(BattleManager.Instance) + " type=" + recentBattleAreaType + " state=" + BattleManager.Instance.theEnemyController.RecentEnemyState + " hp=" + BattleManager.Instance.enemyBattleInfo.recentHP);
         if (BattleManager.Instance.IsPause())
         {
             return;

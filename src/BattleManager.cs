@@ -3639,6 +3639,8 @@ GameData.Instance.recentNormalStageBrief.recentFightingEnemyID].type;
         beforeBattleDetail.battleEndTime = beforeBattleDetail.battleBeginTime + (long)(accumulatedBattleTimeWhenBossIsKilled * 1000);
         beforeBattleDetail.description = RaldaLin.hashToString(beforeBattleDetail);
 
+        // Handle_StageBossResult reads how the battle ended from here.
+        GameData.Instance.bossBattleResultIsWin = true;
         NetSender.instance.SEND_STAGE_BATTLEEND(
         GameData.Instance.recentBossStageBrief.rankID,
         GameData.Instance.recentBossStageBrief.stageID,
@@ -4654,6 +4656,7 @@ GameData.Instance.recentNormalStageBrief.recentFightingEnemyID].type;
 
                 C_BattleDetailInfo beforeBattleDetail = BuildBattleDetailInfo(1, 0);
 
+                GameData.Instance.bossBattleResultIsWin = false;
                 NetSender.instance.SEND_STAGE_BATTLEEND(
                 GameData.Instance.recentBossStageBrief.rankID,
                 GameData.Instance.recentBossStageBrief.stageID,

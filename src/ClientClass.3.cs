@@ -960,6 +960,8 @@ public partial class ClientClass
 		c_NormalStageBrief.progress = proto.progress;
 		c_NormalStageBrief.difficulty = proto.difficulty;
 		c_NormalStageBrief.rankID = proto.rankId;
+		// The server's enemies replace the placeholder ones the constructor makes.
+		c_NormalStageBrief.normalStageDetailList = new List<C_NormalStageDetail>();
 		for (int i = 0; i < proto.details.Count; i++)
 		{
 			c_NormalStageBrief.normalStageDetailList.Add(S2C_Build_NormalStageDetail(proto.details[i]));

@@ -12,13 +12,15 @@ public class ItemConfigManager : ProtoBase
 	public static Dictionary<int, ItemConfig> itemConfigDic = new Dictionary<int, ItemConfig>();
 
 	/// <summary>
-	/// Item types as the itemType column holds them.
+	/// Item types as the itemType column holds them; Rune is the base the rune item IDs count
+	/// from (a slot's rune is this plus the retinue's and the rank's slot values, as on the
+	/// retinue detail screen).
 	/// </summary>
 	public enum ItemType
 	{
 		Crack = 1,
 		RetinueCrack = 2,
-		Rune = 4,
+		Rune = 59000,
 		WEAPON = 6,
 		BATTLECARD = 7,
 		FBKey = 20,

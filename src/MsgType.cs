@@ -694,4 +694,5 @@ public static class MsgType
 	public const int C2S_ACTIVITY_CONTRACT_CANCEL = 10204;
 	public const int C2S_DRAW_ACTIVITY_EQUIP = 10205;
 	public const int C2S_REFRESH_ACTIVITY_EQUIP = 10206;
+	public const int C2S_ACHIEVEMENT_GET_INFO = 10207;
 }

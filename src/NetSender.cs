@@ -287,6 +287,15 @@ public class NetSender
 		Send(MsgType.C2S_VITALITY_GET_INFO);
 	}
 
+	/// <summary>
+	/// The achievement list, answered with S2C_ACHIEVEMENT_GET_INFO as the daily tasks' with
+	/// S2C_VITALITY_GET_INFO.
+	/// </summary>
+	public void SEND_ACHIEVEMENT_GET_INFO()
+	{
+		Send(MsgType.C2S_ACHIEVEMENT_GET_INFO);
+	}
+
 	public void SEND_MAIL_INFO(int typeGroup, long mailID)
 	{
 		SendMail(MsgType.C2S_MAIL_INFO, typeGroup, mailID);

@@ -28,7 +28,7 @@ public class PlayerInfoPanel : UIBasePopUpPanel
         levelLabel.text = playerInfo.Lv.ToString();
         rebornTimesLabel.text = playerInfo.rebornTimes.ToString();
         vipLevelLabel.text = playerInfo.vipLevel.ToString();
-        battlePowerLabel.text = HelperTools.TranslateDoubleToGString(playerInfo.battlePower);
+        battlePowerLabel.text = HelperTools.TranslateDoubleToGString(playerInfo.playerBattleInfo.battlePower);
         portraitSprite.spriteName = playerInfo.Icon.ToString();
 
         double needExp = PlayerEXPConfigManager.GetExpNeedForLevel(playerInfo.Lv);

@@ -86,6 +86,8 @@ public class AccountTests
 		Assert.Contains(Panel + "createCharPanel/NameInput", Screen(output, 3));
 	}
 
+	// The bind button sits in the account panel's guest-account part (account type 1, which this
+	// channel's client never sets), so the line calls the panel's handler that button is bound to.
 	[Fact]
 	public void BindingAGuestMakesItAnAccountThatEnters()
 	{
@@ -161,8 +163,17 @@ public class AccountTests
 		panel.AccountInput.value = account;
 		panel.PasswordInput.value = password;
 		panel.RepeatPasswordInput.value = repeat;
-
-		panel.OnRegisterBtnClicked();
+		// A passed check asks the login server; none answers here.
+		string saved = GameDefine.REGISTER_ADDRESS;
+		GameDefine.REGISTER_ADDRESS = "http://127.0.0.1:9/register/tryRegister";
+		try
+		{
+			panel.OnRegisterBtnClicked();
+		}
+		finally
+		{
+			GameDefine.REGISTER_ADDRESS = saved;
+		}
 
 		Assert.Equal(message != null, start.popUpPanel.gameObject.activeSelf);
 		if (message != null)
@@ -198,7 +209,10 @@ public class AccountTests
 			});
 		}
 		string saved = GameDefine.LOGIN_ADDRESS;
+		string savedCollect = GameDefine.COLLECT_ADDRESS;
 		GameDefine.LOGIN_ADDRESS = address;
+		// The device report that follows a server list goes nowhere.
+		GameDefine.COLLECT_ADDRESS = "http://127.0.0.1:9/projectg_info";
 		try
 		{
 			GameObject global = new GameObject("Global");
@@ -220,6 +234,7 @@ public class AccountTests
 		finally
 		{
 			GameDefine.LOGIN_ADDRESS = saved;
+			GameDefine.COLLECT_ADDRESS = savedCollect;
 			if (listener != null) listener.Close();
 		}
 	}

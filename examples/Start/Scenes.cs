@@ -18,6 +18,7 @@ static class Scenes
 		Engine.RegisterScene("RestartScene", BuildRestartScene);
 		RegisterEquipmentParts();
 		RegisterBattleParts();
+		LoadGuidePrefabs();
 		RegisterRetinueParts();
 		RegisterSocialParts();
 		RegisterPlayerParts();
@@ -106,6 +107,7 @@ static class Scenes
 		Button(ui.gameObject, "mineBtn", () => ui.FadeToUIState(UIState.MineState));
 		Button(ui.gameObject, "activityBtn", () => NetSender.instance.SEND_ACTIVITY_INFO((int)ActivityPanel.ActivityType.None, 0));
 		Button(ui.gameObject, "dailyTaskBtn", () => NetSender.instance.SEND_VITALITY_GET_INFO());
+		Button(ui.gameObject, "achievementBtn", () => NetSender.instance.SEND_ACHIEVEMENT_GET_INFO());
 		Button(ui.gameObject, "mailBtn", () => NetSender.instance.SEND_MAIL_INFO((int)MAIL_GROUP_TYPE.System, 0));
 		Button(ui.gameObject, "secretShopBtn", () => NetSender.instance.SendSecretStoreRefresh(2, true, 1));
 		Button(ui.gameObject, "rechargeBtn", () => ui.FadeToUIState(UIState.RechargeState));
@@ -190,6 +192,24 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(EquipmentListPanelSingleEquipmentProp), c => ((EquipmentListPanelSingleEquipmentProp)c).theEquipmentListPanel = GameObject.Find("UIMain").GetComponent<UIMain>().theEquipmentListPanel);
 		// The list's type buttons: all, then types 1 to 4.
 		Engine.RegisterPrefabPart(typeof(EquipmentListPanelEquipmentTypeSelectRootKai), c => ((EquipmentListPanelEquipmentTypeSelectRootKai)c).propKais = Row<EquipmentListPanelEquipmentTypeSelectPropKai>(c.gameObject, "typeSelect", 5));
+		// The package's six tabs and its grid of item cells (100 square) in a clipped scroll view;
+		// a cell shows the package's smelting pick.
+		Engine.RegisterPrefabPart(typeof(PackagePanelTypeSelectRootKai), c => ((PackagePanelTypeSelectRootKai)c).selectProps = Row<PackagePanelTypeSelectPropKai>(c.gameObject, "typeSelect", 6));
+		Engine.RegisterPrefabPart(typeof(PackagePanel), c =>
+		{
+			PackagePanel package = (PackagePanel)c;
+			package.theCheckedItemRecord = Child(c.gameObject, "theCheckedItemRecord").AddComponent<CheckedItemRecord>();
+			GameObject view = Child(c.gameObject, "theScrollView");
+			view.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, 0f, 500f, 400f);
+			view.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+			package.huskaPropRoot = Child(view, "huskaPropRoot").AddComponent<VellaVexPropRoot>();
+			package.huskaPropRoot.cellWidth = 100;
+			package.huskaPropRoot.cellHeight = 100;
+			PackageItem cell = Resources.Load<GameObject>("SmallPanel/PackageItem").AddComponent<PackageItem>();
+			Object.DestroyImmediate(cell.theCheckedItemRecord.gameObject);
+			cell.theCheckedItemRecord = package.theCheckedItemRecord;
+			package.huskaPropRoot.propPrefab = cell;
+		});
 		// The result screen's opening animation ends by telling it so (its confirm waits for that).
 		Engine.RegisterPrefabPart(typeof(RankRaisePanel), c =>
 		{
@@ -260,9 +280,10 @@ static class Scenes
 	}
 
 	// The rows the player's screens' prefabs hold: the talent screen's two tabs and their selected
-	// marks, the reborn screen's now and after columns, a stage's three stars and four drops; the
-	// shop's four card bags, each turning between its two faces (front and back), a face with its
-	// draw-once and draw-ten buttons and its reward slots (the first for the week card).
+	// marks, the reborn screen's now and after columns; the shop's four card bags, each turning
+	// between its two faces (front and back), a face with its draw-once and draw-ten buttons and
+	// its reward slots (the first for the week card); the draw's reward screen with a slot for a
+	// single draw and ten for a ten-draw (each with its showing animation), and their effects.
 	static void RegisterPlayerParts()
 	{
 		Engine.RegisterPrefabPart(typeof(TalentPanel), c =>
@@ -272,13 +293,6 @@ static class Scenes
 			talent.selectedTabSprites = Objects(talent.gameObject, "selectedTab", 2);
 		});
 		Engine.RegisterPrefabPart(typeof(RebornPanel), c => ((RebornPanel)c).renbornDetailInfo = Row<RebornDetailInfo>(c.gameObject, "rebornDetailInfo", 2));
-		Engine.RegisterPrefabPart(typeof(LevelSelectSmallLevelDetailPanel), c =>
-		{
-			LevelSelectSmallLevelDetailPanel detail = (LevelSelectSmallLevelDetailPanel)c;
-			detail.stars = Objects(detail.gameObject, "star", 3);
-			detail.grayStars = Objects(detail.gameObject, "grayStar", 3);
-			detail.dropItems = Row<GeneralItem>(detail.gameObject, "dropItem", 4);
-		});
 		Engine.RegisterPrefabPart(typeof(ShopPanel), c =>
 		{
 			ShopPanel shop = (ShopPanel)c;
@@ -289,6 +303,14 @@ static class Scenes
 				turn.frontRoot = bag.retinueRecruitHUD[0].gameObject;
 				turn.backRoot = bag.retinueRecruitHUD[1].gameObject;
 			}
+		});
+		Engine.RegisterPrefabPart(typeof(ShopRewardRoot), c =>
+		{
+			ShopRewardRoot reward = (ShopRewardRoot)c;
+			reward.shopRewardItems = Row<ShopRewardItem>(reward.gameObject, "shopRewardItem", 11);
+			foreach (ShopRewardItem item in reward.shopRewardItems) item.gameObject.AddComponent<Animation>();
+			reward.singleDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "singleDrawEffect", 1);
+			reward.tenDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "tenDrawEffect", 1);
 		});
 		Engine.RegisterPrefabPart(typeof(RetinueRecruitProp), c => ((RetinueRecruitProp)c).retinueRecruitHUD = Row<RetinueRecruitHUD>(c.gameObject, "face", 2));
 		Engine.RegisterPrefabPart(typeof(RetinueRecruitHUD), c =>
@@ -304,13 +326,24 @@ static class Scenes
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
-			bool panel = (f.Name.StartsWith("the") && (IsPanel(f.Name) || IsPanel(f.FieldType.Name))) || f.Name.EndsWith("PanelGO") || f.Name.EndsWith("PanelKai") || f.Name == "waitingServerPanel";
+			bool panel = (f.Name.StartsWith("the") && (IsPanel(f.Name) || IsPanel(f.FieldType.Name))) || f.Name.EndsWith("PanelGO") || f.Name.EndsWith("PanelKai");
 			bool component = typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract;
 			if (!panel || (f.FieldType != typeof(GameObject) && !component)) continue;
 			GameObject go = Child(c.gameObject, f.Name);
 			go.SetActive(false);
 			f.SetValue(c, component ? (object)go.AddComponent(f.FieldType) : go);
 		}
+	}
+
+	// An animation clip that calls the method at its end.
+	static AnimationClip Clip(string name, string endEvent)
+	{
+		AnimationClip clip = new AnimationClip();
+		clip.name = name;
+		AnimationEvent e = new AnimationEvent();
+		e.functionName = endEvent;
+		clip.AddEvent(e);
+		return clip;
 	}
 
 	static GameObject[] Objects(GameObject parent, string name, int count)
@@ -325,6 +358,18 @@ static class Scenes
 		T[] row = new T[count];
 		for (int i = 0; i < count; i++) row[i] = Child(parent, name + (i + 1)).AddComponent<T>();
 		return row;
+	}
+
+	// A tutorial step's guide button (the prefab "Guide_<step ID>") carries the script of that name,
+	// which moves the tutorial on when the button is pressed.
+	static void LoadGuidePrefabs()
+	{
+		foreach (System.Type type in typeof(Guide_1).Assembly.GetTypes())
+		{
+			if (!type.Name.StartsWith("Guide_") || !typeof(MonoBehaviour).IsAssignableFrom(type)) continue;
+			GameObject prefab = Resources.Load(GameDefine.UIGuidePath + type.Name) as GameObject;
+			if (prefab != null) prefab.AddComponent(type);
+		}
 	}
 
 	// The battle screen's prefab (UIBattle): its panels and pop-ups (as on the main screen, and the
@@ -397,6 +442,11 @@ static class Scenes
 			panel.shinningStars = Objects(panel.gameObject, "star", 3);
 			panel.resultRankInfos = Objects(panel.gameObject, "resultRank", 3);
 			panel.resultRankInfoForDModes = Objects(panel.gameObject, "resultRankDMode", 3);
+			// Its two animations, each ending in the event that moves the panel on (the rewards
+			// shown, then the panel closable).
+			panel.gameObject.AddComponent<Animation>().clip = Clip("BattleResult", "OnAnimationFinished");
+			panel.secondPartAnimation = panel.gameObject.AddComponent<Animation>();
+			panel.secondPartAnimation.clip = Clip("BattleResultSecondPart", "OnSecondAnimationFinished");
 		});
 	}
 

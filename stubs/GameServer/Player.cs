@@ -17,6 +17,8 @@ namespace GameServer
 			public bool Equipped { get; set; }
 			// The gems set in slots 1 to 4 (item ids, 0 for none).
 			public int[] Inlays { get; set; } = new int[4];
+			// The slots' gem colours, as EquipmentConfig's GemSlots of the weapon.
+			public int[] GemSlots { get; set; } = new int[4];
 		}
 
 		public class Retinue
@@ -26,6 +28,8 @@ namespace GameServer
 			public double Exp { get; set; }
 			public int Rank { get; set; } = 1;
 			public int Star { get; set; } = 1;
+			// The rune in each of the four rune slots, 0 for none.
+			public List<int> Runes { get; set; } = new List<int> { 0, 0, 0, 0 };
 		}
 
 		public class Stage
@@ -86,7 +90,7 @@ namespace GameServer
 			public string Master { get; set; } = "";
 		}
 
-		// A daily task: what it counts (Kind), how many it needs, and its reward.
+		// A daily task or achievement: what it counts (Kind), how many it needs, and its reward.
 		public class Task
 		{
 			public int Id { get; set; }
@@ -123,10 +127,13 @@ namespace GameServer
 		public List<Mail> Mails { get; set; } = new List<Mail>();
 		// The functions (UnlockConfig ids) the player has unlocked.
 		public List<int> Functions { get; set; } = new List<int>();
+		// The battle power the arena compares (the client reports it as it grows).
+		public double BattlePower { get; set; }
 		public string Notice { get; set; } = "";
 		public List<Opponent> Opponents { get; set; } = new List<Opponent>();
 		public List<Union> Unions { get; set; } = new List<Union>();
 		public List<Task> Tasks { get; set; } = new List<Task>();
+		public List<Task> Achievements { get; set; } = new List<Task>();
 		public List<Dictionary<int, double>> SignRewards { get; set; } = new List<Dictionary<int, double>>();
 		// Talents: the points left, the talents there are to learn (in turn), the points learning
 		// the next one costs while owning 0, 1, 2 ... (TalentCreateConfig); raising a talent from
@@ -152,10 +159,11 @@ namespace GameServer
 		public int BossBattleTimes;
 		public List<int> Guides = new List<int>();
 		public long HangUpStart;
-		public double BattlePower;
+		public int ArenaToken;
 		public int ArenaRank;
 		public int ArenaBattleTimes;
 		public int UnionId;
+		public List<int> UnionApplies = new List<int>();
 		public List<int> Friends = new List<int>();
 		public int Vitality;
 		public int SignedDays;

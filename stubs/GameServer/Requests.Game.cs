@@ -36,8 +36,8 @@ namespace GameServer
 					r.details.Add(Enemy(p, stage, i));
 				}
 			});
-			// One enemy beaten (result 1): its gold and experience, progress towards the boss, and
-			// the enemy that takes its place.
+			// One enemy beaten (result 0; 1 is an enemy that left, as chests and altars do): its gold
+			// and experience, progress towards the boss, and the enemy that takes its place.
 			Answer<StageContinueRequestProto, StageStepProto>(MsgType.C2S_STAGE_CONTINUE, MsgType.S2C_STAGE_STEP_STATE, (s, q, r) =>
 			{
 				Player p = s.Player;
@@ -45,11 +45,16 @@ namespace GameServer
 				r.currentStageId = stage.Id;
 				r.rankId = q.rankId;
 				r.detail = Enemy(p, stage, q.enemyId);
-				if (q.result == 1)
+				if (q.result == 0)
 				{
 					s.Give(1, p.GoldPerEnemy);
 					r.heroLevelUp = s.GiveExp(p.ExpPerEnemy);
 					p.StageProgress = Math.Min(100, p.StageProgress + 100.0 / p.EnemiesPerStage);
+				}
+				else
+				{
+					// No experience, so no level change for the client to apply.
+					r.heroLevelUp = null;
 				}
 				r.progress = p.StageProgress;
 				r.nextProcessId = q.enemyId + 1;
@@ -179,9 +184,9 @@ namespace GameServer
 			On<IntValueProto>(MsgType.C2S_WEAPON_UNEQUIP, (s, q) => Equip(s, q.value, false, MsgType.S2C_WEAPON_UNEQUIP));
 			Answer<IntIntProto, WeaponLevelChangeProto>(MsgType.C2S_WEAPON_STRENGTHEN, MsgType.S2C_WEAPON_LEVELUP, (s, q, r) =>
 			{
-				Player.Weapon w;
+				Player.Weapon w = s.Player.GetWeapon(q.intValue1);
 				r.weaponId = q.intValue1;
-				r.result = RaiseWeapon(s, q.intValue1, Math.Max(1, q.intValue2), x => x.Level, (x, v) => x.Level = v, 10, out w);
+				r.result = w == null ? FAILED : Strengthen(s, w, Math.Max(1, q.intValue2));
 				if (w != null)
 				{
 					r.level = w.Level;
@@ -194,6 +199,11 @@ namespace GameServer
 				Player.Weapon w;
 				r.weaponId = q.intValue1;
 				r.result = RaiseWeapon(s, q.intValue1, Math.Max(1, q.intValue2), x => x.Rank, (x, v) => x.Rank = v, 200, out w);
+				if (r.result == 0)
+				{
+					// The gems go into the new rank (the client empties the slots too).
+					Array.Clear(w.Inlays, 0, w.Inlays.Length);
+				}
 				if (w != null)
 				{
 					r.level = w.Level;
@@ -221,10 +231,40 @@ namespace GameServer
 				r.weaponId = q.intValue1;
 				r.inlayNum = q.intValue2;
 				r.itemId = q.intValue3;
-				if (q.intValue3 > 0 && !s.Spend(q.intValue3, 1))
+				Player.Weapon w = s.Player.GetWeapon(q.intValue1);
+				if (w == null || (q.intValue3 > 0 && !s.Spend(q.intValue3, 1)))
 				{
 					r.result = FAILED;
+					return;
 				}
+				if (q.intValue2 >= 1 && q.intValue2 <= 4)
+				{
+					w.Inlays[q.intValue2 - 1] = q.intValue3;
+				}
+			});
+			// One key fills each empty slot with the gem it takes (58000 + colour * 100 + rank) when
+			// the bag has one.
+			Answer<IntIntProto, WeaponInlayOneKeyResponseProto>(MsgType.C2S_WEAPON_INLAY_ONEKEY, MsgType.S2C_WEAPON_INLAY_ONEKEY, (s, q, r) =>
+			{
+				Player.Weapon w = s.Player.GetWeapon(q.intValue1);
+				r.weaponId = q.intValue1;
+				if (w == null)
+				{
+					r.result = FAILED;
+					return;
+				}
+				for (int i = 0; i < 4; i++)
+				{
+					int gem = 58000 + w.GemSlots[i] * 100 + w.Rank;
+					if (w.Inlays[i] <= 0 && s.Spend(gem, 1))
+					{
+						w.Inlays[i] = gem;
+					}
+				}
+				r.inlay1 = w.Inlays[0];
+				r.inlay2 = w.Inlays[1];
+				r.inlay3 = w.Inlays[2];
+				r.inlay4 = w.Inlays[3];
 			});
 			// Composing makes the weapon from its cracks (item 30000 + id, 10 of them).
 			Answer<IntValueProto, WeaponComposeResultProto>(MsgType.C2S_WEAPON_COMPOSE, MsgType.S2C_WEAPON_COMPOSE, (s, q, r) =>
@@ -239,6 +279,25 @@ namespace GameServer
 				s.Player.Weapons.Add(weapon);
 				s.Send(MsgType.S2C_WEAPON_ADD, BuildWeapon(weapon));
 			});
+		}
+
+		/// <summary>
+		/// Levels a weapon up times, each level paid in gold as EquipmentLevelConfig's rows say: 10
+		/// from level 1, doubling each level up to 160 from level 5 on.
+		/// </summary>
+		private static int Strengthen(Session s, Player.Weapon w, int times)
+		{
+			double cost = 0;
+			for (int level = w.Level; level < w.Level + times; level++)
+			{
+				cost += 10 * Math.Pow(2, Math.Min(level, 5) - 1);
+			}
+			if (!s.Spend(1, cost))
+			{
+				return NO_GOLD;
+			}
+			w.Level += times;
+			return 0;
 		}
 
 		/// <summary>
@@ -330,11 +389,20 @@ namespace GameServer
 					r.raise = x.Star;
 				}
 			});
+			// A rank for gold once every rune slot holds a rune; the runes go with it.
 			Answer<IntIntIntProto, RetinueRankUpResponseProto>(MsgType.C2S_RETINUE_RANKUP, MsgType.S2C_RETINUE_RANKUP, (s, q, r) =>
 			{
-				Player.Retinue x;
+				Player.Retinue x = s.Player.GetRetinue(q.intValue1);
 				r.id = q.intValue1;
-				r.result = RaiseRetinue(s, q.intValue1, Math.Max(1, q.intValue3), y => y.Rank, (y, v) => y.Rank = v, 200, out x);
+				r.result = FAILED;
+				if (x != null && !x.Runes.Contains(0))
+				{
+					r.result = RaiseRetinue(s, q.intValue1, Math.Max(1, q.intValue3), y => y.Rank, (y, v) => y.Rank = v, 200, out x);
+				}
+				if (r.result == 0)
+				{
+					x.Runes = new List<int> { 0, 0, 0, 0 };
+				}
 				if (x != null)
 				{
 					r.level = x.Level;
@@ -390,6 +458,37 @@ namespace GameServer
 				r.formation = q.intValue1;
 				r.id = q.intValue2;
 			});
+			// Each empty rune slot takes a rune the player holds (items 59001 and up), the lowest first.
+			Answer<IntIntProto, RetinueInlayOneKeyResponseProto>(MsgType.C2S_RETINUE_INLAY_ONEKEY, MsgType.S2C_RETINUE_INLAY_ONEKEY, (s, q, r) =>
+			{
+				Player.Retinue x = s.Player.GetRetinue(q.intValue1);
+				r.id = q.intValue1;
+				if (x == null)
+				{
+					r.result = FAILED;
+					return;
+				}
+				for (int slot = 0; slot < x.Runes.Count; slot++)
+				{
+					List<int> runes = new List<int>();
+					foreach (KeyValuePair<int, double> item in s.Player.Items)
+					{
+						if (item.Key > 59000 && item.Key < 60000 && item.Value >= 1)
+						{
+							runes.Add(item.Key);
+						}
+					}
+					runes.Sort();
+					if (x.Runes[slot] == 0 && runes.Count > 0 && s.Spend(runes[0], 1))
+					{
+						x.Runes[slot] = runes[0];
+					}
+				}
+				r.runeHole0 = x.Runes[0];
+				r.runeHole1 = x.Runes[1];
+				r.runeHole2 = x.Runes[2];
+				r.runeHole3 = x.Runes[3];
+			});
 			// Composing recruits the retinue from its cracks (item 40000 + id, 10 of them).
 			Answer<IntValueProto, RetinueComposeResponseProto>(MsgType.C2S_RETINUE_COMPOSE, MsgType.S2C_RETINUE_COMPOSE, (s, q, r) =>
 			{
@@ -405,12 +504,13 @@ namespace GameServer
 			Answer<IntValueProto, RetinueMyRetinueOffResponse>(MsgType.C2S_RETINUE_MYRETINUE_OFF, MsgType.S2C_RETINUE_MYRETINUE_OFF, (s, q, r) => r.id = q.value);
 			Answer<IntValueProto, RetinueMyWeaponOnResponse>(MsgType.C2S_RETINUE_MYWEAPON_ON, MsgType.S2C_RETINUE_MYWEAPON_ON, (s, q, r) => r.id = q.value);
 			Answer<IntValueProto, RetinueMyWeaponOffResponse>(MsgType.C2S_RETINUE_MYWEAPON_OFF, MsgType.S2C_RETINUE_MYWEAPON_OFF, (s, q, r) => r.id = q.value);
-			// Recruiting: a recruit ticket (50005) or 100 diamonds a draw, each giving one crack
+			// Recruiting: a recruit ticket (50005) a draw from the ticket bag (card type 1), 100
+			// diamonds a draw from the others (STORE_ENTER's prices), each giving one crack
 			// of a retinue, in turn.
 			Answer<IntIntProto, DrawCardResponseProto>(MsgType.C2S_DRAWCARD, MsgType.S2C_DRAWCARD, (s, q, r) =>
 			{
 				int times = Math.Max(1, q.intValue2);
-				if (!s.Spend(50005, times) && !s.Spend(2, 100 * times))
+				if (q.intValue1 == 1 ? !s.Spend(50005, times) : !s.Spend(2, 100 * times))
 				{
 					r.result = NO_DIAMONDS;
 					return;
@@ -547,11 +647,9 @@ namespace GameServer
 
 		private static void Social()
 		{
-			On<SendChatRequestProto>(MsgType.C2S_SEND_CHAT, (s, q) =>
-			{
-				s.Send(MsgType.S2C_SEND_CHAT, new SendChatResponseProto());
-				s.Send(MsgType.S2C_NEW_CHAT, new ChatProto { tabId = q.tabId, playerName = s.Player.Name, content = q.content, sendTime = Player.Now(), playerId = s.Player.Id });
-			});
+			// The sender shows its own message once the send is confirmed; the others (none here)
+			// would get it as S2C_NEW_CHAT.
+			On<SendChatRequestProto>(MsgType.C2S_SEND_CHAT, (s, q) => s.Send(MsgType.S2C_SEND_CHAT, new SendChatResponseProto()));
 			// The one player is the whole rank list.
 			Answer<IntValueProto, RankListResponseProto>(MsgType.C2S_RANKLIST, MsgType.S2C_RANKLIST, (s, q, r) =>
 			{
@@ -578,11 +676,9 @@ namespace GameServer
 				MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, "CouponRewardProto",
 				MsgType.C2S_HANGUP_RECEIVE_REWARD, MsgType.S2C_HANGUP_BAG_RECEIVE, "HangupBagReceiveProto",
 				MsgType.C2S_ACHIEVEMENT_BOSS_GET_REWARD, MsgType.S2C_Achivement_Boss_Get_Reward, "BossAchievementGetRewardResponseProto",
-				MsgType.C2S_WEAPON_INLAY_ONEKEY, MsgType.S2C_WEAPON_INLAY_ONEKEY, "WeaponInlayOneKeyResponseProto",
 				MsgType.C2S_DIAMOND_COMPOSE, MsgType.S2C_DIAMOND_COMPOSE, "DiamandComposeResultProto",
 				MsgType.C2S_OPERATION_MYSTERYSTONE, MsgType.S2C_OPERATION_MYSTERYSTONE, "OperationMysteryStoneResponseProto",
 				MsgType.C2S_RETINUE_RUNES_INLAY, MsgType.S2C_RETINUE_RUNESINLAY, "RetinueRunesInlayResponseProto",
-				MsgType.C2S_RETINUE_INLAY_ONEKEY, MsgType.S2C_RETINUE_INLAY_ONEKEY, "RetinueInlayOneKeyResponseProto",
 				MsgType.C2S_RUNE_COMPOSE, MsgType.S2C_RUNE_COMPOSE, "RuleComposeResultProto",
 				MsgType.C2S_GODHOOD_SET, MsgType.S2C_GodHood_Set, "GodhoodSetResponseProto",
 				MsgType.C2S_GODHOOD_REFRESH, MsgType.S2C_GodHood_Refresh, "GodhoodRefreshResponseProto",

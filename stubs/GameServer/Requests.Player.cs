@@ -126,17 +126,23 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The talent pages: the first, in use, with the player's talents; the second empty.
+		/// The talent pages: the first, in use, with the player's talents; the second empty. Both
+		/// have the points earned in all: those left and those the talents cost.
 		/// </summary>
 		private static void AddTalents(Player p, EnterGameCharProto c)
 		{
-			TalentSystemProto first = new TalentSystemProto { tabId = 1, isEnabled = true, remainTalent = p.TalentPoints, totalTalent = p.TalentPoints };
-			foreach (Player.Talent talent in p.Talents)
+			long total = p.TalentPoints;
+			TalentSystemProto first = new TalentSystemProto { tabId = 1, isEnabled = true, remainTalent = p.TalentPoints };
+			for (int i = 0; i < p.Talents.Count; i++)
 			{
+				Player.Talent talent = p.Talents[i];
 				first.talentSkills.Add(new TalentSkillProto { id = talent.Id, level = talent.Level });
+				total += i < p.TalentCreateCosts.Count ? p.TalentCreateCosts[i] : 0;
+				total += (long)talent.Level * (talent.Level - 1) / 2;
 			}
+			first.totalTalent = total;
 			c.talentSkillSystem.Add(first);
-			c.talentSkillSystem.Add(new TalentSystemProto { tabId = 2 });
+			c.talentSkillSystem.Add(new TalentSystemProto { tabId = 2, remainTalent = total, totalTalent = total });
 		}
 	}
 }

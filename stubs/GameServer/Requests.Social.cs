@@ -26,8 +26,9 @@ namespace GameServer
 				s.Send(MsgType.S2C_MAIL_LIST, list);
 			});
 
-			// The arena: a fight with an opponent is won when the player's battle power is the
-			// higher; a win takes the opponent's rank if it is better and gives arena tokens.
+			// The arena: a fight with an opponent is won when the player's battle power is not the
+			// lower; a win takes the opponent's rank if it is better (the opponent takes the player's) and gives
+			// arena tokens.
 			Answer<IntValueProto, StartArenaResponseProto>(MsgType.C2S_START_ARENA, MsgType.S2C_START_ARENA, (s, q, r) =>
 			{
 				Player p = s.Player;
@@ -47,8 +48,8 @@ namespace GameServer
 						p.ArenaRank = opponent.Rank;
 						opponent.Rank = old;
 					}
-					s.Give(ArenaTokenItem, 10);
-					r.rewardItems.Add(Item(ArenaTokenItem, 10));
+					p.ArenaToken += ArenaWinTokens;
+					s.Send(MsgType.S2C_ARENAATOKEN, new ArenaTokenChangeProto { arenaToken = p.ArenaToken });
 				}
 				r.rank = p.ArenaRank;
 				r.battleTimes = p.ArenaBattleTimes;
@@ -56,7 +57,7 @@ namespace GameServer
 				{
 					r.opponents.Add(BuildOpponent(o));
 				}
-				r.battleInfo = Proto.New<ArenaBattleInfoProto>();
+				r.battleInfo = ArenaBattle(p.BattlePower, opponent.BattlePower);
 			});
 			Answer<Nothing, CurrentOpponentResponseProto>(MsgType.C2S_CURRENT_OPPONENT, MsgType.S2C_CURRENT_OPPONENT, (s, q, r) =>
 			{
@@ -101,21 +102,22 @@ namespace GameServer
 				r.unionDetail = new UnionDetailProto { id = union.Id, unionName = union.Name, unionLevel = union.Level, unionIcon = union.Icon };
 				r.unionDetail.members.Add(new UnionMemberProto { id = p.Id, type = union.Master == p.Name ? 1 : 3, name = p.Name, lv = p.Level, reborns = p.Reborns, isMale = p.IsMale, lastOnlineTime = Player.Now() });
 			});
-			// Applying to a guild (action 1) is accepted at once.
+			// Applying to a guild (action 0) waits for its master, as does the player's
+			// application list; action 1 withdraws the application.
 			Answer<IntIntProto, UnionApplyResponseProto>(MsgType.C2S_UNION_APPLY, MsgType.S2C_UNION_APPLY, (s, q, r) =>
 			{
+				Player p = s.Player;
 				r.id = q.intValue1;
 				r.action = q.intValue2;
-				Player.Union union = s.Player.Unions.Find(u => u.Id == q.intValue1);
-				if (union == null || s.Player.UnionId != 0)
+				if (!p.Unions.Exists(u => u.Id == q.intValue1) || p.UnionId != 0)
 				{
 					r.result = FAILED;
 					return;
 				}
-				if (q.intValue2 == 1)
+				p.UnionApplies.Remove(q.intValue1);
+				if (q.intValue2 == 0)
 				{
-					s.Player.UnionId = union.Id;
-					union.Members++;
+					p.UnionApplies.Add(q.intValue1);
 				}
 			});
 
@@ -145,7 +147,8 @@ namespace GameServer
 				s.Send(MsgType.S2C_SOCIAL_FRIEND_ADDED, BuildBriefPlayer(other, true));
 			});
 
-			// Daily tasks: each counts what the player has done today; a finished one gives its reward once.
+			// Daily tasks and achievements: each counts what the player has done; a finished one gives
+			// its reward once.
 			Answer<Nothing, VitalityProto>(MsgType.C2S_VITALITY_GET_INFO, MsgType.S2C_VITALITY_GET_INFO, (s, q, r) =>
 			{
 				r.vitality = s.Player.Vitality;
@@ -161,19 +164,27 @@ namespace GameServer
 			});
 			Answer<IntValueProto, VitalityGetRewardProto>(MsgType.C2S_VITALITY_GET_REWARD, MsgType.S2C_VITALITY_GET_REWARD, (s, q, r) =>
 			{
-				Player.Task task = s.Player.Tasks.Find(t => t.Id == q.value);
-				if (task == null || task.Gotten || TaskProgress(s.Player, task) < task.Need)
+				int result;
+				r.reward = Claim(s, s.Player.Tasks.Find(t => t.Id == q.value), out result);
+				r.result = result;
+			});
+			Answer<Nothing, AchievementProto>(MsgType.C2S_ACHIEVEMENT_GET_INFO, MsgType.S2C_ACHIEVEMENT_GET_INFO, (s, q, r) =>
+			{
+				foreach (Player.Task task in s.Player.Achievements)
 				{
-					r.result = FAILED;
-					return;
+					AchievementItemProto item = new AchievementItemProto { id = task.Id, description = task.Description, currentNum = TaskProgress(s.Player, task), maxNum = task.Need, rewardGotten = task.Gotten };
+					foreach (KeyValuePair<int, double> reward in task.Rewards)
+					{
+						item.reward.Add(Item(reward.Key, reward.Value));
+					}
+					r.achievementList.Add(item);
 				}
-				task.Gotten = true;
-				r.reward = new RewardProto();
-				foreach (KeyValuePair<int, double> reward in task.Rewards)
-				{
-					s.Give(reward.Key, reward.Value);
-					r.reward.items.Add(new RewardItemProto { type = s.Player.ItemType(reward.Key), id = reward.Key, num = reward.Value });
-				}
+			});
+			Answer<IntValueProto, AchievementGetRewardProto>(MsgType.C2S_ACHIEVEMENT_GET_REWARD, MsgType.S2C_ACHIEVEMENT_GET_REWARD, (s, q, r) =>
+			{
+				int result;
+				r.reward = Claim(s, s.Player.Achievements.Find(t => t.Id == q.value), out result);
+				r.result = result;
 			});
 
 			// The activity screen asks for the info of no activity and gets the running ones: none
@@ -237,7 +248,7 @@ namespace GameServer
 			});
 		}
 
-		const int ArenaTokenItem = 23;
+		const int ArenaWinTokens = 10;
 		const int MineOreItem = 22;
 		const int UnionPrice = 100;
 		const int FriendLimit = 20;
@@ -291,6 +302,31 @@ namespace GameServer
 			return r;
 		}
 
+		/// <summary>
+		/// The replay of an arena fight between the two masters: three rounds, each master starting
+		/// with ten times its battle power in hit points and dealing four times it a round.
+		/// </summary>
+		private static ArenaBattleInfoProto ArenaBattle(double myPower, double enemyPower)
+		{
+			ArenaBattleInfoProto battle = Proto.New<ArenaBattleInfoProto>();
+			double myHP = Math.Max(1, myPower * 10);
+			double enemyHP = Math.Max(1, enemyPower * 10);
+			for (int round = 1; round <= 3; round++)
+			{
+				ArenaBattleInfoDetailProto detail = Proto.New<ArenaBattleInfoDetailProto>();
+				detail.round = round;
+				detail.myHP = myHP;
+				detail.enemyHP = enemyHP;
+				detail.myMasterDamage = myPower * 4;
+				detail.enemyMasterDamage = enemyPower * 4;
+				battle.arenaBattleInfoDetailList.Add(detail);
+				myHP = Math.Max(0, myHP - detail.enemyMasterDamage);
+				enemyHP = Math.Max(0, enemyHP - detail.myMasterDamage);
+			}
+			battle.finalStatus = new ArenaBattleFinalStatusProto { myHP = myHP, enemyHP = enemyHP };
+			return battle;
+		}
+
 		private static OpponentProto BuildOpponent(Player.Opponent o)
 		{
 			OpponentProto r = Proto.New<OpponentProto>();
@@ -326,8 +362,30 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A task's count: kind "login" is done by being in game, "mail" counts mails claimed,
-		/// "friend" the friends made, "mine" the digs.
+		/// Gives a finished task's reward once; FAILED (and nothing) for a task unknown, unfinished
+		/// or claimed.
+		/// </summary>
+		private static RewardProto Claim(Session s, Player.Task task, out int result)
+		{
+			RewardProto reward = new RewardProto();
+			if (task == null || task.Gotten || TaskProgress(s.Player, task) < task.Need)
+			{
+				result = FAILED;
+				return reward;
+			}
+			result = 0;
+			task.Gotten = true;
+			foreach (KeyValuePair<int, double> item in task.Rewards)
+			{
+				s.Give(item.Key, item.Value);
+				reward.items.Add(new RewardItemProto { type = s.Player.ItemType(item.Key), id = item.Key, num = item.Value });
+			}
+			return reward;
+		}
+
+		/// <summary>
+		/// A task's count: kind "login" is done by being in game, "friend" counts the friends
+		/// made, "mine" the digs, "arena" the arena fights.
 		/// </summary>
 		private static double TaskProgress(Player p, Player.Task task)
 		{
@@ -335,9 +393,9 @@ namespace GameServer
 			switch (task.Kind)
 			{
 				case "login": done = 1; break;
-				case "mail": done = p.Mails.FindAll(m => m.Gotten).Count; break;
 				case "friend": done = p.Friends.Count; break;
 				case "mine": done = p.MineTimes; break;
+				case "arena": done = p.ArenaBattleTimes; break;
 				default: done = 0; break;
 			}
 			return Math.Min(done, task.Need);

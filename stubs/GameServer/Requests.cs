@@ -247,6 +247,10 @@ namespace GameServer
 				retinue.exp = r.Exp;
 				retinue.rank = r.Rank;
 				retinue.star = r.Star;
+				for (int slot = 0; slot < r.Runes.Count; slot++)
+				{
+					retinue.runes.Add(new IntIntProto { intValue1 = slot, intValue2 = r.Runes[slot] });
+				}
 				c.retinues.Add(retinue);
 			}
 			// Ten formation slots, as the client makes when it gets none.
@@ -279,11 +283,13 @@ namespace GameServer
 			// The arena formation starts as the main one.
 			c.arena.retinueFormation.AddRange(c.retinueFormation);
 			c.arena.rank = p.ArenaRank;
+			c.arenaToken = p.ArenaToken;
 			foreach (Player.Opponent o in p.Opponents)
 			{
 				c.arena.opponents.Add(BuildOpponent(o));
 			}
 			c.unionInfo.unionId = p.UnionId;
+			c.unionInfo.unionApplyIds.AddRange(p.UnionApplies);
 			c.contSign = BuildContSign(p);
 			foreach (int function in p.Functions)
 			{
