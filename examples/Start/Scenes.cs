@@ -22,6 +22,54 @@ static class Scenes
 		RegisterRetinueParts();
 		RegisterSocialParts();
 		RegisterPlayerParts();
+		RegisterFightParts();
+		RegisterPanelsBParts();
+		RegisterPanelsAParts();
+	}
+
+	// The rows the rule, mining-field and activity screens' prefabs hold (panelsB).
+	// The settings' two mute marks (shown while muted); the rule screen's realm stars and its two
+	// rules (each opens the upgrade pop-up), the pop-up's realm stars.
+	static void RegisterPanelsBParts()
+	{
+		Engine.RegisterPrefabPart(typeof(OptionPanel), c =>
+		{
+			OptionPanel option = (OptionPanel)c;
+			option.musicBtnMuteGO.AddComponent<UISprite>().spriteName = "MusicMute";
+			option.SEBtnMuteGO.AddComponent<UISprite>().spriteName = "SEMute";
+		});
+		Engine.RegisterPrefabPart(typeof(RulePanel), c =>
+		{
+			RulePanel rule = (RulePanel)c;
+			rule.realmStars = Objects(rule.gameObject, "realmStar", 3);
+			rule.ruleProps = Row<RulePanelSingleRuleProp>(rule.gameObject, "rule", 2);
+			foreach (RulePanelSingleRuleProp prop in rule.ruleProps) prop.gameObject.AddComponent<BoxCollider>();
+		});
+		Engine.RegisterPrefabPart(typeof(RulePanelUpgradeRulePopUp), c => ((RulePanelUpgradeRulePopUp)c).needRealmStars = Objects(c.gameObject, "needRealmStar", 3));
+	}
+
+	// The challenge screen's entries (their challengeItemID is the mode ChallengeItemClick opens):
+	// the secret place (3), the damage ladder (4), the goblins' treasure (5) and the wanted bosses (9);
+	// the survivor trial (10) and the skill battle (11) in their own props.
+	static void RegisterFightParts()
+	{
+		Engine.RegisterPrefabPart(typeof(ChallengePanel), c =>
+		{
+			ChallengePanel challenge = (ChallengePanel)c;
+			ChallengeItemClick ladder = Child(c.gameObject, "ladderItem").AddComponent<ChallengeItemClick>();
+			ladder.challengeItemID = 4;
+			ChallengeItemClick wanted = Child(c.gameObject, "wantedItem").AddComponent<ChallengeItemClick>();
+			wanted.challengeItemID = 9;
+			ChallengeItemClick secretPlace = Child(c.gameObject, "secretPlaceItem").AddComponent<ChallengeItemClick>();
+			secretPlace.challengeItemID = 3;
+			ChallengeItemClick goblin = Child(c.gameObject, "goblinItem").AddComponent<ChallengeItemClick>();
+			goblin.challengeItemID = 5;
+			challenge.theChallengeItemList = new ChallengeItemClick[] { ladder, wanted, secretPlace, goblin };
+			challenge.skillBattleChallengeProp = Child(c.gameObject, "skillBattleChallengeProp");
+			challenge.survivorTrialChallengeProp = Child(c.gameObject, "survivorTrialChallengeProp");
+			Child(challenge.skillBattleChallengeProp, "skillBattleItem").AddComponent<ChallengeItemClick>().challengeItemID = 11;
+			Child(challenge.survivorTrialChallengeProp, "survivorItem").AddComponent<ChallengeItemClick>().challengeItemID = 10;
+		});
 	}
 
 	// "Global" carries the kept managers (found there by name, through GameMain.instance, or by the
@@ -111,6 +159,19 @@ static class Scenes
 		Button(ui.gameObject, "mailBtn", () => NetSender.instance.SEND_MAIL_INFO((int)MAIL_GROUP_TYPE.System, 0));
 		Button(ui.gameObject, "secretShopBtn", () => NetSender.instance.SendSecretStoreRefresh(2, true, 1));
 		Button(ui.gameObject, "rechargeBtn", () => ui.FadeToUIState(UIState.RechargeState));
+		Button(ui.gameObject, "challengeBtn", () => ui.FadeToUIState(UIState.ChallengeState));
+		// panelsA: the wish well asks for its ranking first; the others open as they are.
+		ui.wishBtn = Child(ui.gameObject, "wishBtn");
+		EventDelegate.Add(ui.wishBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SendWishRank());
+		Button(ui.gameObject, "blackMarketBtn", () => ui.FadeToUIState(UIState.BlackMarketeerState));
+		Button(ui.gameObject, "caveBtn", () => ui.FadeToUIState(UIState.EnchantingRockCaveExplorationState));
+		Button(ui.gameObject, "gambleStoneBtn", () => ui.FadeToUIState(UIState.GambleStoneState));
+		Button(ui.gameObject, "mysteryStoneBagBtn", () => ui.FadeToUIState(UIState.MysteryStoneBagState));
+		Button(ui.gameObject, "couponBtn", () => ui.FadeToUIState(UIState.CouponState));
+		// panelsB: the settings, the rules and realm, the soul fixing and VIP screens open as they are.
+		Button(ui.gameObject, "optionBtn", () => ui.FadeToUIState(UIState.OptionState));
+		Button(ui.gameObject, "ruleBtn", () => ui.FadeToUIState(UIState.RuleState));
+		Button(ui.gameObject, "fixSoulBtn", () => ui.FadeToUIState(UIState.FixSoulState));
 	}
 
 	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)
@@ -353,6 +414,19 @@ static class Scenes
 		return row;
 	}
 
+	// The gamble screen's five masters (buttons that a locked master's collider turns off); the
+	// black marketeer's three pots.
+	static void RegisterPanelsAParts()
+	{
+		Engine.RegisterPrefabPart(typeof(GambleStonePanel), c =>
+		{
+			GambleStonePanel gamble = (GambleStonePanel)c;
+			gamble.gambleMasters = Row<UIButton>(c.gameObject, "gambleMaster", 5);
+			foreach (UIButton master in gamble.gambleMasters) master.gameObject.AddComponent<BoxCollider>();
+		});
+		Engine.RegisterPrefabPart(typeof(BlackMarketeerPanel), c => ((BlackMarketeerPanel)c).potProps = Row<BlackMarketPotProp>(c.gameObject, "pot", 3));
+	}
+
 	static T[] Row<T>(GameObject parent, string name, int count) where T : Component
 	{
 		T[] row = new T[count];
@@ -372,9 +446,9 @@ static class Scenes
 		}
 	}
 
-	// The battle screen's prefab (UIBattle): its panels and pop-ups (as on the main screen, and the
-	// ...PanelGO roots of the timed battles) hidden until shown; the player's HUD has the five skill
-	// slots of the formation and a level-up spot for each.
+	// The battle screen's prefab (UIBattle) and the level select's: their panels and pop-ups (as on
+	// the main screen, and the ...PanelGO roots of the timed battles) hidden until shown; the
+	// player's HUD has the five skill slots of the formation and a level-up spot for each.
 	static void RegisterBattleParts()
 	{
 		Engine.RegisterPrefabPart(typeof(BattleManager), HidePanels);

@@ -151,6 +151,33 @@ namespace GameServer
 		public Dictionary<int, int> BuyTimes { get; set; } = new Dictionary<int, int>();
 		// The secret store's goods; a refresh puts them all on sale again.
 		public List<StoreItem> SecretStore { get; set; } = new List<StoreItem>();
+		// The functions' version the server runs (FunctionVersionManager: the wish well needs 4).
+		public int FunctionVersion { get; set; }
+		// Gift codes and what each gives once; the soul stones on the wish list with the whole
+		// server's wishes for each, the diamonds the n-th wish of a day costs (ConsumeConfig), and
+		// how many of the stone one wish gives.
+		public Dictionary<string, Dictionary<int, double>> Coupons { get; set; } = new Dictionary<string, Dictionary<int, double>>();
+		public Dictionary<int, int> WishTotals { get; set; } = new Dictionary<int, int>();
+		public List<int> WishPrices { get; set; } = new List<int>();
+		public int StonesPerWish { get; set; }
+		// The gamble: the gold one costs, the ore it gives; five masters, the first open, each
+		// gamble opening the next.
+		public int GambleGold { get; set; }
+		public int GambleOre { get; set; }
+		// The black market's pots (id, item, the diamonds a paid smash costs) and the marketeer's
+		// own pot; the smashes a day that cost nothing.
+		public List<Pot> Pots { get; set; } = new List<Pot>();
+		public Pot NpcPot { get; set; }
+		public int FreePotHits { get; set; }
+
+		public class Pot
+		{
+			public int Id { get; set; }
+			public int ItemId { get; set; }
+			public double Num { get; set; }
+			public int Price { get; set; }
+			public bool Hit;
+		}
 
 		// Kept while playing, not read from the file.
 		public int CurrentStageId;
@@ -170,6 +197,11 @@ namespace GameServer
 		public int LastSignDay;
 		public int MineTimes;
 		public int MineAccumulated;
+		public List<string> UsedCoupons = new List<string>();
+		public Dictionary<int, int> MyWishes = new Dictionary<int, int>();
+		public int WishTimes;
+		public int GambleMasters = 1;
+		public int PotHits;
 
 		public static Player Load(string path)
 		{

@@ -34,6 +34,10 @@ namespace GameServer
 			Plain();
 			PlayerRequests();
 			SocialScreens();
+			PanelsBRequests();
+			PanelsA();
+			Fights1();
+			Fights2();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -198,6 +202,7 @@ namespace GameServer
 		private static void EnterGame(Session s)
 		{
 			Player p = s.Player;
+			s.Send(MsgType.S2C_FUNCTION_VERSION, Int(p.FunctionVersion));
 			s.Send(MsgType.S2C_ENTERGAMERET, new EnterGameRetProto { data = Proto.Encode(BuildChar(p)) });
 			s.Send(MsgType.S2C_LOGIN_NEW_CONFIG, new StringValueProto { value = "" });
 			s.Send(MsgType.S2C_LOGIN_RELATION, BuildRelation(p));
@@ -280,6 +285,7 @@ namespace GameServer
 			c.stagehangup.currentHangUpTime = p.HangUpStart;
 			c.guide.values.AddRange(p.Guides);
 			AddTalents(p, c);
+			AddRules(p, c);
 			// The arena formation starts as the main one.
 			c.arena.retinueFormation.AddRange(c.retinueFormation);
 			c.arena.rank = p.ArenaRank;
@@ -295,6 +301,8 @@ namespace GameServer
 			{
 				c.lockinfo.functions.Add(new IntBoolProto { intValue = function, boolValue = true });
 			}
+			c.gambleStone = BuildGambleStone(p);
+			c.blackMarket = BuildBlackMarket(p);
 			return c;
 		}
 

@@ -1,0 +1,162 @@
+// Stand-in for the game's server: the main screen's smaller screens (gift codes, the wish well,
+// the gamble, the black marketeer).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using lanmetia;
+
+namespace GameServer
+{
+	public static partial class Requests
+	{
+		// ErrorCodeConfig's row for a gift code that is unknown or already used.
+		const int BAD_COUPON = 20;
+
+		private static void PanelsA()
+		{
+			GambleAndBlackMarket();
+			// A gift code gives its rewards once.
+			Answer<StringValueProto, CouponRewardProto>(MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Dictionary<int, double> rewards;
+				if (!p.Coupons.TryGetValue(q.value, out rewards) || p.UsedCoupons.Contains(q.value))
+				{
+					r.result = BAD_COUPON;
+					return;
+				}
+				p.UsedCoupons.Add(q.value);
+				r.reward = new RewardProto();
+				foreach (KeyValuePair<int, double> item in rewards)
+				{
+					s.Give(item.Key, item.Value);
+					r.reward.items.Add(new RewardItemProto { type = p.ItemType(item.Key), id = item.Key, num = item.Value });
+				}
+			});
+			// The wish list: the stones ranked by the whole server's wishes, most first.
+			Answer<Nothing, WishRankProto>(MsgType.C2S_WISH_RANK, MsgType.S2C_WISH_RANK, (s, q, r) =>
+			{
+				Player p = s.Player;
+				foreach (KeyValuePair<int, int> rank in WishRanks(p))
+				{
+					int mine;
+					p.MyWishes.TryGetValue(rank.Key, out mine);
+					r.detail.Add(new WishRankDetailProto { rank = rank.Value, itemId = rank.Key, itemNum = p.WishTotals[rank.Key], myNum = mine });
+				}
+			});
+			// A wish costs the diamonds of WishPrices for the wishes made and gives StonesPerWish of
+			// the stone; the answer carries the new counts and every stone's new place.
+			Answer<IntValueProto, WishResponseProto>(MsgType.C2S_WISH_ITEM, MsgType.S2C_WISH_ITEM, (s, q, r) =>
+			{
+				Player p = s.Player;
+				r.itemId = q.value;
+				if (!p.WishTotals.ContainsKey(q.value) || p.WishPrices.Count == 0)
+				{
+					r.result = FAILED;
+					return;
+				}
+				if (!s.Spend(2, p.WishPrices[Math.Min(p.WishTimes, p.WishPrices.Count - 1)]))
+				{
+					r.result = NO_DIAMONDS;
+					return;
+				}
+				p.WishTimes++;
+				p.WishTotals[q.value]++;
+				int mine;
+				p.MyWishes.TryGetValue(q.value, out mine);
+				p.MyWishes[q.value] = mine + 1;
+				s.Give(q.value, p.StonesPerWish);
+				r.itemTimes = mine + 1;
+				r.chargeTimes = p.WishTimes;
+				r.itemTotalTimes = p.WishTotals[q.value];
+				foreach (KeyValuePair<int, int> rank in WishRanks(p))
+				{
+					r.newItemRank.Add(new IntIntProto { intValue1 = rank.Key, intValue2 = rank.Value });
+				}
+			});
+		}
+
+		private static void GambleAndBlackMarket()
+		{
+			// A gamble costs GambleGold gold, gives GambleOre ore (21) and opens the next master.
+			Answer<BoolValueProto, GambleStoneResponseProto>(MsgType.C2S_GAMBLE_STONE, MsgType.S2C_GAMBLE_STONE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				if (!s.Spend(1, p.GambleGold))
+				{
+					r.result = NO_GOLD;
+					return;
+				}
+				s.Give(21, p.GambleOre);
+				p.GambleMasters = Math.Min(5, p.GambleMasters + 1);
+				r.rewards.Add(new GambleStoneRewardProto { mysteryStoneOreItem = new ItemProto { id = 21, num = p.GambleOre, type = p.ItemType(21) } });
+				r.masterInfoList.Add(BuildGambleStone(p));
+			});
+			// Smashing a pot gives what it holds: free for the first FreePotHits smashes, then for
+			// the pot's price in diamonds.
+			Answer<IntValueProto, HitPotResponseProto>(MsgType.C2S_HIT_POT, MsgType.S2C_HIT_POT, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Player.Pot pot = p.Pots.Find(x => x.Id == q.value);
+				if (pot == null || pot.Hit)
+				{
+					r.result = FAILED;
+					return;
+				}
+				if (p.PotHits >= p.FreePotHits && !s.Spend(2, pot.Price))
+				{
+					r.result = NO_DIAMONDS;
+					return;
+				}
+				p.PotHits++;
+				pot.Hit = true;
+				s.Give(pot.ItemId, pot.Num);
+				r.showPlayerHitId = pot.Id;
+				r.npcPotID = p.NpcPot == null ? 0 : p.NpcPot.Id;
+				r.blackMarket = BuildBlackMarket(p);
+				r.reward.Add(new ItemProto { id = pot.ItemId, num = pot.Num, type = p.ItemType(pot.ItemId) });
+			});
+		}
+
+		private static GambleStoneProto BuildGambleStone(Player p)
+		{
+			GambleStoneProto gamble = new GambleStoneProto();
+			for (int id = 1; id <= 5; id++)
+			{
+				gamble.gsMaster.Add(new GambleStoneMasterProto { id = id, isUnlock = id <= p.GambleMasters });
+			}
+			return gamble;
+		}
+
+		private static BlackMarketProto BuildBlackMarket(Player p)
+		{
+			BlackMarketProto market = new BlackMarketProto { hitNum = p.PotHits, npcPotID = p.NpcPot == null ? 0 : p.NpcPot.Id };
+			foreach (Player.Pot pot in p.Pots)
+			{
+				market.potList.Add(BuildPot(p, pot));
+			}
+			if (p.NpcPot != null)
+			{
+				market.npcPot = BuildPot(p, p.NpcPot);
+			}
+			return market;
+		}
+
+		private static BlackMarketPotProto BuildPot(Player p, Player.Pot pot)
+		{
+			return new BlackMarketPotProto { id = pot.Id, item = new ItemProto { id = pot.ItemId, num = pot.Num, type = p.ItemType(pot.ItemId) }, price = pot.Price, isHit = pot.Hit };
+		}
+
+		// Each wished-for stone and its place (1 the most wished; ties by id).
+		private static List<KeyValuePair<int, int>> WishRanks(Player p)
+		{
+			List<int> order = p.WishTotals.Keys.OrderByDescending(id => p.WishTotals[id]).ThenBy(id => id).ToList();
+			List<KeyValuePair<int, int>> ranks = new List<KeyValuePair<int, int>>();
+			for (int i = 0; i < order.Count; i++)
+			{
+				ranks.Add(new KeyValuePair<int, int>(order[i], i + 1));
+			}
+			return ranks;
+		}
+	}
+}

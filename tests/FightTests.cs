@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+// Issue 11's other fights, played through the start program and the server stand-in: the level
+// select's boss, the goblins' treasure (and the count-down they rest on).
+public class FightTests
+{
+	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
+
+	// What the screen showed at the n-th "screen" line (1-based).
+	static string Screen(string output, int n)
+	{
+		string[] shots = output.Split("> screen");
+		string shot = shots[n];
+		int end = shot.IndexOf("\n> ", StringComparison.Ordinal);
+		return end < 0 ? shot : shot.Substring(0, end);
+	}
+
+	// The label's (first) number: "5,010", or 20 of "20/2,500".
+	static double Number(string screen, string path)
+	{
+		Match m = Regex.Match(screen, Regex.Escape(path) + "  \"([0-9,]+)");
+		Assert.True(m.Success, path + " not shown in:\n" + screen);
+		return double.Parse(m.Groups[1].Value.Replace(",", ""), CultureInfo.InvariantCulture);
+	}
+
+	static IEnumerable<string> Repeat(string line, int times)
+	{
+		for (int i = 0; i < times; i++)
+		{
+			yield return line;
+		}
+	}
+
+	[Fact]
+	public void LevelSelectBossIsChallengedTappedDownAndPaysOnTheMainScreen()
+	{
+		List<string> lines = new List<string>
+		{
+			"screen",
+			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_1",
+			"wait 1",
+			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
+			"click UIMain/theSmallLevelSelectPanel/levelGridRoot/LevelItem2",
+			"click UIMain/theSmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked",
+			"wait 4",
+			"screen",
+		};
+		lines.AddRange(Repeat(Tap, 20));
+		lines.Add("wait 5");
+		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
+		lines.Add("wait 4");
+		lines.Add("click \"UIBattle(Clone)\" OnHomeBtnClicked");
+		lines.Add("wait 3");
+		lines.Add("screen");
+
+		string output = GameRun.FromMainScreen(lines.ToArray());
+
+		JsonElement player = JsonDocument.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs/GameServer/player.json"))).RootElement;
+		string main = Screen(output, 1);
+		double gold = Number(main, "UIMain/coinLabel");
+		double exp = Number(main, "UIMain/xpBarLabel");
+		// The challenge goes straight to the boss.
+		string fight = Screen(output, 2);
+		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"哥布林首领\"", fight);
+		// Beaten, paid, home.
+		string back = Screen(output, 3);
+		Assert.DoesNotContain("UIBattle(Clone)", back);
+		Assert.Equal(gold + player.GetProperty("bossGold").GetDouble(), Number(back, "UIMain/coinLabel"));
+		Assert.Equal(exp + player.GetProperty("bossExp").GetDouble(), Number(back, "UIMain/xpBarLabel"));
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void GoblinsTreasureGivesTheGoldTappedOutInThirtySeconds()
+	{
+		List<string> lines = new List<string>
+		{
+			"screen",
+			"click UIMain/challengeBtn",
+			"click UIMain/theChallengePanel/goblinItem ChallengeItemBtnClick",
+			"wait 1",
+			"click UIMain/theGoblinsTreasuresPanel BeganFightingClick",
+			"wait 3",
+		};
+		lines.AddRange(Repeat(Tap, 20));
+		lines.Add("wait 30");
+		lines.Add("screen");
+		lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked");
+		lines.Add("wait 4");
+		lines.Add("click \"UIBattle(Clone)/theGetItemPanelSingleVersion\" OnConfirmBtnClicked");
+		lines.Add("wait 4");
+		lines.Add("screen");
+
+		string output = GameRun.FromMainScreen(lines.ToArray());
+
+		double gold = Number(Screen(output, 1), "UIMain/coinLabel");
+		string end = Screen(output, 2);
+		Assert.Contains("UIBattle(Clone)/goblinBattleStopWatch/timeLabel  \"0.0\"", end);
+		double won = Number(end, "UIBattle(Clone)/thePlayerHUD/accumulatedGoldNumLabel");
+		Assert.True(won > 0);
+		// Back on the goblins' screen with one try used and the gold paid.
+		string back = Screen(output, 3);
+		Assert.Contains("UIMain/theGoblinsTreasuresPanel/restTimesLabel  \"4/5\"", back);
+		Assert.Equal(gold + won, Number(back, "UIMain/coinLabel"));
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	// The count-down's taps: those within the last second count for the clicks per second; the
+	// time an enemy takes off moves the watch on, so older taps drop out, and it stops at zero.
+	[Fact]
+	public void StopWatchCountsTapsOfThePastSecondAndLosesTheTimeTakenOff()
+	{
+		GameObject go = new GameObject("watch");
+		try
+		{
+			GoblinBattleStopWatch watch = go.AddComponent<GoblinBattleStopWatch>();
+			watch.InitStopWatch(30f, null);
+			watch.RegisterAClick();
+			watch.ReduceTime(0.5);
+			watch.RegisterAClick();
+			watch.RegisterAClick();
+			Assert.Equal(3, watch.GetClickTimes());
+			Assert.Equal(3, watch.GetClickTimesInPastOneSecond());
+			Assert.Equal("29.5", watch.timeLabel.text);
+
+			watch.ReduceTime(0.7);
+			Assert.Equal(2, watch.GetClickTimesInPastOneSecond());
+			Assert.Equal(3, watch.GetClickTimes());
+
+			watch.ReduceTime(100);
+			Assert.Equal(0f, watch.GetRestTime());
+			Assert.Equal("0.0", watch.timeLabel.text);
+
+			// A new fight starts over.
+			watch.InitStopWatch(10f, null);
+			Assert.Equal(0, watch.GetClickTimes());
+			Assert.Equal(10f, watch.GetRestTime());
+		}
+		finally
+		{
+			UnityEngine.Object.Destroy(go);
+		}
+	}
+}
