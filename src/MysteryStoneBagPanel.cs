@@ -78,7 +78,7 @@ public class MysteryStoneBagPanel : MonoBehaviour
 
     public void UpdateMysteryStoneOreNum()
     {
-        mysteryStoneOreNumLabel.text = GameData.Instance.playerInfo.mysteryStoneOre.ToString();
+        mysteryStoneOreNumLabel.text = GameData.Instance.playerInfo.GetItemNum((int)SpecialItemID.HonorlessStoneOre).ToString();
     }
 
     public void OnStonePropClicked(C_MysteryStoneInfo inputStone)

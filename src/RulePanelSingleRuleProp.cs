@@ -69,10 +69,10 @@ public class RulePanelSingleRuleProp : MonoBehaviour
             else
             {
                 double num4 = GameData.Instance.playerInfo.GetItemNum(ruleConfig.levelUpNeedFruitID);
-                // The yellow status tests the fruit count against ten times the talents count
-                // minus the fruit count. Example: 3 talents with 3 fruits gives 0, which counts as
-                // enough.
-                double num6 = (count - num4) * 10.0;
+                // The yellow status tests the fruit count against 10 fruit for each missing
+                // talent, the price the upgrade pop-up forces it for. Example: 3 talents with 1
+                // learnt needs 20 fruit.
+                double num6 = (count - num2) * 10.0;
                 if (num4 >= num6)
                 {
                     this.yellowPlus.SetActive(true);

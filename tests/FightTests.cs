@@ -8,7 +8,8 @@ using UnityEngine;
 using Xunit;
 
 // Issue 11's other fights, played through the start program and the server stand-in: the level
-// select's boss, the goblins' treasure (and the count-down they rest on).
+// select's boss, the goblins' treasure, the skill battle, the secret place (and the count-down
+// the timed ones rest on).
 public class FightTests
 {
 	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
@@ -109,6 +110,90 @@ public class FightTests
 		string back = Screen(output, 3);
 		Assert.Contains("UIMain/theGoblinsTreasuresPanel/restTimesLabel  \"4/5\"", back);
 		Assert.Equal(gold + won, Number(back, "UIMain/coinLabel"));
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void SkillBattleEndsWhenItsEnemiesHaveTakenTheTimeAndKeepsTheBestFight()
+	{
+		List<string> lines = new List<string>
+		{
+			"click UIMain/challengeBtn",
+			"click UIMain/theChallengePanel/skillBattleChallengeProp/skillBattleItem ChallengeItemBtnClick",
+			"wait 1",
+			"screen",
+			"click UIMain/theSkillBattlePanel BeganFightingClick",
+			"wait 3",
+		};
+		// A tap on each of the six slots, twice: the enemies there are hit, none falls, so each
+		// reaches the player and takes its seconds off the minute.
+		for (int round = 0; round < 2; round++)
+		{
+			for (int slot = 1; slot <= 6; slot++)
+			{
+				lines.Add("click \"UIBattle(Clone)/skillBattleManager/spawnEnemyPoint" + slot + "\"");
+			}
+			lines.Add("wait 1");
+		}
+		lines.Add("wait 18");
+		lines.Add("screen");
+		lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked");
+		lines.Add("wait 5");
+		lines.Add("screen");
+
+		string output = GameRun.FromMainScreen(lines.ToArray());
+
+		string before = Screen(output, 1);
+		Assert.Contains("UIMain/theSkillBattlePanel/maxDamageLabel  \"0\"", before);
+		string end = Screen(output, 2);
+		Assert.Contains("UIBattle(Clone)/skillBattleStopWatch/timeLabel  \"0.0\"", end);
+		double damage = Number(end, "UIBattle(Clone)/theBossHUD/skillDamageLabel");
+		double hits = Number(end, "UIBattle(Clone)/theBossHUD/skillClickNumLabel");
+		Assert.True(damage > 0 && hits > 0);
+		// The server keeps it as the best fight, first of the ranking; the screen shows it.
+		string back = Screen(output, 3);
+		Assert.Equal(damage, Number(back, "UIMain/theSkillBattlePanel/maxDamageLabel"));
+		Assert.Equal(hits, Number(back, "UIMain/theSkillBattlePanel/maxClickNumLabel"));
+		Assert.Contains("UIMain/theSkillBattlePanel/myRankingLabel  \"1\"", back);
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void SecretPlaceFloorIsBeatenPaysItsEssenceAndLeadsToTheNextFloor()
+	{
+		List<string> lines = new List<string>
+		{
+			"click UIMain/challengeBtn",
+			"click UIMain/theChallengePanel/secretPlaceItem ChallengeItemBtnClick",
+			"wait 1",
+			"screen",
+			"click UIMain/theSecretPlacePanel OnChallengeBtnClicked",
+			"wait 3",
+		};
+		lines.AddRange(Repeat(Tap, 25));
+		lines.Add("wait 6");
+		lines.Add("screen");
+		// The drops' panel, then "next floor?": no, home (the end request goes first).
+		lines.Add("click \"UIBattle(Clone)/theGetItemPanelItemListVersion\" OnConfirmBtnClicked");
+		lines.Add("wait 1");
+		lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnCancelBtnClicked");
+		lines.Add("wait 5");
+		lines.Add("screen");
+
+		string output = GameRun.FromMainScreen(lines.ToArray());
+
+		string before = Screen(output, 1);
+		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第1层\"", before);
+		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"0\"", before);
+		// Floor 1 beaten: its gem essence is among the drops.
+		string drops = Screen(output, 2);
+		Assert.Contains("UIBattle(Clone)/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", drops);
+		Assert.Equal(100, Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
+		// Back on the secret place, floor 2 next, floor 1 the highest.
+		string back = Screen(output, 3);
+		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第2层\"", back);
+		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"1\"", back);
+		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -27,7 +27,7 @@ static class Scenes
 		RegisterPanelsAParts();
 	}
 
-	// The rows the rule, mining-field and activity screens' prefabs hold (panelsB).
+	// The rows the settings, rule, soul fixing, mining-field and activity screens' prefabs hold.
 	// The settings' two mute marks (shown while muted); the rule screen's realm stars and its two
 	// rules (each opens the upgrade pop-up), the pop-up's realm stars.
 	static void RegisterPanelsBParts()
@@ -35,7 +35,9 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(OptionPanel), c =>
 		{
 			OptionPanel option = (OptionPanel)c;
+			option.musicBtnMuteGO = Child(option.gameObject, "musicBtnMuteGO");
 			option.musicBtnMuteGO.AddComponent<UISprite>().spriteName = "MusicMute";
+			option.SEBtnMuteGO = Child(option.gameObject, "SEBtnMuteGO");
 			option.SEBtnMuteGO.AddComponent<UISprite>().spriteName = "SEMute";
 		});
 		Engine.RegisterPrefabPart(typeof(RulePanel), c =>
@@ -45,6 +47,63 @@ static class Scenes
 			rule.ruleProps = Row<RulePanelSingleRuleProp>(rule.gameObject, "rule", 2);
 			foreach (RulePanelSingleRuleProp prop in rule.ruleProps) prop.gameObject.AddComponent<BoxCollider>();
 		});
+		Engine.RegisterPrefabPart(typeof(RulePanelSingleRuleProp), c =>
+		{
+			RulePanelSingleRuleProp prop = (RulePanelSingleRuleProp)c;
+			prop.GreenPlus = Child(prop.gameObject, "GreenPlus");
+			prop.GreenPlus.AddComponent<UISprite>().spriteName = "GreenPlus";
+			prop.yellowPlus = Child(prop.gameObject, "yellowPlus");
+			prop.yellowPlus.AddComponent<UISprite>().spriteName = "YellowPlus";
+		});
+		// The back yard's three mine slots (icon, name, level).
+		Engine.RegisterPrefabPart(typeof(BackYardMiningFieldPanel), c =>
+		{
+			BackYardMiningFieldPanel yard = (BackYardMiningFieldPanel)c;
+			yard.mineIconSprites = Row<UISprite>(yard.gameObject, "mineIcon", 3);
+			yard.mineNameLabels = Row<UILabel>(yard.gameObject, "mineName", 3);
+			yard.mineLevelLabels = Row<UILabel>(yard.gameObject, "mineLevel", 3);
+			// What the mines hold shows in its pop-up.
+			yard.rewardPopUpRoot = Child(yard.gameObject, "rewardPopUpRoot");
+			yard.rewardPropRoot = Child(yard.rewardPopUpRoot, "rewardPropRoot").AddComponent<GeneralItemPropRoot>();
+			yard.emptyRewardMark = Child(yard.rewardPopUpRoot, "emptyRewardMark");
+		});
+		// The soul fixing's light path: six nodes (each lit, the next or locked) and the five bars
+		// between them.
+		Engine.RegisterPrefabPart(typeof(FixSoulLightPathStatus), c =>
+		{
+			FixSoulLightPathStatus path = (FixSoulLightPathStatus)c;
+			path.talentArray = Row<FixSoulPointTips>(path.gameObject, "node", 6);
+			path.lightPathIcon = Row<UISprite>(path.gameObject, "bar", 5);
+			path.tipsLabels = new UILabel[0];
+		});
+		Engine.RegisterPrefabPart(typeof(FixSoulPointTips), c =>
+		{
+			FixSoulPointTips node = (FixSoulPointTips)c;
+			node.activatedTalentMark = Child(node.gameObject, "activatedTalentMark");
+			node.activatedTalentMark.AddComponent<UISprite>().spriteName = "SoulLit";
+			node.frontierTalentMark = Child(node.gameObject, "frontierTalentMark");
+			node.frontierTalentMark.AddComponent<UISprite>().spriteName = "SoulNext";
+		});
+		// The cliff mountain's three area tabs (IDs 0 to 2) and the centre field's three mines, each
+		// opening the mine's pop-up; the mines show in the opened area's root.
+		Engine.RegisterPrefabPart(typeof(CliffMountainMiningFieldPanel), c =>
+		{
+			CliffMountainMiningFieldPanel cliff = (CliffMountainMiningFieldPanel)c;
+			cliff.tab1 = Child(cliff.gameObject, "tab1").AddComponent<CliffMountainMiningFieldTab>();
+			cliff.tab2 = Child(cliff.gameObject, "tab2").AddComponent<CliffMountainMiningFieldTab>();
+			cliff.tab2.ID = 1;
+			cliff.tab3 = Child(cliff.gameObject, "tab3").AddComponent<CliffMountainMiningFieldTab>();
+			cliff.tab3.ID = 2;
+		});
+		Engine.RegisterPrefabPart(typeof(CliffMountainMiningDetailField), c =>
+		{
+			CliffMountainMiningDetailField field = (CliffMountainMiningDetailField)c;
+			field.openedRoot = Child(field.gameObject, "openedRoot");
+			field.mineProps = Row<CliffMountainMineProp>(field.openedRoot, "mine", 3);
+			foreach (CliffMountainMineProp mine in field.mineProps) mine.gameObject.AddComponent<BoxCollider>();
+		});
+		// An exchange offer's two reward slots.
+		Engine.RegisterPrefabPart(typeof(TimeLimitExchangeItemProp), c => ((TimeLimitExchangeItemProp)c).rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 2));
 		Engine.RegisterPrefabPart(typeof(RulePanelUpgradeRulePopUp), c => ((RulePanelUpgradeRulePopUp)c).needRealmStars = Objects(c.gameObject, "needRealmStar", 3));
 	}
 
@@ -69,6 +128,24 @@ static class Scenes
 			challenge.survivorTrialChallengeProp = Child(c.gameObject, "survivorTrialChallengeProp");
 			Child(challenge.skillBattleChallengeProp, "skillBattleItem").AddComponent<ChallengeItemClick>().challengeItemID = 11;
 			Child(challenge.survivorTrialChallengeProp, "survivorItem").AddComponent<ChallengeItemClick>().challengeItemID = 10;
+		});
+		// The skill battle's six enemy slots: each spawn point is a tap area bound to its slot
+		// (BattleManager.OnSkillVersionClick), with its enemy and that enemy's count-down.
+		Engine.RegisterPrefabPart(typeof(SkillBattleManager), c =>
+		{
+			SkillBattleManager skill = (SkillBattleManager)c;
+			skill.skillEnemyWatchs = Row<SkillBattleStopWatch>(c.gameObject, "enemyWatch", 6);
+			skill.enemyGOs = Row<EnemyController>(c.gameObject, "enemy", 6);
+			skill.spawnEnemyPoint = new Transform[6];
+			for (int i = 0; i < 6; i++)
+			{
+				int slot = i;
+				GameObject point = Child(c.gameObject, "spawnEnemyPoint" + (i + 1));
+				point.AddComponent<UIWidget>();
+				point.AddComponent<BoxCollider>();
+				EventDelegate.Add(point.AddComponent<UIButton>().onClick, () => BattleManager.Instance.OnSkillVersionClick(slot));
+				skill.spawnEnemyPoint[i] = point.transform;
+			}
 		});
 	}
 
@@ -166,7 +243,6 @@ static class Scenes
 		Button(ui.gameObject, "blackMarketBtn", () => ui.FadeToUIState(UIState.BlackMarketeerState));
 		Button(ui.gameObject, "caveBtn", () => ui.FadeToUIState(UIState.EnchantingRockCaveExplorationState));
 		Button(ui.gameObject, "gambleStoneBtn", () => ui.FadeToUIState(UIState.GambleStoneState));
-		Button(ui.gameObject, "mysteryStoneBagBtn", () => ui.FadeToUIState(UIState.MysteryStoneBagState));
 		Button(ui.gameObject, "couponBtn", () => ui.FadeToUIState(UIState.CouponState));
 		// panelsB: the settings, the rules and realm, the soul fixing and VIP screens open as they are.
 		Button(ui.gameObject, "optionBtn", () => ui.FadeToUIState(UIState.OptionState));
@@ -415,7 +491,7 @@ static class Scenes
 	}
 
 	// The gamble screen's five masters (buttons that a locked master's collider turns off); the
-	// black marketeer's three pots.
+	// black marketeer's three pots; the refining screen's three picked-stone slots.
 	static void RegisterPanelsAParts()
 	{
 		Engine.RegisterPrefabPart(typeof(GambleStonePanel), c =>
@@ -425,6 +501,7 @@ static class Scenes
 			foreach (UIButton master in gamble.gambleMasters) master.gameObject.AddComponent<BoxCollider>();
 		});
 		Engine.RegisterPrefabPart(typeof(BlackMarketeerPanel), c => ((BlackMarketeerPanel)c).potProps = Row<BlackMarketPotProp>(c.gameObject, "pot", 3));
+		Engine.RegisterPrefabPart(typeof(GambleStoneRefinePanel), c => ((GambleStoneRefinePanel)c).selectedSlots = Row<GeneralItem>(c.gameObject, "selectedSlot", GambleStoneRefinePanel.StoneNumNeeded));
 	}
 
 	static T[] Row<T>(GameObject parent, string name, int count) where T : Component

@@ -143,6 +143,8 @@ namespace GameServer
 		public List<int> TalentCreateCosts { get; set; } = new List<int>();
 		public List<long> RebornTalentPoints { get; set; } = new List<long>();
 		public List<Talent> Talents { get; set; } = new List<Talent>();
+		// The soul fragments the soul fixing spends (won from stage bosses).
+		public int Soul { get; set; }
 		// Buying times: the diamonds the n-th buy of a day costs (ConsumeConfig), what one buy of
 		// stamina or reborn stones gives.
 		public List<int> BuyTimesPrices { get; set; } = new List<int>();
@@ -169,6 +171,20 @@ namespace GameServer
 		public List<Pot> Pots { get; set; } = new List<Pot>();
 		public Pot NpcPot { get; set; }
 		public int FreePotHits { get; set; }
+		// The cave: the explorations a day, the progress one gives (a level is 100), the item a
+		// new level finds.
+		public int CaveTurns { get; set; }
+		public int CaveStep { get; set; }
+		public Pot CaveItem { get; set; }
+		// The mystery stones in the bag; three refine into the next stone (id + 1) a level up.
+		public List<Stone> Stones { get; set; } = new List<Stone>();
+
+		public class Stone
+		{
+			public int Id { get; set; }
+			public int StoneId { get; set; }
+			public int Level { get; set; }
+		}
 
 		public class Pot
 		{
@@ -202,6 +218,11 @@ namespace GameServer
 		public int WishTimes;
 		public int GambleMasters = 1;
 		public int PotHits;
+		public int CaveLevel = 1;
+		public int CaveProgress;
+		public int CaveTurnsUsed;
+		public bool CaveItemFound;
+		public long CaveStart;
 
 		public static Player Load(string path)
 		{

@@ -15,6 +15,59 @@ namespace GameServer
 		private static void PanelsA()
 		{
 			GambleAndBlackMarket();
+			Answer<IntValuesProto, StoneComposeProto>(MsgType.C2S_COMPOSE_STONE, MsgType.S2C_COMPOSE_STONE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				List<Player.Stone> used = p.Stones.FindAll(stone => q.values.Contains(stone.Id));
+				if (used.Count != 3 || q.values.Count != 3)
+				{
+					r.result = FAILED;
+					return;
+				}
+				Player.Stone made = new Player.Stone { Id = p.Stones.Max(stone => stone.Id) + 1, StoneId = used[0].StoneId + 1, Level = used[0].Level + 1 };
+				p.Stones.RemoveAll(used.Contains);
+				p.Stones.Add(made);
+				r.newStone = BuildStone(made);
+			});
+			// An exploration takes a turn and gives CaveStep progress; reaching 100 opens the next
+			// level and finds its item, which must be collected before exploring on.
+			Answer<Nothing, MysteryCaveResponseProto>(MsgType.C2S_MYSTERYCAVE, MsgType.S2C_MYSTERYCAVE, (s, q, r) =>
+			{
+				Player p = s.Player;
+				if (p.CaveTurnsUsed >= p.CaveTurns || p.CaveItemFound)
+				{
+					r.result = FAILED;
+					return;
+				}
+				p.CaveTurnsUsed++;
+				p.CaveProgress += p.CaveStep;
+				if (p.CaveProgress >= 100)
+				{
+					p.CaveProgress -= 100;
+					p.CaveLevel++;
+					p.CaveItemFound = p.CaveItem != null;
+				}
+				r.increaseValue = p.CaveStep;
+				r.mysteryCaveInfo = BuildCave(p);
+			});
+			Answer<Nothing, GetItemProto>(MsgType.C2S_MYSTERYCAVE_GETITEM, MsgType.S2C_MYSTERYCAVE_GETITEM, (s, q, r) =>
+			{
+				Player p = s.Player;
+				if (!p.CaveItemFound)
+				{
+					r.result = FAILED;
+					return;
+				}
+				p.CaveItemFound = false;
+				s.Give(p.CaveItem.ItemId, p.CaveItem.Num);
+				r.itemId = p.CaveItem.ItemId;
+				r.itemtype = p.ItemType(p.CaveItem.ItemId);
+				r.itemnum = (int)p.CaveItem.Num;
+				r.advanceExp = p.CaveProgress;
+				r.curLevel = p.CaveLevel;
+				r.dayRemain = 1;
+				r.turnRemain = p.CaveTurns - p.CaveTurnsUsed;
+			});
 			// A gift code gives its rewards once.
 			Answer<StringValueProto, CouponRewardProto>(MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, (s, q, r) =>
 			{
@@ -116,6 +169,26 @@ namespace GameServer
 				r.blackMarket = BuildBlackMarket(p);
 				r.reward.Add(new ItemProto { id = pot.ItemId, num = pot.Num, type = p.ItemType(pot.ItemId) });
 			});
+		}
+
+		private static MysteryCaveProto BuildCave(Player p)
+		{
+			// The tools' three days run from the first time the cave is shown.
+			if (p.CaveStart == 0)
+			{
+				p.CaveStart = Player.Now();
+			}
+			MysteryCaveProto cave = new MysteryCaveProto { curLevel = p.CaveLevel, advanceExp = p.CaveProgress, turnRemain = p.CaveTurns - p.CaveTurnsUsed, dayRemain = 1, countDown = p.CaveStart };
+			if (p.CaveItemFound)
+			{
+				cave.items.Add(new ItemProto { id = p.CaveItem.ItemId, num = p.CaveItem.Num, type = p.ItemType(p.CaveItem.ItemId) });
+			}
+			return cave;
+		}
+
+		private static MysteryStoneInfoProto BuildStone(Player.Stone stone)
+		{
+			return new MysteryStoneInfoProto { id = stone.Id, stoneId = stone.StoneId, level = stone.Level, num = 1 };
 		}
 
 		private static GambleStoneProto BuildGambleStone(Player p)

@@ -187,13 +187,17 @@ namespace GameServer
 				r.result = result;
 			});
 
-			// The activity screen asks for the info of no activity and gets the running ones: none
-			// beyond the sign-in the client adds itself.
+			// The activity screen asks for the info of no activity and gets the running ones (beside
+			// the sign-in the client adds itself); a running one's page asks for its own info.
 			On<IntIntProto>(MsgType.C2S_ACTIVITY_INFO, (s, q) =>
 			{
 				if (q.intValue1 == 0)
 				{
-					s.Send(MsgType.S2C_ENTER_ACTIVITY, new EnterActivityProto());
+					s.Send(MsgType.S2C_ENTER_ACTIVITY, BuildActivities());
+				}
+				else
+				{
+					ActivityInfo(s, q.intValue1, q.intValue2);
 				}
 			});
 			// Signing in: once a day (days counted as the client counts them, from the epoch at

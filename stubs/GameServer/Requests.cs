@@ -303,6 +303,9 @@ namespace GameServer
 			}
 			c.gambleStone = BuildGambleStone(p);
 			c.blackMarket = BuildBlackMarket(p);
+			c.mysteryCave = BuildCave(p);
+			c.MysteryStone = new MysteryStoneProto();
+			p.Stones.ForEach(stone => c.MysteryStone.msInfo.Add(BuildStone(stone)));
 			return c;
 		}
 

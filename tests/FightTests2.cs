@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json.Nodes;
+using UnityEngine;
+using Xunit;
+
+// Issue 11's other fights, played through the start program and the server stand-in: entered from
+// the main screen, tapped until they end, their end sent to the server and its answer shown.
+public class FightTests2
+{
+	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
+	const string Confirm = "click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked";
+
+	// What the screen showed at the n-th "screen" line (1-based).
+	static string Screen(string output, int n)
+	{
+		string[] shots = output.Split("> screen");
+		string shot = shots[n];
+		int end = shot.IndexOf("\n> ", StringComparison.Ordinal);
+		return end < 0 ? shot : shot.Substring(0, end);
+	}
+
+	// The player of player.json with the fights' functions unlocked (the ladder 8, the wanted
+	// bosses 42, the survivor trial 45) and the server's function version at 5 (the survivor trial
+	// shows from 2, the preaching from 5).
+	static string FighterFile()
+	{
+		JsonNode player = JsonNode.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs", "GameServer", "player.json")));
+		player["functionVersion"] = 5;
+		foreach (int function in new[] { 8, 42, 45 }) player["functions"].AsArray().Add(function);
+		string file = Path.Combine(Path.GetTempPath(), "fighter-" + Guid.NewGuid().ToString("N") + ".json");
+		File.WriteAllText(file, player.ToJsonString());
+		return file;
+	}
+
+	static IEnumerable<string> Repeat(string line, int times)
+	{
+		for (int i = 0; i < times; i++)
+		{
+			yield return line;
+		}
+	}
+
+	[Fact]
+	public void DamageLadderFightEndsWhenItsClockRunsOutAndKeepsTheBestDamage()
+	{
+		List<string> lines = new List<string>
+		{
+			"click UIMain/challengeBtn",
+			"click UIMain/theChallengePanel/ladderItem ChallengeItemBtnClick",
+			"wait 1",
+			"screen",
+			"click UIMain/theDamageLadderPanel OnChallengeBtnClicked",
+			"wait 3",
+		};
+		lines.AddRange(Repeat(Tap, 10));
+		// The ladder's clock gives 30 s; its result pop-up sends the damage.
+		lines.Add("wait 30");
+		lines.Add("screen");
+		lines.Add(Confirm);
+		lines.Add("wait 4");
+		lines.Add("screen");
+
+		string output = GameRun.FromMainScreenAs(FighterFile(), lines.ToArray());
+
+		string entered = Screen(output, 1);
+		Assert.Contains("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", entered);
+		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数5/5\"", entered);
+
+		string result = Screen(output, 2);
+		Assert.Contains("UIBattle(Clone)/thePopUpPanel/contentLabel  \"恭喜您在此次伤害天梯战斗中打出了", result);
+		Assert.Contains("UIBattle(Clone)/ladderBattleStopWatch/timeLabel  \"0.0\"", result);
+
+		// Back on the main scene's ladder panel: one try spent, the damage kept as the best.
+		string back = Screen(output, 3);
+		Assert.DoesNotContain("UIBattle(Clone)", back);
+		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数4/5\"", back);
+		Assert.DoesNotContain("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", back);
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void SurvivorTrialGoesWaveByWaveAndItsEndKeepsTheWaveReached()
+	{
+		List<string> lines = new List<string>
+		{
+			"click UIMain/challengeBtn",
+			"click UIMain/theChallengePanel/survivorTrialChallengeProp/survivorItem ChallengeItemBtnClick",
+			"wait 1",
+			"screen",
+			"click UIMain/theSurvivorTrialPanel OnChallengeBtnClicked",
+			// The first wave's boss is held for its 15 s, then the altar after it is tapped down.
+			"wait 25",
+		};
+		lines.AddRange(Repeat(Tap, 3));
+		lines.Add("wait 4");
+		lines.Add("screen");
+		// Leaving ends the trial: its pop-up sends the failure.
+		lines.Add("click \"UIBattle(Clone)\" OnHomeBtnClicked");
+		lines.Add("wait 1");
+		lines.Add(Confirm);
+		lines.Add("wait 4");
+		lines.Add("screen");
+
+		string output = GameRun.FromMainScreenAs(FighterFile(), lines.ToArray());
+
+		string entered = Screen(output, 1);
+		Assert.Contains("UIMain/theSurvivorTrialPanel/recordLabel  \"第0波0秒\"", entered);
+		Assert.Contains("UIMain/theSurvivorTrialPanel/restTimesLabel  \"3\"", entered);
+
+		// The second wave's boss.
+		string second = Screen(output, 2);
+		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"狼人\"", second);
+
+		string back = Screen(output, 3);
+		Assert.DoesNotContain("UIBattle(Clone)", back);
+		Assert.Contains("UIMain/theSurvivorTrialPanel/recordLabel  \"第2波", back);
+		Assert.Contains("UIMain/theSurvivorTrialPanel/restTimesLabel  \"2\"", back);
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void GuildBossFightEndsWhenItsClockRunsOutAndSpendsOneOfTheGuildsFights()
+	{
+		List<string> lines = new List<string>
+		{
+			// A new guild; its boss screen shows the guild's target and the fights left.
+			"click UIMain FadeToGuildPanel",
+			"type UIMain/theGuildPanel/notInGuildRoot/createNameInput MyGuild",
+			"click UIMain/theGuildPanel/notInGuildRoot OnCreateBtnClicked",
+			"wait 1",
+			"click UIMain/theGuildPanel/alreadyInGuildRoot OnBossBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/Prop0/challengeBtn OnChallengeBtnClicked",
+			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
+			"wait 4",
+		};
+		lines.AddRange(Repeat(Tap, 10));
+		// The guild boss can't die: its 60 s clock sends the damage; the result pop-up goes home.
+		lines.Add("wait 60");
+		lines.Add("screen");
+		lines.Add(Confirm);
+		lines.Add("wait 4");
+		lines.Add("click UIMain/theGuildPanel/alreadyInGuildRoot OnBossBtnClicked");
+		lines.Add("wait 1");
+		lines.Add("screen");
+
+		string output = GameRun.FromMainScreen(lines.ToArray());
+
+		string boss = Screen(output, 1);
+		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/Prop0/nameLabel  \"树精\"", boss);
+		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/challengeTimesLabel  \"3\"", boss);
+
+		string result = Screen(output, 2);
+		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"树精\"", result);
+		Assert.Contains("UIBattle(Clone)/guildBossBattleStopWatch/timeLabel  \"0.0\"", result);
+		Assert.Contains("UIBattle(Clone)/thePopUpPanel/titleLabel  \"战斗结果\"", result);
+
+		string back = Screen(output, 3);
+		Assert.DoesNotContain("UIBattle(Clone)", back);
+		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/challengeTimesLabel  \"2\"", back);
+		Assert.DoesNotContain("Exception", output);
+	}
+	// ---- the rules the fights rest on ----
+
+	public class Rules
+	{
+		public Rules()
+		{
+			Engine.Reset();
+			new GameObject("Global").AddComponent<GameMain>();
+		}
+
+		// The server's function version opens the later fights: the survivor trial (its challenge
+		// entry) from 2, the preaching from 5.
+		[Fact]
+		public void FunctionVersionOpensTheLaterFights()
+		{
+			FunctionVersionManager.Instance.InitFunctionVersionManager(1);
+			Assert.False(FunctionVersionManager.Instance.SurvivorTrialAvailable());
+			Assert.False(FunctionVersionManager.Instance.PreachingAvailable());
+			FunctionVersionManager.Instance.InitFunctionVersionManager(2);
+			Assert.True(FunctionVersionManager.Instance.SurvivorTrialAvailable());
+			Assert.False(FunctionVersionManager.Instance.PreachingAvailable());
+			FunctionVersionManager.Instance.InitFunctionVersionManager(5);
+			Assert.True(FunctionVersionManager.Instance.PreachingAvailable());
+		}
+
+		// A guild boss is fought at the difficulty of the guild level that opens it; a boss no level
+		// opens has none (0). The survivor trial prepares each wave's boss once, and an altar it
+		// lacks is a blank one.
+		[Fact]
+		public void FightTablesGiveTheBossesAndDifficultiesOfTheirFights()
+		{
+			Assert.Equal(2, GuildConfigManager.GetGuildBossDifficultyFromGuildBossID(1003));
+			Assert.Equal(3, GuildConfigManager.GetGuildBossDifficultyFromGuildBossID(1004));
+			Assert.Equal(0, GuildConfigManager.GetGuildBossDifficultyFromGuildBossID(1002));
+			Assert.Equal(new List<int> { 1001, 1002, 1003 }, SurvivorConfigManager.GetAllBossID());
+			Assert.Equal("生存祭坛", SurvivorConfigManager.GetSurvivorTrialAltarConfig(5001).name);
+			Assert.Equal("", SurvivorConfigManager.GetSurvivorTrialAltarConfig(1).name);
+		}
+	}
+}
