@@ -5,7 +5,8 @@ using UnityEngine;
 using Xunit;
 
 // Issues 10 and 13: the settings, the rules and realm, the soul fixing, the back-yard mines, the
-// cliff mountain and the time-limit exchange, lottery and flash sale from the main screen, played through the program, and the rules they rest on.
+// cliff mountain and the time-limit exchange, lottery, hero draw and flash sale from the main
+// screen, played through the program, and the rules they rest on.
 public class PanelTests2
 {
 	// ---- the jobs, played ----
@@ -150,7 +151,7 @@ public class PanelTests2
 		string offer = "UIMain/theActivityPanel/theTimeLimitSecKillActivity/thePropRoot/Prop0";
 		string output = GameRun.FromMainScreen(
 			"click UIMain/activityBtn",
-			"click UIMain/theActivityPanel/theActivityPropRoot/Prop3 OnBtnClicked",
+			"click UIMain/theActivityPanel/theActivityPropRoot/Prop4 OnBtnClicked",
 			"wait 1",
 			"click " + offer + " OnBuyBtnClicked",
 			"wait 1",
@@ -181,6 +182,23 @@ public class PanelTests2
 		string after = output.Substring(output.LastIndexOf("> screen"));
 		Assert.Contains(lottery + "/poolPropRoot/Prop0/theGeneralItem/nameLabel  \"金币\"", after);
 		Assert.Contains("UIMain/crystalLabel  \"280\"", after);
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void HeroDrawPageShowsItsRarePrizeAndPrices()
+	{
+		string page = "UIMain/theActivityPanel/theTimeLimitAwesomeHeroActivity";
+		string output = GameRun.FromMainScreen(
+			"click UIMain/activityBtn",
+			"click UIMain/theActivityPanel/theActivityPropRoot/Prop3 OnBtnClicked",
+			"wait 1",
+			"screen");
+		// Retinue 301's fragment; ten draws at 450 instead of ten single 50s; the free draw ready.
+		Assert.Contains(page + "/retinueNameLabel  \"艾琳\"", output);
+		Assert.Contains(page + "/formerTenCostLabel  \"500\"", output);
+		Assert.Contains(page + "/tenCostLabel  \"450\"", output);
+		Assert.Contains(page + "/nextFreeDrawTimeLabel  \"可以免费抽取\"", output);
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: the answers of the other fights (the damage ladder, the survivor
-// trial, the wanted bosses, the guild boss, the belief fights).
+// trial, the guild boss).
 using System;
 using System.Collections.Generic;
 using lanmetia;

@@ -309,12 +309,16 @@ namespace GameServer
 		private const int LotteryRefreshCost = 20;
 		private static readonly int[][] sLotteryPools = { new[] { 50002, 23, 50001 }, new[] { 1, 50003, 50004 } };
 		private static int sLotteryPool;
+		// A hero draw (15, main id 1501, its tab id too) whose rare prize is retinue 301's
+		// fragment: 50 diamonds a draw, 450 for ten, the free draw ready.
+		private const int HeroDrawMainId = 1501;
 
 		private static EnterActivityProto BuildActivities()
 		{
 			EnterActivityProto list = new EnterActivityProto();
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = ExchangeMainId, activityType = 5, activityTitle = "限时兑换", activityIcon = "Activity_Exchange", activityDescription = "转生石换金币" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = LotteryMainId, activityType = 14, activityTitle = "限时抽奖", activityIcon = "Activity_Lottery", activityDescription = "用积分抽取奖池" });
+			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = HeroDrawMainId, activityType = 15, activityTitle = "神将降临", activityIcon = "Activity_Hero", activityDescription = "抽取稀有随从" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = SecKillMainId, activityType = 6, activityTitle = "限时秒杀", activityIcon = "Activity_SecKill", activityDescription = "半价转生石" });
 			return list;
 		}
@@ -326,6 +330,13 @@ namespace GameServer
 				ActivitySeckillProto sale = new ActivitySeckillProto { mainID = SecKillMainId, startTime = "2026-12-01", endTime = "2026-12-31" };
 				sale.itemList.Add(new ActivitySeckillItemProto { id = 1, item = Item(50002, 5), price = SecKillPrice, originalPrice = 2 * SecKillPrice, maxNum = SecKillTimes, currentNum = sSecKillBought, serverRestNum = sSecKillServerRest });
 				s.Send(MsgType.S2C_ACTIVITY_SECKILL_INFO, sale);
+				return;
+			}
+			if (type == 15 && mainId == HeroDrawMainId)
+			{
+				ActivityRetinueResponseProto draw = new ActivityRetinueResponseProto { tabID = HeroDrawMainId, startTime = "2026-12-01", endTime = "2026-12-31", singleDrawDiamondCost = 50, nextTenDrawDiamondCost = 450, currentRate = 1, nextRate = 1, currentRateDescription = "", nextRateDescription = "", nextScoreNeeded = 100 };
+				draw.rareItem = Item(40301, 1);
+				s.Send(MsgType.S2C_ACTIVITY_RETINUE_INFO, draw);
 				return;
 			}
 			if (type == 14 && mainId == LotteryMainId)
