@@ -1,7 +1,8 @@
 /// <summary>
-/// The battle a simulation panel is opened for.
+/// The battle a simulation panel is opened for: its numbers are the panel's battle types (1 the
+/// arena, 2 the grand secret place's floors, 3 the mine raids).
 /// </summary>
 public enum BattleMainState
 {
-	LevelBattle,
+	LevelBattle = 2,
 }

@@ -1986,7 +1986,7 @@ GameData.Instance.recentNormalStageBrief.recentFightingEnemyID].type;
         {
             // Combines the two bonuses by multiplying, not adding. For example, 50 and 20 give 1.5
             // × 1.2 = 1.8, returned as 80.
-            float temp = (1 + playerBattleInfo.damagePercentageUpAgainstBoss / 100) * (1 + GameData.Instance.preachingBattleExtraBuffValue / 100);
+            float temp = (1 + playerBattleInfo.damagePercentageUpAgainstBoss / 100) * (1 + GameData.Instance.preachingBattleExtraBuffValue / 100f);
             return (temp - 1) * 100;
         }
         else if (RecentBattleStageTypeCache == BattleStageType.WantedStage)

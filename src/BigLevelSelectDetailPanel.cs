@@ -52,7 +52,7 @@ public class BigLevelSelectDetailPanel : UIBasePopUpPanel
         StageConfigManager.BigStageConfig bigStageConfig = StageConfigManager.GetBigStageConfig(bigStageIDCache);
         StageConfigManager.SmallStageConfig firstSmallStageConfig = StageConfigManager.GetSmallStageConfig(bigStageConfig.containingSmallStageList[0]);
         StageRankConfigManager.StageRankConfig stageRankConfig = StageRankConfigManager.GetStageRankConfig(rankIDCache);
-        DifficultyConfigManager.DifficultyConfig difficultyConfig = DifficultyConfigManager.GetDifficultyConfig(stageRankConfig.difficultyBase + bigStageConfig.difficulty);
+        DifficultyConfigManager.DifficultyConfig difficultyConfig = DifficultyConfigManager.GetDifficultyConfig(stageRankConfig.difficultyBase_DMode + bigStageConfig.difficulty);
         BossConfigManager.BossConfig bossConfig = BossConfigManager.GetBossConfig(bigStageConfig.bossID_DMode);
 
         C_BossIroIroInfoOfTargetBigStage bigStageInfo = GameData.Instance.playerInfo.hardStageBossIroIroInfo.GetInfo(rankIDCache, bigStageIDCache);
@@ -110,6 +110,9 @@ public class BigLevelSelectDetailPanel : UIBasePopUpPanel
         Close();
         GameData.Instance.difficultyID = rankIDCache;
         GameData.Instance.bigStageID = bigStageIDCache;
+        // The hard-mode screen the fight's end returns to shows this rank page again.
+        GameData.Instance.recentFirstDifficultyForDMode = UIMain.Instance.theLevelSelectPanel.theLevelDifficultySelectRoot.RecentFirstLevelDifficult;
+        GameData.Instance.recentOperatingDifficultyForDMode = rankIDCache;
         GameMain.instance.EnterWaitServerPanel();
         NetSender.instance.SEND_HARDMODE_STAGE_BATTLEBEGIN(bigStageIDCache, rankIDCache);
     }

@@ -1404,14 +1404,13 @@ public partial class ClientClass
 		return c_WantedBattleBegin;
 	}
 
-	/// <summary>
-	/// The reply carries the finder, two of the rewards and the player's HP; the other fields keep
-	/// their defaults.
-	/// </summary>
 	public static C_WantedBattleEnd S2C_Build_WantedBattleEnd(WantedBattleEndResponseProto proto)
 	{
 		C_WantedBattleEnd c_WantedBattleEnd = new C_WantedBattleEnd();
 		c_WantedBattleEnd.result = proto.result;
+		c_WantedBattleEnd.instanceID = proto.instanId;
+		c_WantedBattleEnd.hasShared = proto.hasShared;
+		c_WantedBattleEnd.bossCurHp = proto.curHP;
 		c_WantedBattleEnd.finderID = proto.finderId;
 		if (proto.findReward != null)
 		{
@@ -1421,7 +1420,16 @@ public partial class ClientClass
 		{
 			c_WantedBattleEnd.attackReward = S2C_Build_Item(proto.attackReward);
 		}
+		if (proto.killReward != null)
+		{
+			c_WantedBattleEnd.killReward = S2C_Build_Item(proto.killReward);
+		}
+		if (proto.attendReward != null)
+		{
+			c_WantedBattleEnd.attendReward = S2C_Build_Item(proto.attendReward);
+		}
 		c_WantedBattleEnd.playerHp = proto.playerCurHP;
+		c_WantedBattleEnd.killNum = proto.killNum;
 		return c_WantedBattleEnd;
 	}
 

@@ -86,10 +86,13 @@ public class LevelItems : MonoBehaviour
         UpdateStarNumSingleAlertMark();
     }
 
+    /// <summary>
+    /// A normal big stage has three stars for each small stage; in hard mode it has its one boss.
+    /// </summary>
     void ApplyBigStageStars()
     {
         int starNum = bigStageInfoCache.GetStarNum();
-        starNumLabel.text = starNum + "/" + (bigStageConfigCache.containingSmallStageList.Count * 3);
+        starNumLabel.text = starNum + "/" + (isDMode ? 3 : bigStageConfigCache.containingSmallStageList.Count * 3);
     }
 
     void ApplySmallStageStars()

@@ -28,15 +28,6 @@ public class AccountTests
 		return parts.SelectMany(p => p is string[] ? (string[])p : new[] { (string)p }).ToArray();
 	}
 
-	// What the screen showed at the n-th "screen" line (1-based).
-	static string Screen(string output, int n)
-	{
-		string[] shots = output.Split("> screen");
-		string shot = shots[n];
-		int end = shot.IndexOf("\n> ", StringComparison.Ordinal);
-		return end < 0 ? shot : shot.Substring(0, end);
-	}
-
 	#region The jobs, played through the start program
 
 	[Fact]
@@ -50,12 +41,12 @@ public class AccountTests
 			"screen",
 			RegisterPlayer01,
 			"screen"));
-		Assert.Contains(Panel + "popUpPanel/contentLabel  \"注册成功\"", Screen(output, 1));
-		string signedIn = Screen(output, 2);
+		Assert.Contains(Panel + "popUpPanel/contentLabel  \"注册成功\"", GameRun.Screen(output, 1));
+		string signedIn = GameRun.Screen(output, 2);
 		Assert.Contains(Panel + "loginPartPanel/LoginBtnTips  \"已登录，点击更换账户\"", signedIn);
 		Assert.Contains(Panel + "loginPartPanel/EnterBtnTips  \"进入游戏\"", signedIn);
 		Assert.DoesNotContain("registerPartPanel", signedIn);
-		Assert.Contains(Panel + "popUpPanel/contentLabel  \"账号已存在\"", Screen(output, 3));
+		Assert.Contains(Panel + "popUpPanel/contentLabel  \"账号已存在\"", GameRun.Screen(output, 3));
 	}
 
 	[Fact]
@@ -81,9 +72,9 @@ public class AccountTests
 			"wait 1.5",
 			"screen"));
 		// The account panel offers the saved account.
-		Assert.Contains(Panel + "accountPartPanel/AccountInput  input \"player01\"", Screen(output, 1));
-		Assert.Contains(Panel + "popUpPanel/contentLabel  \"帐号或密码错误\"", Screen(output, 2));
-		Assert.Contains(Panel + "createCharPanel/NameInput", Screen(output, 3));
+		Assert.Contains(Panel + "accountPartPanel/AccountInput  input \"player01\"", GameRun.Screen(output, 1));
+		Assert.Contains(Panel + "popUpPanel/contentLabel  \"帐号或密码错误\"", GameRun.Screen(output, 2));
+		Assert.Contains(Panel + "createCharPanel/NameInput", GameRun.Screen(output, 3));
 	}
 
 	// The bind button sits in the account panel's guest-account part (account type 1, which this
@@ -108,10 +99,10 @@ public class AccountTests
 			"send Global CX_LoginEvent tester",
 			"wait 1.5",
 			"screen");
-		Assert.Contains(Panel + "loginPartPanel/EnterBtnTips  \"游客登录\"", Screen(output, 1));
-		Assert.Contains(Panel + "popUpPanel/contentLabel  \"绑定成功\"", Screen(output, 2));
-		Assert.Contains(Panel + "loginPartPanel/EnterBtnTips  \"进入游戏\"", Screen(output, 3));
-		Assert.Contains(Panel + "createCharPanel/NameInput", Screen(output, 4));
+		Assert.Contains(Panel + "loginPartPanel/EnterBtnTips  \"游客登录\"", GameRun.Screen(output, 1));
+		Assert.Contains(Panel + "popUpPanel/contentLabel  \"绑定成功\"", GameRun.Screen(output, 2));
+		Assert.Contains(Panel + "loginPartPanel/EnterBtnTips  \"进入游戏\"", GameRun.Screen(output, 3));
+		Assert.Contains(Panel + "createCharPanel/NameInput", GameRun.Screen(output, 4));
 	}
 
 	[Fact]
@@ -129,11 +120,11 @@ public class AccountTests
 			"click UIRoot/UIStart/createCharPanel OnStartBtnClick",
 			"wait 3");
 		// The list holds every server after the offered first one, newest first.
-		string list = Screen(output, 1);
+		string list = GameRun.Screen(output, 1);
 		Assert.Contains(Panel + "loginPartPanel/ServerName  \"S1(Local)\"", list);
 		Assert.Contains(Panel + "serverPartPanel/AllServerList/ServerItemPrefab(Clone)/ServerName  \"S2(Local)\"", list);
 		Assert.Contains(Panel + "serverPartPanel/AllServerList/ServerItemPrefab(Clone)/ServerName  \"S1(Local)\"", list);
-		string chosen = Screen(output, 2);
+		string chosen = GameRun.Screen(output, 2);
 		Assert.Contains(Panel + "loginPartPanel/ServerName  \"S2(Local)\"", chosen);
 		Assert.DoesNotContain("serverPartPanel", chosen);
 		// The entered player is told the server it is on.
@@ -196,7 +187,7 @@ public class AccountTests
 		string address = "http://127.0.0.1:9/projectg_login/pc";
 		if (reply != null)
 		{
-			int port = FreePort();
+			int port = GameRun.FreePort();
 			listener = new HttpListener();
 			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 			listener.Start();
@@ -237,15 +228,6 @@ public class AccountTests
 			GameDefine.COLLECT_ADDRESS = savedCollect;
 			if (listener != null) listener.Close();
 		}
-	}
-
-	static int FreePort()
-	{
-		System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-		l.Start();
-		int port = ((IPEndPoint)l.LocalEndpoint).Port;
-		l.Stop();
-		return port;
 	}
 
 	[Fact]

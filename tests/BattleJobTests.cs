@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
-using System.Text.RegularExpressions;
 using Xunit;
 
 // Issue 11: a stage battle played through the start program and the server stand-in.
@@ -11,23 +9,6 @@ public class BattleJobTests
 {
 	const string Battle = "\"UIBattle(Clone)\"";
 	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
-
-	// What the screen showed at the n-th "screen" line (1-based).
-	static string Screen(string output, int n)
-	{
-		string[] shots = output.Split("> screen");
-		string shot = shots[n];
-		int end = shot.IndexOf("\n> ", StringComparison.Ordinal);
-		return end < 0 ? shot : shot.Substring(0, end);
-	}
-
-	// The label's (first) number: "5,010", or 20 of "20/2,500".
-	static double Number(string screen, string path)
-	{
-		Match m = Regex.Match(screen, Regex.Escape(path) + "  \"([0-9,]+)");
-		Assert.True(m.Success, path + " not shown in:\n" + screen);
-		return double.Parse(m.Groups[1].Value.Replace(",", ""), CultureInfo.InvariantCulture);
-	}
 
 	[Fact]
 	public void StageEnemiesAndItsBossAreBeatenByTapsAndPayTheirRewards()
@@ -52,13 +33,13 @@ public class BattleJobTests
 			"screen",
 		};
 		// The first enemy falls; its step (stage continue) pays it.
-		lines.AddRange(Repeat(Tap, 5));
+		lines.AddRange(Enumerable.Repeat(Tap, 5));
 		lines.Add("wait 3");
 		lines.Add("screen");
 		// The boss (battle begin), tapped down; the result panel's mask closes it (battle end).
 		lines.Add("click " + Battle + " OnFightBossBtnClicked");
 		lines.Add("wait 4");
-		lines.AddRange(Repeat(Tap, 25));
+		lines.AddRange(Enumerable.Repeat(Tap, 25));
 		lines.Add("wait 5");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
 		lines.Add("wait 4");
@@ -70,36 +51,28 @@ public class BattleJobTests
 
 		string output = GameRun.FromMainScreen(lines.ToArray());
 
-		string main = Screen(output, 1);
-		double gold = Number(main, "UIMain/coinLabel");
-		double exp = Number(main, "UIMain/xpBarLabel");
+		string main = GameRun.Screen(output, 1);
+		double gold = GameRun.Number(main, "UIMain/coinLabel");
+		double exp = GameRun.Number(main, "UIMain/xpBarLabel");
 
-		string entered = Screen(output, 2);
+		string entered = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  \"【普通】森林入口\"", entered);
-		Assert.Equal(gold, Number(entered, "UIBattle(Clone)/theAccountInfoHUD/goldLabel"));
+		Assert.Equal(gold, GameRun.Number(entered, "UIBattle(Clone)/theAccountInfoHUD/goldLabel"));
 
-		string afterEnemy = Screen(output, 3);
-		Assert.Equal(gold + goldPerEnemy, Number(afterEnemy, "UIBattle(Clone)/theAccountInfoHUD/goldLabel"));
-		Assert.Equal(exp + expPerEnemy, Number(afterEnemy, "UIBattle(Clone)/theAccountInfoHUD/xpLabel"));
+		string afterEnemy = GameRun.Screen(output, 3);
+		Assert.Equal(gold + goldPerEnemy, GameRun.Number(afterEnemy, "UIBattle(Clone)/theAccountInfoHUD/goldLabel"));
+		Assert.Equal(exp + expPerEnemy, GameRun.Number(afterEnemy, "UIBattle(Clone)/theAccountInfoHUD/xpLabel"));
 
 		// The first win of the boss pays it and goes on to the stage it opens.
-		string next = Screen(output, 4);
+		string next = GameRun.Screen(output, 4);
 		Assert.Contains("UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  \"【普通】林间小道\"", next);
-		Assert.Equal(gold + goldPerEnemy + bossGold, Number(next, "UIBattle(Clone)/theAccountInfoHUD/goldLabel"));
+		Assert.Equal(gold + goldPerEnemy + bossGold, GameRun.Number(next, "UIBattle(Clone)/theAccountInfoHUD/goldLabel"));
 
 		// Back on the main screen with the rewards.
-		string back = Screen(output, 5);
+		string back = GameRun.Screen(output, 5);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
-		Assert.Equal(gold + goldPerEnemy + bossGold, Number(back, "UIMain/coinLabel"));
-		Assert.Equal(exp + expPerEnemy + bossExp, Number(back, "UIMain/xpBarLabel"));
+		Assert.Equal(gold + goldPerEnemy + bossGold, GameRun.Number(back, "UIMain/coinLabel"));
+		Assert.Equal(exp + expPerEnemy + bossExp, GameRun.Number(back, "UIMain/xpBarLabel"));
 		Assert.DoesNotContain("Exception", output);
-	}
-
-	static IEnumerable<string> Repeat(string line, int times)
-	{
-		for (int i = 0; i < times; i++)
-		{
-			yield return line;
-		}
 	}
 }

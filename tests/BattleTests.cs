@@ -253,27 +253,6 @@ public class BattleTests
 		}
 	}
 
-	static byte[] ReadFrame(NetworkStream stream, out int type)
-	{
-		byte[] header = ReadExactly(stream, 8);
-		int length = (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3];
-		type = (header[4] << 24) | (header[5] << 16) | (header[6] << 8) | header[7];
-		return ReadExactly(stream, length);
-	}
-
-	static byte[] ReadExactly(NetworkStream stream, int count)
-	{
-		byte[] buffer = new byte[count];
-		int offset = 0;
-		while (offset < count)
-		{
-			int read = stream.Read(buffer, offset, count - offset);
-			Assert.True(read > 0, "connection ended inside a frame");
-			offset += read;
-		}
-		return buffer;
-	}
-
 	[Fact]
 	public void BossStageIsFoughtToItsEndAndReported()
 	{
@@ -394,7 +373,7 @@ public class BattleTests
 				for (int n = 0; n < 10 && end == null; n++)
 				{
 					int type;
-					byte[] payload = ReadFrame(stream, out type);
+					byte[] payload = NetworkTests.ReadFrame(stream, out type);
 					if (type == MsgType.C2S_STAGE_BATTLEEND)
 					{
 						end = ProtoBuf.Serializer.Deserialize<StageBattleEndRequestProto>(new MemoryStream(payload));

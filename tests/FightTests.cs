@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -13,31 +11,6 @@ using Xunit;
 public class FightTests
 {
 	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
-
-	// What the screen showed at the n-th "screen" line (1-based).
-	static string Screen(string output, int n)
-	{
-		string[] shots = output.Split("> screen");
-		string shot = shots[n];
-		int end = shot.IndexOf("\n> ", StringComparison.Ordinal);
-		return end < 0 ? shot : shot.Substring(0, end);
-	}
-
-	// The label's (first) number: "5,010", or 20 of "20/2,500".
-	static double Number(string screen, string path)
-	{
-		Match m = Regex.Match(screen, Regex.Escape(path) + "  \"([0-9,]+)");
-		Assert.True(m.Success, path + " not shown in:\n" + screen);
-		return double.Parse(m.Groups[1].Value.Replace(",", ""), CultureInfo.InvariantCulture);
-	}
-
-	static IEnumerable<string> Repeat(string line, int times)
-	{
-		for (int i = 0; i < times; i++)
-		{
-			yield return line;
-		}
-	}
 
 	[Fact]
 	public void LevelSelectBossIsChallengedTappedDownAndPaysOnTheMainScreen()
@@ -53,7 +26,7 @@ public class FightTests
 			"wait 4",
 			"screen",
 		};
-		lines.AddRange(Repeat(Tap, 20));
+		lines.AddRange(Enumerable.Repeat(Tap, 20));
 		lines.Add("wait 5");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
 		lines.Add("wait 4");
@@ -64,17 +37,17 @@ public class FightTests
 		string output = GameRun.FromMainScreen(lines.ToArray());
 
 		JsonElement player = JsonDocument.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs/GameServer/player.json"))).RootElement;
-		string main = Screen(output, 1);
-		double gold = Number(main, "UIMain/coinLabel");
-		double exp = Number(main, "UIMain/xpBarLabel");
+		string main = GameRun.Screen(output, 1);
+		double gold = GameRun.Number(main, "UIMain/coinLabel");
+		double exp = GameRun.Number(main, "UIMain/xpBarLabel");
 		// The challenge goes straight to the boss.
-		string fight = Screen(output, 2);
+		string fight = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"哥布林首领\"", fight);
 		// Beaten, paid, home.
-		string back = Screen(output, 3);
+		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
-		Assert.Equal(gold + player.GetProperty("bossGold").GetDouble(), Number(back, "UIMain/coinLabel"));
-		Assert.Equal(exp + player.GetProperty("bossExp").GetDouble(), Number(back, "UIMain/xpBarLabel"));
+		Assert.Equal(gold + player.GetProperty("bossGold").GetDouble(), GameRun.Number(back, "UIMain/coinLabel"));
+		Assert.Equal(exp + player.GetProperty("bossExp").GetDouble(), GameRun.Number(back, "UIMain/xpBarLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
 
@@ -90,7 +63,7 @@ public class FightTests
 			"click UIMain/theGoblinsTreasuresPanel BeganFightingClick",
 			"wait 3",
 		};
-		lines.AddRange(Repeat(Tap, 20));
+		lines.AddRange(Enumerable.Repeat(Tap, 20));
 		lines.Add("wait 30");
 		lines.Add("screen");
 		lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked");
@@ -101,15 +74,15 @@ public class FightTests
 
 		string output = GameRun.FromMainScreen(lines.ToArray());
 
-		double gold = Number(Screen(output, 1), "UIMain/coinLabel");
-		string end = Screen(output, 2);
+		double gold = GameRun.Number(GameRun.Screen(output, 1), "UIMain/coinLabel");
+		string end = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/goblinBattleStopWatch/timeLabel  \"0.0\"", end);
-		double won = Number(end, "UIBattle(Clone)/thePlayerHUD/accumulatedGoldNumLabel");
+		double won = GameRun.Number(end, "UIBattle(Clone)/thePlayerHUD/accumulatedGoldNumLabel");
 		Assert.True(won > 0);
 		// Back on the goblins' screen with one try used and the gold paid.
-		string back = Screen(output, 3);
+		string back = GameRun.Screen(output, 3);
 		Assert.Contains("UIMain/theGoblinsTreasuresPanel/restTimesLabel  \"4/5\"", back);
-		Assert.Equal(gold + won, Number(back, "UIMain/coinLabel"));
+		Assert.Equal(gold + won, GameRun.Number(back, "UIMain/coinLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
 
@@ -143,17 +116,17 @@ public class FightTests
 
 		string output = GameRun.FromMainScreen(lines.ToArray());
 
-		string before = Screen(output, 1);
+		string before = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theSkillBattlePanel/maxDamageLabel  \"0\"", before);
-		string end = Screen(output, 2);
+		string end = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/skillBattleStopWatch/timeLabel  \"0.0\"", end);
-		double damage = Number(end, "UIBattle(Clone)/theBossHUD/skillDamageLabel");
-		double hits = Number(end, "UIBattle(Clone)/theBossHUD/skillClickNumLabel");
+		double damage = GameRun.Number(end, "UIBattle(Clone)/theBossHUD/skillDamageLabel");
+		double hits = GameRun.Number(end, "UIBattle(Clone)/theBossHUD/skillClickNumLabel");
 		Assert.True(damage > 0 && hits > 0);
 		// The server keeps it as the best fight, first of the ranking; the screen shows it.
-		string back = Screen(output, 3);
-		Assert.Equal(damage, Number(back, "UIMain/theSkillBattlePanel/maxDamageLabel"));
-		Assert.Equal(hits, Number(back, "UIMain/theSkillBattlePanel/maxClickNumLabel"));
+		string back = GameRun.Screen(output, 3);
+		Assert.Equal(damage, GameRun.Number(back, "UIMain/theSkillBattlePanel/maxDamageLabel"));
+		Assert.Equal(hits, GameRun.Number(back, "UIMain/theSkillBattlePanel/maxClickNumLabel"));
 		Assert.Contains("UIMain/theSkillBattlePanel/myRankingLabel  \"1\"", back);
 		Assert.DoesNotContain("Exception", output);
 	}
@@ -170,7 +143,7 @@ public class FightTests
 			"click UIMain/theSecretPlacePanel OnChallengeBtnClicked",
 			"wait 3",
 		};
-		lines.AddRange(Repeat(Tap, 25));
+		lines.AddRange(Enumerable.Repeat(Tap, 25));
 		lines.Add("wait 6");
 		lines.Add("screen");
 		// The drops' panel, then "next floor?": no, home (the end request goes first).
@@ -182,15 +155,15 @@ public class FightTests
 
 		string output = GameRun.FromMainScreen(lines.ToArray());
 
-		string before = Screen(output, 1);
+		string before = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第1层\"", before);
 		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"0\"", before);
 		// Floor 1 beaten: its gem essence is among the drops.
-		string drops = Screen(output, 2);
+		string drops = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", drops);
-		Assert.Equal(100, Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
+		Assert.Equal(100, GameRun.Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
 		// Back on the secret place, floor 2 next, floor 1 the highest.
-		string back = Screen(output, 3);
+		string back = GameRun.Screen(output, 3);
 		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第2层\"", back);
 		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"1\"", back);
 		Assert.DoesNotContain("UIBattle(Clone)", back);

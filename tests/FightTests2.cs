@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text.Json.Nodes;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -12,34 +10,16 @@ public class FightTests2
 	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 	const string Confirm = "click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked";
 
-	// What the screen showed at the n-th "screen" line (1-based).
-	static string Screen(string output, int n)
-	{
-		string[] shots = output.Split("> screen");
-		string shot = shots[n];
-		int end = shot.IndexOf("\n> ", StringComparison.Ordinal);
-		return end < 0 ? shot : shot.Substring(0, end);
-	}
-
 	// The player of player.json with the fights' functions unlocked (the ladder 8, the wanted
 	// bosses 42, the survivor trial 45) and the server's function version at 5 (the survivor trial
 	// shows from 2, the preaching from 5).
 	static string FighterFile()
 	{
-		JsonNode player = JsonNode.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs", "GameServer", "player.json")));
-		player["functionVersion"] = 5;
-		foreach (int function in new[] { 8, 42, 45 }) player["functions"].AsArray().Add(function);
-		string file = Path.Combine(Path.GetTempPath(), "fighter-" + Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(file, player.ToJsonString());
-		return file;
-	}
-
-	static IEnumerable<string> Repeat(string line, int times)
-	{
-		for (int i = 0; i < times; i++)
-		{
-			yield return line;
-		}
+		return GameRun.PlayerFile(p =>
+			{
+				p["functionVersion"] = 5;
+				foreach (int function in new[] { 8, 42, 45 }) p["functions"].AsArray().Add(function);
+			});
 	}
 
 	[Fact]
@@ -54,7 +34,7 @@ public class FightTests2
 			"click UIMain/theDamageLadderPanel OnChallengeBtnClicked",
 			"wait 3",
 		};
-		lines.AddRange(Repeat(Tap, 10));
+		lines.AddRange(Enumerable.Repeat(Tap, 10));
 		// The ladder's clock gives 30 s; its result pop-up sends the damage.
 		lines.Add("wait 30");
 		lines.Add("screen");
@@ -64,16 +44,16 @@ public class FightTests2
 
 		string output = GameRun.FromMainScreenAs(FighterFile(), lines.ToArray());
 
-		string entered = Screen(output, 1);
+		string entered = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", entered);
 		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数5/5\"", entered);
 
-		string result = Screen(output, 2);
+		string result = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/thePopUpPanel/contentLabel  \"恭喜您在此次伤害天梯战斗中打出了", result);
 		Assert.Contains("UIBattle(Clone)/ladderBattleStopWatch/timeLabel  \"0.0\"", result);
 
 		// Back on the main scene's ladder panel: one try spent, the damage kept as the best.
-		string back = Screen(output, 3);
+		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数4/5\"", back);
 		Assert.DoesNotContain("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", back);
@@ -93,7 +73,7 @@ public class FightTests2
 			// The first wave's boss is held for its 15 s, then the altar after it is tapped down.
 			"wait 25",
 		};
-		lines.AddRange(Repeat(Tap, 3));
+		lines.AddRange(Enumerable.Repeat(Tap, 3));
 		lines.Add("wait 4");
 		lines.Add("screen");
 		// Leaving ends the trial: its pop-up sends the failure.
@@ -105,15 +85,15 @@ public class FightTests2
 
 		string output = GameRun.FromMainScreenAs(FighterFile(), lines.ToArray());
 
-		string entered = Screen(output, 1);
+		string entered = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theSurvivorTrialPanel/recordLabel  \"第0波0秒\"", entered);
 		Assert.Contains("UIMain/theSurvivorTrialPanel/restTimesLabel  \"3\"", entered);
 
 		// The second wave's boss.
-		string second = Screen(output, 2);
+		string second = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"狼人\"", second);
 
-		string back = Screen(output, 3);
+		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.Contains("UIMain/theSurvivorTrialPanel/recordLabel  \"第2波", back);
 		Assert.Contains("UIMain/theSurvivorTrialPanel/restTimesLabel  \"2\"", back);
@@ -137,7 +117,7 @@ public class FightTests2
 			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
 			"wait 4",
 		};
-		lines.AddRange(Repeat(Tap, 10));
+		lines.AddRange(Enumerable.Repeat(Tap, 10));
 		// The guild boss can't die: its 60 s clock sends the damage; the result pop-up goes home.
 		lines.Add("wait 60");
 		lines.Add("screen");
@@ -149,16 +129,16 @@ public class FightTests2
 
 		string output = GameRun.FromMainScreen(lines.ToArray());
 
-		string boss = Screen(output, 1);
+		string boss = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/Prop0/nameLabel  \"树精\"", boss);
 		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/challengeTimesLabel  \"3\"", boss);
 
-		string result = Screen(output, 2);
+		string result = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"树精\"", result);
 		Assert.Contains("UIBattle(Clone)/guildBossBattleStopWatch/timeLabel  \"0.0\"", result);
 		Assert.Contains("UIBattle(Clone)/thePopUpPanel/titleLabel  \"战斗结果\"", result);
 
-		string back = Screen(output, 3);
+		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/challengeTimesLabel  \"2\"", back);
 		Assert.DoesNotContain("Exception", output);

@@ -293,7 +293,7 @@ public class FrameworkTests
 				NetworkStream stream = server.GetStream();
 				stream.ReadTimeout = 5000;
 				int type;
-				byte[] payload = ReadFrame(stream, out type);
+				byte[] payload = NetworkTests.ReadFrame(stream, out type);
 				Assert.Equal(MsgType.C2S_GUIDE_DONE, type);
 				Assert.Equal(guideID, Serializer.Deserialize<IntValueProto>(new MemoryStream(payload)).value);
 
@@ -307,28 +307,6 @@ public class FrameworkTests
 			listener.Stop();
 			foreach (m.GuideConfig row in rows) GuideConfigManager.guideConfigList.Remove(row);
 		}
-	}
-
-	// Frame: 4-byte big-endian payload length, 4-byte big-endian message number, payload.
-	static byte[] ReadFrame(NetworkStream stream, out int type)
-	{
-		byte[] header = ReadExactly(stream, 8);
-		int length = (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3];
-		type = (header[4] << 24) | (header[5] << 16) | (header[6] << 8) | header[7];
-		return ReadExactly(stream, length);
-	}
-
-	static byte[] ReadExactly(NetworkStream stream, int count)
-	{
-		byte[] buffer = new byte[count];
-		int offset = 0;
-		while (offset < count)
-		{
-			int read = stream.Read(buffer, offset, count - offset);
-			Assert.True(read > 0, "connection ended inside a frame");
-			offset += read;
-		}
-		return buffer;
 	}
 
 	#endregion

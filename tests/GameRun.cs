@@ -1,10 +1,14 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using Xunit;
 
 /// <summary>
 /// Plays the game as its user does: starts the server stand-in and the start program as processes
@@ -67,6 +71,33 @@ static class GameRun
 		return PlayAs(playerFile, NewAccount.Concat(lines).ToArray());
 	}
 
+	/// <summary>What the screen showed at the n-th "screen" line (from 1; -1 the last).</summary>
+	public static string Screen(string output, int n)
+	{
+		string[] shots = output.Split("> screen");
+		string shot = shots[n < 0 ? shots.Length + n : n];
+		int end = shot.IndexOf("\n> ", StringComparison.Ordinal);
+		return end < 0 ? shot : shot.Substring(0, end);
+	}
+
+	/// <summary>The label's (first) number: "5,010", or 20 of "20/2,500".</summary>
+	public static double Number(string screen, string path)
+	{
+		Match m = Regex.Match(screen, Regex.Escape(path) + "  \"([0-9,]+)");
+		Assert.True(m.Success, path + " not shown in:\n" + screen);
+		return double.Parse(m.Groups[1].Value.Replace(",", ""), CultureInfo.InvariantCulture);
+	}
+
+	/// <summary>A copy of the server's player.json with the test's changes, for FromMainScreenAs.</summary>
+	public static string PlayerFile(Action<JsonNode> change)
+	{
+		JsonNode player = JsonNode.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs", "GameServer", "player.json")));
+		change(player);
+		string file = Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid().ToString("N") + ".json");
+		File.WriteAllText(file, player.ToJsonString());
+		return file;
+	}
+
 	static Process Run(string dir, string dll, int httpPort, int socketPort, string playerFile)
 	{
 		ProcessStartInfo info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(dir, dll) + "\"");
@@ -90,7 +121,7 @@ static class GameRun
 		return process;
 	}
 
-	static int FreePort()
+	internal static int FreePort()
 	{
 		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();

@@ -12,7 +12,7 @@ using Xunit;
 public class NetworkTests
 {
 	// Frame: 4-byte big-endian payload length, 4-byte big-endian message number, payload.
-	static byte[] ReadFrame(NetworkStream stream, out int type)
+	internal static byte[] ReadFrame(NetworkStream stream, out int type)
 	{
 		byte[] header = ReadExactly(stream, 8);
 		int length = (header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3];

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -212,11 +210,10 @@ public class PanelTests
 	// given functions unlocked besides.
 	static string PlayerFile(int functionVersion, params int[] functions)
 	{
-		JsonNode player = JsonNode.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs", "GameServer", "player.json")));
-		player["functionVersion"] = functionVersion;
-		foreach (int function in functions) player["functions"].AsArray().Add(function);
-		string file = Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(file, player.ToJsonString());
-		return file;
+		return GameRun.PlayerFile(p =>
+			{
+				p["functionVersion"] = functionVersion;
+				foreach (int function in functions) p["functions"].AsArray().Add(function);
+			});
 	}
 }

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -207,13 +205,12 @@ public class PanelTests2
 	// unlocked, 20 of the life rule's fruit and 30 soul fragments.
 	static string PlayerFile()
 	{
-		JsonNode player = JsonNode.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs", "GameServer", "player.json")));
-		foreach (int function in new[] { 12, 13, 28, 49 }) player["functions"].AsArray().Add(function);
-		player["items"]["50001"] = 20;
-		player["soul"] = 30;
-		string file = Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(file, player.ToJsonString());
-		return file;
+		return GameRun.PlayerFile(p =>
+			{
+				foreach (int function in new[] { 12, 13, 28, 49 }) p["functions"].AsArray().Add(function);
+				p["items"]["50001"] = 20;
+				p["soul"] = 30;
+			});
 	}
 
 	// ---- the rules ----

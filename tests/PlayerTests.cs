@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -31,7 +29,12 @@ public class PlayerTests
 	[Fact]
 	public void RebornAtLevelHundredRaisesTheLevelCapAndKeepsTheLevel()
 	{
-		string output = GameRun.FromMainScreenAs(PlayerFile(100),
+		// The server's player at level 100, with reborn (function 25) unlocked.
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
+			{
+				p["level"] = 100;
+				p["functions"].AsArray().Add(25);
+			}),
 			"click UIMain OnGoToRebornBtnClicked",
 			"wait 1",
 			"click UIMain/theRebornPanel OnRebornBtnClicked",
@@ -115,17 +118,6 @@ public class PlayerTests
 		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"充值未开放：订单未支付\"", output);
 		Assert.Contains("UIMain/crystalLabel  \"300\"", output);
 		Assert.Contains("UIMain/theRechargePanel/vipLevel  \"0\"", output);
-	}
-
-	// The server's player at the given level, with reborn (function 25) unlocked.
-	static string PlayerFile(int level)
-	{
-		JsonNode player = JsonNode.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs", "GameServer", "player.json")));
-		player["level"] = level;
-		player["functions"].AsArray().Add(25);
-		string file = Path.Combine(Path.GetTempPath(), "player-" + System.Guid.NewGuid().ToString("N") + ".json");
-		File.WriteAllText(file, player.ToJsonString());
-		return file;
 	}
 
 	// ---- the rules ----

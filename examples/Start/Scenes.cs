@@ -25,6 +25,140 @@ static class Scenes
 		RegisterFightParts();
 		RegisterPanelsBParts();
 		RegisterPanelsAParts();
+		RegisterPlainBParts();
+		RegisterWantedParts();
+		RegisterBeliefParts();
+	}
+
+	// The wanted bosses' screen: its four tabs (item1 the wanted list, item2 the shared bosses,
+	// item3 the ranking, item4 the kill rewards, one group), each bound to the screen's
+	// OnToggleClick with itself; the list's scroll view and its three row templates (a shared boss,
+	// a ranking row, a kill reward), hidden; the wanted tab's three boss slots (WantedBoss1 to 3,
+	// bound to OnWantedBossClick) with their name, level, icon and border. The battle's result
+	// panel is always there, its win, escape and death views hidden; the win view's four reward
+	// rows.
+	static void RegisterWantedParts()
+	{
+		Engine.RegisterPrefabPart(typeof(WantedBossPanel), c =>
+		{
+			WantedBossPanel wanted = (WantedBossPanel)c;
+			wanted.ToggleList = new System.Collections.Generic.List<UIToggle>();
+			for (int i = 1; i <= 4; i++)
+			{
+				UIToggle tab = Child(c.gameObject, "item" + i).AddComponent<UIToggle>();
+				tab.group = 1;
+				tab.gameObject.AddComponent<BoxCollider>();
+				EventDelegate.Add(tab.onChange, () => wanted.OnToggleClick(tab));
+				wanted.ToggleList.Add(tab);
+			}
+			wanted.ListPanel = Child(c.gameObject, "ListPanel");
+			wanted.ListPanel.AddComponent<UIPanel>();
+			wanted.ListPanel.AddComponent<UIScrollView>();
+			wanted.listPanelChild = Child(wanted.ListPanel, "listPanelChild");
+			wanted.ItemPrefabList = new System.Collections.Generic.List<GameObject>();
+			wanted.ItemPrefabList.Add(Child(wanted.listPanelChild, "bossRow"));
+			wanted.ItemPrefabList[0].AddComponent<WantedItem1>();
+			wanted.ItemPrefabList.Add(Child(wanted.listPanelChild, "rankRow"));
+			wanted.ItemPrefabList[1].AddComponent<WantedItem2>();
+			wanted.ItemPrefabList.Add(Child(wanted.listPanelChild, "rewardRow"));
+			wanted.ItemPrefabList[2].AddComponent<WantedItem3>();
+			foreach (GameObject row in wanted.ItemPrefabList) row.SetActive(false);
+			wanted.MyRankPanel = Child(c.gameObject, "MyRankPanel");
+			wanted.MyRankPanel.SetActive(false);
+			wanted.descriptionRoot = Child(c.gameObject, "descriptionRoot");
+			wanted.descriptionRoot.SetActive(false);
+			wanted.WantedStartBattlePanel = Child(c.gameObject, "WantedStartBattlePanel").AddComponent<WantedStartBattle>();
+			wanted.WantedStartBattlePanel.gameObject.SetActive(false);
+		});
+		Engine.RegisterPrefabPart(typeof(WantedLabel1), c =>
+		{
+			WantedLabel1 label = (WantedLabel1)c;
+			label.WantedPart = Child(c.gameObject, "WantedPart");
+			label.BossNameList = new System.Collections.Generic.List<UILabel>();
+			label.BossLVList = new System.Collections.Generic.List<UILabel>();
+			label.BossIconList = new System.Collections.Generic.List<UISprite>();
+			label.BossBorderList = new System.Collections.Generic.List<UISprite>();
+			foreach (GameObject slot in Objects(label.WantedPart, "WantedBoss", 3))
+			{
+				slot.AddComponent<BoxCollider>();
+				label.BossNameList.Add(Child(slot, "name").AddComponent<UILabel>());
+				label.BossLVList.Add(Child(slot, "level").AddComponent<UILabel>());
+				label.BossIconList.Add(Child(slot, "icon").AddComponent<UISprite>());
+				label.BossBorderList.Add(Child(slot, "border").AddComponent<UISprite>());
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(WantedBossBattlePanel), c =>
+		{
+			WantedBossBattlePanel result = (WantedBossBattlePanel)c;
+			c.gameObject.SetActive(true);
+			result.WinPanel = Child(c.gameObject, "WinPanel");
+			GameObject[] rewards = Objects(result.WinPanel, "WinReward", 4);
+			result.WinReward1 = rewards[0];
+			result.WinReward2 = rewards[1];
+			result.WinReward3 = rewards[2];
+			result.WinReward4 = rewards[3];
+			result.WinRewardItem1 = Child(rewards[0], "item").AddComponent<GeneralItem>();
+			result.WinRewardItem2 = Child(rewards[1], "item").AddComponent<GeneralItem>();
+			result.WinRewardItem3 = Child(rewards[2], "item").AddComponent<GeneralItem>();
+			result.WinRewardItem4 = Child(rewards[3], "item").AddComponent<GeneralItem>();
+			result.EscapePanel = Child(c.gameObject, "EscapePanel");
+			result.EscapeItem = Child(result.EscapePanel, "EscapeItem").AddComponent<GeneralItem>();
+			result.DiePanel = Child(c.gameObject, "DiePanel");
+			result.WinPanel.SetActive(false);
+			result.EscapePanel.SetActive(false);
+			result.DiePanel.SetActive(false);
+		});
+	}
+
+	// The preaching screen: its pop-ups and its description hidden until shown; its board's sixteen
+	// squares in a row, pressed for their description (one box, hidden until then); its die, hidden
+	// until thrown, with its six number faces (flat boxes on the die's sides, opposite faces in
+	// pairs, on layer 12 where the die's ray looks for the top one) and the six numbers' materials.
+	static void RegisterBeliefParts()
+	{
+		Engine.RegisterPrefabPart(typeof(PreachingPanel), c =>
+		{
+			HidePanels(c);
+			PreachingPanel panel = (PreachingPanel)c;
+			panel.theDescriptionRoot = Child(c.gameObject, "theDescriptionRoot");
+			panel.theDescriptionRoot.SetActive(false);
+		});
+		Engine.RegisterPrefabPart(typeof(PreachingAreaRoot), c =>
+		{
+			PreachingAreaRoot board = (PreachingAreaRoot)c;
+			Child(c.gameObject, "theBlockDetail").AddComponent<PreachingPanelBlockDetail>().gameObject.SetActive(false);
+			board.singlePreachingAreas = Row<PreachingSingleArea>(c.gameObject, "square", 16);
+			for (int i = 0; i < 16; i++)
+			{
+				board.singlePreachingAreas[i].transform.localPosition = new Vector3(100f * i, 0f, 0f);
+				board.singlePreachingAreas[i].gameObject.AddComponent<BoxCollider>();
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(PreachingSingleArea), c =>
+		{
+			Transform detail = c.transform.parent == null ? null : c.transform.parent.Find("theBlockDetail");
+			if (detail != null) ((PreachingSingleArea)c).theBlockDetail = detail.GetComponent<PreachingPanelBlockDetail>();
+		});
+		Engine.RegisterPrefabPart(typeof(RollDiceManager), c =>
+		{
+			RollDiceManager roll = (RollDiceManager)c;
+			roll.theDice = Child(c.gameObject, "theDice");
+			roll.theDice.AddComponent<Rigidbody>().useGravity = false;
+			Vector3[] sides = { Vector3.up, Vector3.down, Vector3.right, Vector3.left, Vector3.forward, Vector3.back };
+			roll.theNums = new MeshRenderer[6];
+			roll.materials = new Material[6];
+			for (int i = 0; i < 6; i++)
+			{
+				GameObject face = Child(roll.theDice, "face" + (i + 1));
+				face.layer = 12;
+				face.transform.localPosition = sides[i] * 0.5f;
+				face.AddComponent<BoxCollider>().size = new Vector3(1f - Mathf.Abs(sides[i].x), 1f - Mathf.Abs(sides[i].y), 1f - Mathf.Abs(sides[i].z));
+				roll.theNums[i] = face.AddComponent<MeshRenderer>();
+				roll.materials[i] = new Material(Shader.Find("Unlit/Texture"));
+				roll.materials[i].name = "DiceNum" + (i + 1);
+			}
+			roll.theDice.SetActive(false);
+		});
 	}
 
 	// The rows the settings, rule, soul fixing, mining-field and activity screens' prefabs hold.
@@ -107,9 +241,70 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(RulePanelUpgradeRulePopUp), c => ((RulePanelUpgradeRulePopUp)c).needRealmStars = Objects(c.gameObject, "needRealmStar", 3));
 	}
 
+	// The rows the activity pages and the cave's prefabs hold: a log-in day's or spending tier's two
+	// reward slots, the cube's seven digits, the wheel's six slots, the hero draw's reward screen
+	// (a slot for a single draw and ten for a ten-draw, each with its showing animation, and
+	// their effects), the cave's four tools (types 1 to 4), the level select's three star chests
+	// (reward numbers 1 to 3); the hang-up bag's grid of item cells (100 square) in a clipped scroll
+	// view.
+	static void RegisterPlainBParts()
+	{
+		Engine.RegisterPrefabPart(typeof(AccumulatedLogInItemProp), c =>
+		{
+			AccumulatedLogInItemProp day = (AccumulatedLogInItemProp)c;
+			day.rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+			day.claimedMarks = Objects(c.gameObject, "claimedMark", 1);
+		});
+		Engine.RegisterPrefabPart(typeof(TimeLimitConsumeItemProp), c =>
+		{
+			TimeLimitConsumeItemProp tier = (TimeLimitConsumeItemProp)c;
+			tier.rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+			tier.claimedMarks = Objects(c.gameObject, "claimedMark", 1);
+		});
+		Engine.RegisterPrefabPart(typeof(MysteryCubeActivityPanel), c => ((MysteryCubeActivityPanel)c).cubeDigitsKai = Row<MysteryCubeSingleDigitKai>(c.gameObject, "cubeDigit", 7));
+		Engine.RegisterPrefabPart(typeof(WheelofFortuneActivity), c => ((WheelofFortuneActivity)c).theGeneralItems = Row<GeneralItem>(c.gameObject, "slot", 6));
+		Engine.RegisterPrefabPart(typeof(TimeLimitAwesomeHeroDrawCardRewardRoot), c =>
+		{
+			TimeLimitAwesomeHeroDrawCardRewardRoot reward = (TimeLimitAwesomeHeroDrawCardRewardRoot)c;
+			reward.shopRewardItems = Row<ShopRewardItem>(reward.gameObject, "shopRewardItem", 11);
+			foreach (ShopRewardItem item in reward.shopRewardItems) item.gameObject.AddComponent<Animation>();
+			reward.singleDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "singleDrawEffect", 1);
+			reward.tenDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "tenDrawEffect", 1);
+		});
+		Engine.RegisterPrefabPart(typeof(EnchantingRockCaveExplorationPropRoot), c =>
+		{
+			EnchantingRockCaveExplorationPropRoot root = (EnchantingRockCaveExplorationPropRoot)c;
+			root.mysteryCaveItemTool = Row<EnchantingRockCaveExplorationItemProp>(c.gameObject, "tool", 4);
+			for (int i = 0; i < 4; i++) root.mysteryCaveItemTool[i].toolType = i + 1;
+		});
+		Engine.RegisterPrefabPart(typeof(SmallLevelSelectStarNumRewardPanel), c =>
+		{
+			SmallLevelSelectStarNumRewardPanel stars = (SmallLevelSelectStarNumRewardPanel)c;
+			SmallLevelSelectStarNumRewardPanelBox[] boxes = Row<SmallLevelSelectStarNumRewardPanelBox>(c.gameObject, "box", 3);
+			for (int i = 0; i < 3; i++) boxes[i].rewardNo = i + 1;
+			stars.theFirstBox = boxes[0];
+			stars.theSecondBox = boxes[1];
+			stars.theThirdBox = boxes[2];
+			// The chests are a part of the level select's screen, shown with it.
+			c.gameObject.SetActive(true);
+		});
+		Engine.RegisterPrefabPart(typeof(OnHooKPanel), c =>
+		{
+			OnHooKPanel hook = (OnHooKPanel)c;
+			GameObject view = Child(c.gameObject, "theScrollView");
+			view.AddComponent<UIPanel>().baseClipRegion = new Vector4(0f, 0f, 500f, 200f);
+			view.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+			hook.theproproot = Child(view, "theproproot").AddComponent<VellaVexPropRoot>();
+			hook.theproproot.cellWidth = 100;
+			hook.theproproot.cellHeight = 100;
+			hook.theproproot.propPrefab = Resources.Load<GameObject>("SmallPanel/PackageItem").GetComponent<PackageItem>();
+		});
+	}
+
 	// The challenge screen's entries (their challengeItemID is the mode ChallengeItemClick opens):
-	// the secret place (3), the damage ladder (4), the goblins' treasure (5) and the wanted bosses (9);
-	// the survivor trial (10) and the skill battle (11) in their own props.
+	// the secret place (3), the damage ladder (4), the goblins' treasure (5), the grand secret place
+	// (8) and the wanted bosses (9); the survivor trial (10) and the skill battle (11) in their own
+	// props. The grand secret place's three slots for a floor's rewards (other than the ore).
 	static void RegisterFightParts()
 	{
 		Engine.RegisterPrefabPart(typeof(ChallengePanel), c =>
@@ -123,12 +318,15 @@ static class Scenes
 			secretPlace.challengeItemID = 3;
 			ChallengeItemClick goblin = Child(c.gameObject, "goblinItem").AddComponent<ChallengeItemClick>();
 			goblin.challengeItemID = 5;
-			challenge.theChallengeItemList = new ChallengeItemClick[] { ladder, wanted, secretPlace, goblin };
+			ChallengeItemClick grandSecret = Child(c.gameObject, "grandSecretItem").AddComponent<ChallengeItemClick>();
+			grandSecret.challengeItemID = 8;
+			challenge.theChallengeItemList = new ChallengeItemClick[] { ladder, wanted, secretPlace, goblin, grandSecret };
 			challenge.skillBattleChallengeProp = Child(c.gameObject, "skillBattleChallengeProp");
 			challenge.survivorTrialChallengeProp = Child(c.gameObject, "survivorTrialChallengeProp");
 			Child(challenge.skillBattleChallengeProp, "skillBattleItem").AddComponent<ChallengeItemClick>().challengeItemID = 11;
 			Child(challenge.survivorTrialChallengeProp, "survivorItem").AddComponent<ChallengeItemClick>().challengeItemID = 10;
 		});
+		Engine.RegisterPrefabPart(typeof(GrandSecretPanel), c => ((GrandSecretPanel)c).RewardItemList = new System.Collections.Generic.List<GeneralItem>(Row<GeneralItem>(c.gameObject, "rewardItem", 3)));
 		// The skill battle's six enemy slots: each spawn point is a tap area bound to its slot
 		// (BattleManager.OnSkillVersionClick), with its enemy and that enemy's count-down.
 		Engine.RegisterPrefabPart(typeof(SkillBattleManager), c =>
@@ -248,6 +446,10 @@ static class Scenes
 		Button(ui.gameObject, "optionBtn", () => ui.FadeToUIState(UIState.OptionState));
 		Button(ui.gameObject, "ruleBtn", () => ui.FadeToUIState(UIState.RuleState));
 		Button(ui.gameObject, "fixSoulBtn", () => ui.FadeToUIState(UIState.FixSoulState));
+		// belief: the preaching board opens as it is (its board came with the player); UIMain shows
+		// the button from the server's function version 5.
+		ui.preachingBtn = Child(ui.gameObject, "preachingBtn");
+		EventDelegate.Add(ui.preachingBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.PreachingState));
 	}
 
 	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)
@@ -555,7 +757,7 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(EnemyController), c => ((EnemyController)c).borderEffectTextures = Row<UITexture>(c.gameObject, "borderEffect", 2));
 		// The level select: five rank buttons a page, each with its label, icon, selected mark, lock
 		// and clear mark; a boss stage's three stars (lit and grey) and four drops; the three star
-		// rewards of a big stage.
+		// rewards of a big stage (reward numbers 1 to 3).
 		Engine.RegisterPrefabPart(typeof(LevelSelectPanelLevelDifficultSelectRoot), c =>
 		{
 			LevelSelectPanelLevelDifficultSelectRoot root = (LevelSelectPanelLevelDifficultSelectRoot)c;
@@ -586,7 +788,20 @@ static class Scenes
 			panel.grayStars = Objects(panel.gameObject, "grayStar", 3);
 			panel.dropItems = Row<GeneralItem>(panel.gameObject, "dropItem", 4);
 		});
-		Engine.RegisterPrefabPart(typeof(LevelSelectPanelStarNumRewardPanel), c => ((LevelSelectPanelStarNumRewardPanel)c).theRewardProps = Row<LevelSelectPanelStarNumRewardProp>(c.gameObject, "reward", 3));
+		// The hard-mode boss pop-up: the boss's three stars (lit and grey) and four drops.
+		Engine.RegisterPrefabPart(typeof(BigLevelSelectDetailPanel), c =>
+		{
+			BigLevelSelectDetailPanel panel = (BigLevelSelectDetailPanel)c;
+			panel.stars = Objects(panel.gameObject, "star", 3);
+			panel.grayStars = Objects(panel.gameObject, "grayStar", 3);
+			panel.dropItems = Row<GeneralItem>(panel.gameObject, "dropItem", 4);
+		});
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanelStarNumRewardPanel), c =>
+		{
+			LevelSelectPanelStarNumRewardPanel panel = (LevelSelectPanelStarNumRewardPanel)c;
+			panel.theRewardProps = Row<LevelSelectPanelStarNumRewardProp>(c.gameObject, "reward", 3);
+			for (int i = 0; i < 3; i++) panel.theRewardProps[i].rewardNo = i + 1;
+		});
 		Engine.RegisterPrefabPart(typeof(BattleResultPanel), c =>
 		{
 			BattleResultPanel panel = (BattleResultPanel)c;

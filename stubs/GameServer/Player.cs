@@ -19,6 +19,8 @@ namespace GameServer
 			public int[] Inlays { get; set; } = new int[4];
 			// The slots' gem colours, as EquipmentConfig's GemSlots of the weapon.
 			public int[] GemSlots { get; set; } = new int[4];
+			// The mystery stones (Stone ids, 0 for none) set in slots 5 and 6.
+			public int[] Stones { get; set; } = new int[2];
 		}
 
 		public class Retinue
@@ -58,6 +60,8 @@ namespace GameServer
 		{
 			public int Id { get; set; }
 			public int Level { get; set; } = 1;
+			// Kept through a talent reset.
+			public bool Locked;
 		}
 
 		public class StoreItem
@@ -143,6 +147,8 @@ namespace GameServer
 		public List<int> TalentCreateCosts { get; set; } = new List<int>();
 		public List<long> RebornTalentPoints { get; set; } = new List<long>();
 		public List<Talent> Talents { get; set; } = new List<Talent>();
+		// The rune mana composing a rune spends.
+		public double RuneMana { get; set; }
 		// The soul fragments the soul fixing spends (won from stage bosses).
 		public int Soul { get; set; }
 		// Buying times: the diamonds the n-th buy of a day costs (ConsumeConfig), what one buy of
@@ -178,12 +184,46 @@ namespace GameServer
 		public Pot CaveItem { get; set; }
 		// The mystery stones in the bag; three refine into the next stone (id + 1) a level up.
 		public List<Stone> Stones { get; set; } = new List<Stone>();
+		// The gift boxes (item type 18) and what one holds, as GiftConfig's rows say; the ancestors'
+		// altar's daily windows (from and to hour, UTC+8); the wheel of fortune's draws (recharging
+		// earns them).
+		public Dictionary<int, Dictionary<int, double>> GiftBoxes { get; set; } = new Dictionary<int, Dictionary<int, double>>();
+		public List<int[]> AltarHours { get; set; } = new List<int[]>();
+		public int DialDraws { get; set; }
+		// While hung up, an enemy of the stage falls every so many seconds.
+		public int HangUpKillSeconds { get; set; } = 10;
+		// The hard-mode bosses; the ones open at the start have "open".
+		public List<HardBoss> HardBosses { get; set; } = new List<HardBoss>();
+
+		// A hard-mode (death mode) boss: a big stage of a rank, as the configs have it (BigStageConfig's
+		// BossIDDMode, the DifficultyConfig row of StageRankConfig's DifficultyBaseDMode plus the big
+		// stage's Difficulty, and that row's DropGroupIDd, the ChallengeTimes of its first small stage,
+		// which the client keeps its record under), the big stage a kill opens next, and how far the
+		// player has got with it.
+		public class HardBoss
+		{
+			public int Rank { get; set; } = 1;
+			public int Big { get; set; }
+			public int Stage { get; set; }
+			public int BossId { get; set; }
+			public int Difficulty { get; set; }
+			public int ChallengeTimes { get; set; }
+			public Dictionary<int, double> Drops { get; set; } = new Dictionary<int, double>();
+			public int NextRank { get; set; } = 1;
+			public int NextBig { get; set; }
+			public bool Open { get; set; }
+			public int Star { get; set; }
+			public int Times { get; set; }
+			public int BuyTimes { get; set; }
+		}
 
 		public class Stone
 		{
 			public int Id { get; set; }
 			public int StoneId { get; set; }
 			public int Level { get; set; }
+			// Set in a weapon's slot.
+			public bool InLay;
 		}
 
 		public class Pot
@@ -223,6 +263,18 @@ namespace GameServer
 		public int CaveTurnsUsed;
 		public bool CaveItemFound;
 		public long CaveStart;
+		public double DiamondsSpent;
+		public int MineResets;
+		public long LastHangUpTake = Now();
+		// The talent page in use (1 or 2; TalentPoints and Talents are its own) and the other
+		// page's talents: both pages share the points earned.
+		public int TalentTab = 1;
+		public List<Talent> IdleTalents = new List<Talent>();
+		// The arena's formation (retinue ids of the ten slots), the main one's until changed.
+		public List<int> ArenaFormation;
+		// The last hard-mode fight lost, and how many were lost today.
+		public long HardFailTime;
+		public int HardFailsToday;
 
 		public static Player Load(string path)
 		{
@@ -240,6 +292,11 @@ namespace GameServer
 		public Stage GetStage(int id)
 		{
 			return Stages.Find(s => s.Id == id) ?? (Stages.Count > 0 ? Stages[0] : new Stage { Id = id });
+		}
+
+		public HardBoss GetHardBoss(int rank, int big)
+		{
+			return HardBosses.Find(h => h.Rank == rank && h.Big == big);
 		}
 
 		public Weapon GetWeapon(int id)

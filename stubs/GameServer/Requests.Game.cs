@@ -67,21 +67,9 @@ namespace GameServer
 				r.openedStageDetail = OpenedStage(s.Player);
 			});
 			Answer<IntIntProto, StageBossBattleInfoProto>(MsgType.C2S_STAGE_BATTLEBEGIN, MsgType.S2C_STAGE_BOSS_INFO, (s, q, r) => Boss(s.Player, s.Player.GetStage(q.intValue1), q.intValue2, r));
-			Answer<IntIntProto, StageBossBattleInfoProto>(MsgType.C2S_HARDSTAGE_BATTLEBEGIN, MsgType.S2C_HARDSTAGE_BOSS_INFO, (s, q, r) =>
-			{
-				// A hard-mode boss is asked for by big stage: the first small stage of it stands in.
-				Boss(s.Player, s.Player.Stages.Find(st => st.Big == q.intValue1) ?? s.Player.GetStage(0), q.intValue2, r);
-				r.stageId = q.intValue1;
-			});
 			Answer<StageBattleEndRequestProto, StageBossBattleResultProto>(MsgType.C2S_STAGE_BATTLEEND, MsgType.S2C_STAGE_BOSS_RESULT, (s, q, r) => BossEnd(s, s.Player.GetStage(q.stageId), q, r));
-			Answer<StageBattleEndRequestProto, StageBossBattleResultProto>(MsgType.C2S_HARDSTAGE_BATTLEEND, MsgType.S2C_HARDSTAGE_BOSS_RESULT, (s, q, r) => BossEnd(s, s.Player.GetStage(q.stageId), q, r));
 			// Sweeping a beaten boss: its rewards as many times as asked.
 			Answer<IntIntIntProto, StageBossClearResultProto>(MsgType.C2S_STAGE_BOSS_CLEAR, MsgType.S2C_STAGE_BOSS_CLEAR, (s, q, r) => Sweep(s, s.Player.GetStage(q.intValue1), q, r));
-			Answer<IntIntIntProto, StageBossClearResultProto>(MsgType.C2S_HARDSTAGE_BOSS_CLEAR, MsgType.S2C_HARDSTAGE_BOSS_CLEAR, (s, q, r) =>
-			{
-				Sweep(s, s.Player.Stages.Find(st => st.Big == q.intValue1) ?? s.Player.GetStage(0), q, r);
-				r.stageId = q.intValue1;
-			});
 			Answer<IntIntProto, BuyBossTimesResponseProto>(MsgType.C2S_BUY_STAGEBOSS_TIMES, MsgType.S2C_BUY_STAGEBOSS_TIMES, (s, q, r) =>
 			{
 				r.stageID = q.intValue1;
@@ -106,6 +94,7 @@ namespace GameServer
 			{
 				r.endTime = Player.Now();
 				r.currentHangupTime = s.Player.HangUpStart > 0 ? r.endTime - s.Player.HangUpStart : 0;
+				CountHangUp(s);
 				s.Player.HangUpStart = 0;
 			});
 		}
@@ -672,10 +661,7 @@ namespace GameServer
 		private static void Plain()
 		{
 			Ok(
-				MsgType.C2S_ONEBTN_OPEN_GIFTBOX, MsgType.S2C_OnKey_Item_Num_Change, "OneKeyItemsChangeProto",
 				MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, "CouponRewardProto",
-				MsgType.C2S_HANGUP_RECEIVE_REWARD, MsgType.S2C_HANGUP_BAG_RECEIVE, "HangupBagReceiveProto",
-				MsgType.C2S_ACHIEVEMENT_BOSS_GET_REWARD, MsgType.S2C_Achivement_Boss_Get_Reward, "BossAchievementGetRewardResponseProto",
 				MsgType.C2S_DIAMOND_COMPOSE, MsgType.S2C_DIAMOND_COMPOSE, "DiamandComposeResultProto",
 				MsgType.C2S_OPERATION_MYSTERYSTONE, MsgType.S2C_OPERATION_MYSTERYSTONE, "OperationMysteryStoneResponseProto",
 				MsgType.C2S_RETINUE_RUNES_INLAY, MsgType.S2C_RETINUE_RUNESINLAY, "RetinueRunesInlayResponseProto",
@@ -696,18 +682,11 @@ namespace GameServer
 				MsgType.C2S_ENTER_SKILL, MsgType.S2C_SKILL_ENTER, "SkillProto",
 				MsgType.C2S_SKILL_BATTLE_BEGIN, MsgType.S2C_SKILL_BATTLE_BEGIN, "SkillBattleBeginResponseProto",
 				MsgType.C2S_SKILL_BATTLE_END, MsgType.S2C_SKILL_BATTLE_END, "SkillBattleEndResponseProto",
-				MsgType.C2S_ENDBATTLE_SKILL, MsgType.S2C_ENDBATTLE_SKILL, "EndBattleSkillResponseProto",
 				MsgType.C2S_SURVIVAL_ENTER, MsgType.S2C_SURVIVAL_ENTER, "SurvivalProto",
 				MsgType.C2S_SURVIVAL_BATTLE_END, MsgType.S2C_SURVIVAL_BATTLE_END, "SurvivalBattleEndResponseProto",
 				MsgType.C2S_SURVIVAL_FAIL_BATTLE, MsgType.S2C_SURVIVAL_FAIL_BATTLE, "IntValueProto",
 				MsgType.C2S_BEGIN_SECRETPLACE_FIGHT, MsgType.S2C_BEGIN_SECRETPLACE_FIGHT, "BeginSecretPlaceFightResponseProto",
 				MsgType.C2S_END_SECRETPLACE_FIGHT, MsgType.S2C_END_SECRETPLACE_FIHGT, "EndSecretPlaceFightResponseProto",
-				MsgType.C2S_RESET_SECRETPLACE, MsgType.S2C_RESET_SECRETPLACE, "ResetResponseProto",
-				MsgType.C2S_BEGIN_AUTO_UP, MsgType.S2C_BEGIN_AUTO_UP, "BeginAutoUpResponseProto",
-				MsgType.C2S_RESET_GREATESP, MsgType.S2C_RESET_GREATESP, "ResetGreateSPResponseProto",
-				MsgType.C2S_BATTLE_GREATESP, MsgType.S2C_BATTLE_GREATESP, "BattleSecretPlaceResponseProto",
-				MsgType.C2S_GSP_FORMATION_CHANGE, MsgType.S2C_GSP_FORMATION_CHANGE, "GSPFormationChangeResponseProto",
-				MsgType.C2S_GSP_AUTOUP, MsgType.S2C_GSP_AUTOUP, "AutoUpGreateSPResponseProto",
 				MsgType.C2S_REFRESH_WANTEDLIST, MsgType.S2C_REFRESH_WANTEDLIST, "WantedRefreshResponseProto",
 				MsgType.C2S_BEGIN_WANTEDBOSS, MsgType.S2C_BEGIN_WANTEDBOSS, "WantedBattleBeginResponseProto",
 				MsgType.C2S_END_WANTEDBOSS, MsgType.S2C_END_WANTEDBOSS, "WantedBattleEndResponseProto",
@@ -715,38 +694,25 @@ namespace GameServer
 				MsgType.C2S_BOSS_OPERATE, MsgType.S2C_BOSS_OPERATE, "BossOperateResponseProto",
 				MsgType.C2S_WANTED_DAMAGEREWARD, MsgType.S2C_WANTED_DAMAGEREWARD, "WantedDamageRewardResponseProto",
 				MsgType.C2S_GUILDBOSS_END, MsgType.S2C_GUILDBOSS_END, "GuildBossEndBattleResponseProto",
-				MsgType.C2S_MINER_MANULRESET, MsgType.S2C_MINER_MANULRESET, "ResetMinerResponseProto",
 				MsgType.C2S_ENTER_BACKYARDMINE, MsgType.S2C_ENTER_BACKYARDMINE, "BackyardMineProto",
 				MsgType.C2S_UPGRADE_BACKYARDMINE, MsgType.S2C_UPGRADE_BACKYARDMINE, "BackyardMineUpgradeResponseProto",
 				MsgType.C2S_SHOW_BACKYARDMINE_REWARD, MsgType.S2C_SHOW_BACKYARDMINE_REWARD, "BackyardMineShowRewardProto",
 				MsgType.C2S_GET_BACKYARDMINE_REWARD, MsgType.S2C_GET_BACKYARDMINE_REWARD, "BackyardMineGetRewardProto",
 				MsgType.C2S_ENTER_CLIFFMOUNTAIN, MsgType.S2C_ENTER_CLIFFMOUNTAIN, "CliffMountainProto",
 				MsgType.C2S_OPEN_CLIFFMOUNTAIN, MsgType.S2C_OPEN_CLIFFMOUNTAIN, "OpenCliffMountainResponseProto",
-				MsgType.C2S_REFRESH_CLIFFMOUNTAIN, MsgType.S2C_REFREASH_CLIFFMOUNTAIN, "RefreshCliffMountainResponseProto",
-				MsgType.C2S_ROB_CLIFFMOUNTAIN, MsgType.S2C_ROB_CLIFFMOUNTAIN, "RobMineResponseProto",
 				MsgType.C2S_TAKE_OR_GIVEUP_CLIFFMOUNTAIN, MsgType.S2C_TAKEorGIVEUP_CLIFFMOUNTAIN, "TakeOrGiveUpResponseProto",
 				MsgType.C2S_SHOW_CLIFFMOUNTAIN_REWARD, MsgType.S2C_SHOW_CLIFFMOUNTAIN_REWARD, "CliffMountainShowRewardProto",
 				MsgType.C2S_GET_CLIFFMOUNTAIN_REWARD, MsgType.S2C_GET_CLIFFMOUNTAIN_REWARD, "CliffMountainGetRewardProto",
 				MsgType.C2S_MYSTERYCAVE, MsgType.S2C_MYSTERYCAVE, "MysteryCaveResponseProto",
 				MsgType.C2S_MYSTERYCAVE_GETITEM, MsgType.S2C_MYSTERYCAVE_GETITEM, "GetItemProto",
-				MsgType.C2S_UPTOOL_LEVEL, MsgType.S2C_UPTOOL_LEVEL, "UpToolLevelResponseProto",
 				MsgType.C2S_FIX_SOUL, MsgType.S2C_FIX_SOUL, "FixSoulResponseProto",
-				MsgType.C2S_SUMMON_CAIN, MsgType.S2C_SUMMON_CAIN, "SummonCainResponseProto",
 				MsgType.C2S_GAMBLE_STONE, MsgType.S2C_GAMBLE_STONE, "GambleStoneResponseProto",
 				MsgType.C2S_BELIEF_GO, MsgType.S2C_BELIEF_GO, "BeliefGoResultProto",
 				MsgType.C2S_BELIEF_BUILD, MsgType.S2C_BELIEF_BUILD, "BeliefUpgradeSturctureResponseProto",
 				MsgType.C2S_BELIEF_FIGHT_END, MsgType.S2C_BELIEF_FIGHT_END, "BeliefFigheEndResponseProto",
 				MsgType.C2S_BELIEF_BUY_DICE, MsgType.S2C_BELIEF_BUY_DICE, "BeliefBuyDiceResponseProto",
 				MsgType.C2S_WISH_RANK, MsgType.S2C_WISH_RANK, "WishRankProto",
-				MsgType.C2S_TIMESTARGET_GET_REWARD, MsgType.S2C_TIMESTARGET_GET_REWARD, "TimesGetRewardProto",
-				MsgType.C2S_ACTIVITY_DIAL_INFO, MsgType.S2C_ACTIVITY_DIAL_INFO, "ActivityDialProto",
-				MsgType.C2S_ACTIVITY_DIAL_DRAW, MsgType.S2C_DIAL_DRAW, "ActivityDialGetRewardResultProto",
-				MsgType.C2S_ACTIVITY_SPEND_GET_REWARD, MsgType.S2C_ACTIVITY_SPEND_GET_REWARD, "ActivitySpendGetRewardResultProto",
-				MsgType.C2S_ACTIVITY_LOGIN_GET_REWARD, MsgType.S2C_ACTIVITY_LOGIN_GET_REWARD, "ActivityLoginGetRewardResultProto",
-				MsgType.C2S_ACTIVITY_EXCHANGE_EXCHANGE, MsgType.S2C_ACTIVITY_EXCHANGE_EXCHANGE, "ActivityExchangeExchangeResultProto",
-				MsgType.C2S_ACTIVITY_ALTAR, MsgType.S2C_ACTIVITY_ALTAR, "ActivityAltarResponseProto",
-				MsgType.C2S_ACTIVITY_CUBE, MsgType.S2C_ACTIVITY_CUBE, "ActivityCubeResponseProto",
-				MsgType.C2S_DRAW_ACTIVITY_RETINUE, MsgType.S2C_DRAW_ACTIVITY_RETINUE, "DrawActivityRetinueResponseProto");
+				MsgType.C2S_ACTIVITY_EXCHANGE_EXCHANGE, MsgType.S2C_ACTIVITY_EXCHANGE_EXCHANGE, "ActivityExchangeExchangeResultProto");
 			// Arena results came back as a message the client no longer reads (S2C_END_ARENA is
 			// marked removed): the end of a fight needs no answer.
 			On<IntIntProto>(MsgType.C2S_END_ARENA, (s, q) => { });

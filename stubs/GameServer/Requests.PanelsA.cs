@@ -179,6 +179,7 @@ namespace GameServer
 				p.CaveStart = Player.Now();
 			}
 			MysteryCaveProto cave = new MysteryCaveProto { curLevel = p.CaveLevel, advanceExp = p.CaveProgress, turnRemain = p.CaveTurns - p.CaveTurnsUsed, dayRemain = 1, countDown = p.CaveStart };
+			AddCaveTools(cave);
 			if (p.CaveItemFound)
 			{
 				cave.items.Add(new ItemProto { id = p.CaveItem.ItemId, num = p.CaveItem.Num, type = p.ItemType(p.CaveItem.ItemId) });
@@ -188,7 +189,7 @@ namespace GameServer
 
 		private static MysteryStoneInfoProto BuildStone(Player.Stone stone)
 		{
-			return new MysteryStoneInfoProto { id = stone.Id, stoneId = stone.StoneId, level = stone.Level, num = 1 };
+			return new MysteryStoneInfoProto { id = stone.Id, stoneId = stone.StoneId, level = stone.Level, num = 1, isInLay = stone.InLay };
 		}
 
 		private static GambleStoneProto BuildGambleStone(Player p)

@@ -320,11 +320,16 @@ namespace GameServer
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = LotteryMainId, activityType = 14, activityTitle = "限时抽奖", activityIcon = "Activity_Lottery", activityDescription = "用积分抽取奖池" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = HeroDrawMainId, activityType = 15, activityTitle = "神将降临", activityIcon = "Activity_Hero", activityDescription = "抽取稀有随从" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = SecKillMainId, activityType = 6, activityTitle = "限时秒杀", activityIcon = "Activity_SecKill", activityDescription = "半价转生石" });
+			AddActivitiesB(list);
 			return list;
 		}
 
 		private static void ActivityInfo(Session s, int type, int mainId)
 		{
+			if (ActivityInfoB(s, type, mainId))
+			{
+				return;
+			}
 			if (type == 6 && mainId == SecKillMainId)
 			{
 				ActivitySeckillProto sale = new ActivitySeckillProto { mainID = SecKillMainId, startTime = "2026-12-01", endTime = "2026-12-31" };
@@ -336,6 +341,7 @@ namespace GameServer
 			{
 				ActivityRetinueResponseProto draw = new ActivityRetinueResponseProto { tabID = HeroDrawMainId, startTime = "2026-12-01", endTime = "2026-12-31", singleDrawDiamondCost = 50, nextTenDrawDiamondCost = 450, currentRate = 1, nextRate = 1, currentRateDescription = "", nextRateDescription = "", nextScoreNeeded = 100 };
 				draw.rareItem = Item(40301, 1);
+				FillHeroDraw(draw);
 				s.Send(MsgType.S2C_ACTIVITY_RETINUE_INFO, draw);
 				return;
 			}

@@ -1,5 +1,6 @@
 // Stand-in for the game's server: the player's own requests (talents, buying times, the secret store).
 using System;
+using System.Collections.Generic;
 using lanmetia;
 
 namespace GameServer
@@ -12,19 +13,20 @@ namespace GameServer
 
 		private static void PlayerRequests()
 		{
-			// Learning the next talent costs the points of TalentCreateCosts for the talents owned.
+			// Learning the next talent (the first of TalentIds the page lacks) costs the points of
+			// TalentCreateCosts for the talents owned.
 			Answer<Nothing, TalentCreateResponseProto>(MsgType.C2S_TALENT_CREATE, MsgType.S2C_TALENT_CREATE, (s, q, r) =>
 			{
 				Player p = s.Player;
 				int owned = p.Talents.Count;
-				r.tabId = 1;
+				r.tabId = p.TalentTab;
 				if (owned >= p.TalentIds.Count || owned >= p.TalentCreateCosts.Count || p.TalentPoints < p.TalentCreateCosts[owned])
 				{
 					r.result = FAILED;
 					return;
 				}
 				p.TalentPoints -= p.TalentCreateCosts[owned];
-				Player.Talent talent = new Player.Talent { Id = p.TalentIds[owned] };
+				Player.Talent talent = new Player.Talent { Id = p.TalentIds.Find(id => !p.Talents.Exists(t => t.Id == id)) };
 				p.Talents.Add(talent);
 				r.id = talent.Id;
 				r.recentTalentPt = p.TalentPoints;
@@ -34,7 +36,7 @@ namespace GameServer
 			{
 				Player p = s.Player;
 				Player.Talent talent = p.Talents.Find(t => t.Id == q.intValue1);
-				r.tabId = 1;
+				r.tabId = p.TalentTab;
 				r.id = q.intValue1;
 				if (talent == null)
 				{
@@ -126,23 +128,19 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The talent pages: the first, in use, with the player's talents; the second empty. Both
-		/// have the points earned in all: those left and those the talents cost.
+		/// The two talent pages, the one in use enabled. Both have the points earned in all: those
+		/// left and those the page's talents cost.
 		/// </summary>
 		private static void AddTalents(Player p, EnterGameCharProto c)
 		{
-			long total = p.TalentPoints;
-			TalentSystemProto first = new TalentSystemProto { tabId = 1, isEnabled = true, remainTalent = p.TalentPoints };
-			for (int i = 0; i < p.Talents.Count; i++)
+			long total = p.TalentPoints + TalentsCost(p, p.Talents);
+			for (int tab = 1; tab <= 2; tab++)
 			{
-				Player.Talent talent = p.Talents[i];
-				first.talentSkills.Add(new TalentSkillProto { id = talent.Id, level = talent.Level });
-				total += i < p.TalentCreateCosts.Count ? p.TalentCreateCosts[i] : 0;
-				total += (long)talent.Level * (talent.Level - 1) / 2;
+				List<Player.Talent> talents = tab == p.TalentTab ? p.Talents : p.IdleTalents;
+				TalentSystemProto page = new TalentSystemProto { tabId = tab, isEnabled = tab == p.TalentTab, remainTalent = total - TalentsCost(p, talents), totalTalent = total };
+				talents.ForEach(t => page.talentSkills.Add(new TalentSkillProto { id = t.Id, level = t.Level, locked = t.Locked }));
+				c.talentSkillSystem.Add(page);
 			}
-			first.totalTalent = total;
-			c.talentSkillSystem.Add(first);
-			c.talentSkillSystem.Add(new TalentSystemProto { tabId = 2, remainTalent = total, totalTalent = total });
 		}
 	}
 }

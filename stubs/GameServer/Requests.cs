@@ -38,6 +38,12 @@ namespace GameServer
 			PanelsA();
 			Fights1();
 			Fights2();
+			PlainBRequests();
+			Belief();
+			SecretPlaces();
+			HardBoss();
+			Wanted();
+			PlainA();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -177,7 +183,8 @@ namespace GameServer
 				s.Player.IsMale = q.isMale;
 				EnterGame(s);
 			});
-			On(MsgType.C2S_HEARTBEAT, s => { });
+			// The heartbeat (every three seconds) counts what a hung-up player's stage has given.
+			On(MsgType.C2S_HEARTBEAT, s => CountHangUp(s));
 			On<StringValueProto>(MsgType.C2S_SERVERLOG, (s, q) => Console.WriteLine("client log: " + q.value));
 			On<IntValueProto>(MsgType.C2S_SERVER_TEST, (s, q) => s.Send(MsgType.S2C_SERVER_TEST, Int(q.value)));
 			On(MsgType.C2S_GET_NOTICE, s => s.Send(MsgType.S2C_NOTICE, new StringValueProto { value = s.Player.Notice }));
@@ -256,6 +263,7 @@ namespace GameServer
 				{
 					retinue.runes.Add(new IntIntProto { intValue1 = slot, intValue2 = r.Runes[slot] });
 				}
+				retinue.godhoods = BuildDeities(r);
 				c.retinues.Add(retinue);
 			}
 			// Ten formation slots, as the client makes when it gets none.
@@ -269,7 +277,7 @@ namespace GameServer
 			{
 				int bought;
 				p.BuyTimes.TryGetValue(id, out bought);
-				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = id == 1 ? p.BossBattleTimes : 0, buyTimes = bought, totalTimes = 5 });
+				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = id == 1 ? p.BossBattleTimes : TimesUsed(id), buyTimes = bought, totalTimes = 5 });
 			}
 			foreach (KeyValuePair<int, double> item in p.Items)
 			{
@@ -283,11 +291,12 @@ namespace GameServer
 			c.normalstage.difficulty = stage.Difficulty;
 			c.normalstage.openedStageDetail = OpenedStage(p);
 			c.stagehangup.currentHangUpTime = p.HangUpStart;
+			c.rulemana = p.RuneMana;
 			c.guide.values.AddRange(p.Guides);
 			AddTalents(p, c);
 			AddRules(p, c);
 			// The arena formation starts as the main one.
-			c.arena.retinueFormation.AddRange(c.retinueFormation);
+			c.arena.retinueFormation.AddRange(p.ArenaFormation == null ? c.retinueFormation : Formation(p.ArenaFormation));
 			c.arena.rank = p.ArenaRank;
 			c.arenaToken = p.ArenaToken;
 			foreach (Player.Opponent o in p.Opponents)
@@ -304,8 +313,12 @@ namespace GameServer
 			c.gambleStone = BuildGambleStone(p);
 			c.blackMarket = BuildBlackMarket(p);
 			c.mysteryCave = BuildCave(p);
+			c.wantedInfo = BuildWanted(p);
 			c.MysteryStone = new MysteryStoneProto();
 			p.Stones.ForEach(stone => c.MysteryStone.msInfo.Add(BuildStone(stone)));
+			c.belief = BuildBelief();
+			AddSecretPlaces(p, c);
+			c.hardstage = BuildHardStage(p);
 			return c;
 		}
 
@@ -321,6 +334,8 @@ namespace GameServer
 			weapon.inlay2 = w.Inlays[1];
 			weapon.inlay3 = w.Inlays[2];
 			weapon.inlay4 = w.Inlays[3];
+			weapon.inlay5 = w.Stones[0];
+			weapon.inlay6 = w.Stones[1];
 			return weapon;
 		}
 

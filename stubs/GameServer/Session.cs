@@ -122,6 +122,7 @@ namespace GameServer
 					Send(MsgType.S2C_HUMAN_GOLD_CHANGE, new DoubleValueProto { value = Player.Gold });
 					break;
 				case 2:
+					Player.DiamondsSpent += Math.Max(0, -num);
 					Send(MsgType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = Player.Diamonds });
 					break;
 				case 3:

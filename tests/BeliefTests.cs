@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using Xunit;
+
+// Issue 10 and 11's preaching board, played through the start program and the server stand-in:
+// entered from the main screen, a die thrown, the boss of the square reached fought, and the
+// ground he stood on built.
+public class BeliefTests
+{
+	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
+	const string Panel = "UIMain/thePreachingPanel";
+
+	[Fact]
+	public void DieReachesABossWhoseFightWonPaysAndLeavesHisGroundToBuild()
+	{
+		List<string> lines = new List<string>
+		{
+			"click UIMain/preachingBtn",
+			"wait 1",
+			"screen",
+			// Three steps from the start: the fourth square, a ground with a boss on it.
+			"click " + Panel + " OnControlledDiceBtnClicked",
+			"click " + Panel + "/theControlledDicePopUp OnDice3BtnClicked",
+			"wait 5",
+			"screen",
+			"click " + Panel + "/theBattleMonsterPopUp OnFightBtnClicked",
+			"wait 4",
+		};
+		for (int i = 0; i < 20; i++) lines.Add(Tap);
+		lines.Add("wait 6");
+		lines.Add("screen");
+		lines.Add("click " + Panel + "/theBuildBigStructurePopUp OnUpgradeBtnClicked");
+		lines.Add("wait 1");
+		lines.Add("screen");
+
+		// The player of player.json with the server's function version at 5 (the preaching shows from
+		// there) and one remote-controlled die (item 50017), which goes the steps chosen.
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
+			{
+				p["functionVersion"] = 5;
+				p["items"]["50017"] = 1;
+			}), lines.ToArray());
+
+		string entered = GameRun.Screen(output, 1);
+		Assert.Contains(Panel + "/recentDiceNumLabel  \"x5\"", entered);
+		Assert.Contains(Panel + "/controlledDiceNumLabel  \"x1\"", entered);
+		Assert.Contains(Panel + "/recentBeliefPtLabel  \"0\"", entered);
+		Assert.Contains(Panel + "/thePreachingAreaRoot/square4/tileSprite  sprite PreachingTile1", entered);
+		double gold = GameRun.Number(entered, "UIMain/coinLabel");
+
+		// The die spent, the boss of the square shows.
+		string reached = GameRun.Screen(output, 2);
+		Assert.Contains(Panel + "/controlledDiceNumLabel  \"x0\"", reached);
+		Assert.Contains(Panel + "/theBattleMonsterPopUp/contentLabel  \"有一位哥布林首领审视此地\"", reached);
+
+		// Beaten (difficulty 1): 200 gold and 50 belief, back on the board, the ground offered.
+		string won = GameRun.Screen(output, 3);
+		Assert.DoesNotContain("UIBattle(Clone)", won);
+		Assert.DoesNotContain("theBattleMonsterPopUp", won);
+		Assert.Contains(Panel + "/recentBeliefPtLabel  \"50\"", won);
+		Assert.Equal(gold + 200, GameRun.Number(won, "UIMain/coinLabel"));
+		Assert.Contains(Panel + "/theBuildBigStructurePopUp/contentLabel  \"传教空地描述\"", won);
+
+		// Its first structure for 500 gold, bringing 10 belief a round.
+		string built = GameRun.Screen(output, 4);
+		Assert.Contains(Panel + "/thePreachingAreaRoot/square4/structureLevelLabel  \"帐篷\"", built);
+		Assert.Contains(Panel + "/roundTripBeliefPtLabel  \"10\"", built);
+		Assert.Equal(gold + 200 - 500, GameRun.Number(built, "UIMain/coinLabel"));
+		Assert.DoesNotContain("Exception", output);
+	}
+}
