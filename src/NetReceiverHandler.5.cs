@@ -424,16 +424,15 @@ public partial class NetReceiverHandler
             }
 
             // In the main scene the detail, select and reborn panels are refreshed only if they
-            // exist, a stage detail only while shown (its Refresh needs a stage applied first).
-            // Any other scene is assumed to show the quick-buy stamina popup in battle.
+            // exist. Any other scene is assumed to show the quick-buy stamina popup in battle.
             if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.MainScene)
             {
-                if (UIMain.Instance.theSmallLevelDetailPanel != null && UIMain.Instance.theSmallLevelDetailPanel.gameObject.activeInHierarchy)
+                if (UIMain.Instance.theSmallLevelDetailPanel != null)
                 {
                     UIMain.Instance.theSmallLevelDetailPanel.Refresh(false);
                 }
                 //没有打开普通章节战斗详情面板前 theSmallLevelSelectPanel是null
-                if (UIMain.Instance.theSmallLevelSelectPanel != null && UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel.gameObject.activeInHierarchy)
+                if (UIMain.Instance.theSmallLevelSelectPanel != null)
                 {
                     UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel.Refresh(true);
                 }

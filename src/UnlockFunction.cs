@@ -5,7 +5,7 @@
 public enum UnlockFunction
 {
 	Guild = 5,
-	Enchant = 30,
+	Enchant = 44,
 	HonorlessStone = 31,
 	HonorlessStoneRefine = 32,
 	WishWraith = 43,

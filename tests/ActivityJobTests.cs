@@ -258,8 +258,8 @@ public class ActivityJobTests
 			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_1",
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/theSmallLevelDetailPanel OnExploreBtnClicked",
+			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem2",
+			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnExploreBtnClicked",
 			"wait 4",
 			"click \"UIBattle(Clone)\" OnHomeBtnClicked",
 			"wait 5",
@@ -291,8 +291,8 @@ public class ActivityJobTests
 			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_1",
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked",
+			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem2",
+			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked",
 			"wait 4",
 		};
 		for (int i = 0; i < 20; i++) lines.Add("click \"UIBattle(Clone)/theBattleAreaManager\"");
@@ -307,17 +307,17 @@ public class ActivityJobTests
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
 			"wait 1",
-			"click UIMain/theSmallLevelSelectPanel/theStarRewardPanel/box1 OnClick",
+			"click UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/box1 OnClick",
 			"wait 1",
 			"screen",
-			"click UIMain/theSmallLevelSelectPanel/theStarNumRewardPanelKai OnClaimRewardBtnClicked",
+			"click UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai OnClaimRewardBtnClicked",
 			"wait 1",
 			"screen",
 		});
 		string output = GameRun.FromMainScreen(lines.ToArray());
 		// The boss's three stars reach the first chest: its 500 and 300 gold.
-		Assert.Contains("UIMain/theSmallLevelSelectPanel/theStarRewardPanel/recentStarProgressLabel  \"3/9\"", output);
-		Assert.Contains("UIMain/theSmallLevelSelectPanel/theStarNumRewardPanelKai/titleLabel  \"3星奖励\"", output);
+		Assert.Contains("UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/recentStarProgressLabel  \"3/9\"", output);
+		Assert.Contains("UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai/titleLabel  \"3星奖励\"", output);
 		int before = (int)GameRun.Number(output, "UIMain/coinLabel");
 		Assert.Equal(before + 800, GameRun.Number(GameRun.Screen(output, -1), "UIMain/coinLabel"));
 		Assert.DoesNotContain("Exception", output);

@@ -27,8 +27,8 @@ public class BattleJobTests
 			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_1",
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/theSmallLevelDetailPanel OnExploreBtnClicked",
+			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem2",
+			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnExploreBtnClicked",
 			"wait 4",
 			"screen",
 		};

@@ -21,8 +21,8 @@ public class FightTests
 			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_1",
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/theSmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked",
+			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem2",
+			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked",
 			"wait 4",
 			"screen",
 		};

@@ -28,6 +28,7 @@ static class Scenes
 		RegisterPlainBParts();
 		RegisterWantedParts();
 		RegisterBeliefParts();
+		RegisterEnchantParts();
 	}
 
 	// The wanted bosses' screen: its four tabs (item1 the wanted list, item2 the shared bosses,
@@ -395,6 +396,10 @@ static class Scenes
 		builtLoadingManager = null;
 	}
 
+	// UIMain's fields that the scene leaves empty: the chapter's stage select, loaded when first
+	// shown (UIMain.GetHelp), and a stage detail of the main screen that nothing opens.
+	static readonly string[] LoadedPanels = { "theSmallLevelSelectPanel", "theSmallLevelDetailPanel" };
+
 	// The main screen's root, found by LoadingManager as "UIMain" on the first entry. UIMain is off
 	// until LoadingManager's Init turns it on; its panels and pop-ups (the fields "the...Panel",
 	// "the...PopUp" and those of a ...Panel or ...PopUp type) are hidden, each shown when its
@@ -403,6 +408,8 @@ static class Scenes
 	{
 		GameObject main = new GameObject("UIMain");
 		main.AddComponent<UIRoot>();
+		// The lazily loaded panels (UIMain.GetHelp) go under the first child.
+		Child(main, "Panels");
 		UIMain ui = main.AddComponent<UIMain>();
 		ui.enabled = false;
 		foreach (FieldInfo f in typeof(UIMain).GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -410,6 +417,11 @@ static class Scenes
 			if (!f.Name.StartsWith("the") || !(IsPanel(f.Name) || IsPanel(f.FieldType.Name))) continue;
 			bool component = typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract;
 			if (f.FieldType != typeof(GameObject) && !component) continue;
+			if (System.Array.IndexOf(LoadedPanels, f.Name) >= 0)
+			{
+				Engine.LeaveEmpty(typeof(UIMain), f.Name);
+				continue;
+			}
 			GameObject panel = Child(main, f.Name);
 			panel.SetActive(false);
 			f.SetValue(ui, component ? (object)panel.AddComponent(f.FieldType) : panel);
@@ -450,6 +462,20 @@ static class Scenes
 		// the button from the server's function version 5.
 		ui.preachingBtn = Child(ui.gameObject, "preachingBtn");
 		EventDelegate.Add(ui.preachingBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.PreachingState));
+		// enchant: the button carries the guide script that opens the enchant screen.
+		Child(ui.gameObject, "enchantBtn").AddComponent<Guide_109>();
+	}
+
+	// The enchant screen's four slots: each slot's enchant text and its selected mark.
+	static void RegisterEnchantParts()
+	{
+		Engine.RegisterPrefabPart(typeof(EnchantPanel), c =>
+		{
+			EnchantPanel enchant = (EnchantPanel)c;
+			enchant.slotLabels = Row<UILabel>(c.gameObject, "slotLabel", 4);
+			enchant.slotSelectedMarks = new GameObject[4];
+			for (int i = 0; i < 4; i++) enchant.slotSelectedMarks[i] = Child(c.gameObject, "slotSelectedMark" + (i + 1));
+		});
 	}
 
 	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)
@@ -492,8 +518,8 @@ static class Scenes
 	}
 
 	// The rows the equipment screens' prefabs hold: the hero screen's slots (equipment types 1 to
-	// 4), the detail screen's four gem slots and four enchant slots, the five stars of a star row,
-	// the rows of stat changes.
+	// 4), the detail screen's four gem slots, its two mystery stone slots (the weapon's slots 5 and
+	// 6) and four enchant slots, the five stars of a star row, the rows of stat changes.
 	static void RegisterEquipmentParts()
 	{
 		Engine.RegisterPrefabPart(typeof(EquipmentHUD), c =>
@@ -507,6 +533,11 @@ static class Scenes
 			EquipmentDetailPanel detail = (EquipmentDetailPanel)c;
 			detail.gemSlots = Row<EquipmentDetailGemSlot>(detail.gameObject, "gemSlot", 4);
 			for (int i = 0; i < 4; i++) detail.gemSlots[i].gemSlotNo = i;
+			EquipmentDetailMysteryStoneSlot[] stoneSlots = Row<EquipmentDetailMysteryStoneSlot>(detail.gameObject, "mysteryStoneSlot", 2);
+			detail.mysteryStoneSlot1 = stoneSlots[0];
+			detail.mysteryStoneSlot1.slotID = 5;
+			detail.mysteryStoneSlot2 = stoneSlots[1];
+			detail.mysteryStoneSlot2.slotID = 6;
 		});
 		Engine.RegisterPrefabPart(typeof(EquipmentDetailEnchantDetailRoot), c => ((EquipmentDetailEnchantDetailRoot)c).theProps = Row<EquipmentDetailEnchantDetailProp>(c.gameObject, "enchantSlot", 4));
 		Engine.RegisterPrefabPart(typeof(EquipmentStarRoot), c => ((EquipmentStarRoot)c).stars = Row<UISprite>(c.gameObject, "star", 5));
@@ -732,6 +763,8 @@ static class Scenes
 	{
 		Engine.RegisterPrefabPart(typeof(BattleManager), HidePanels);
 		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), HidePanels);
+		// The loader wrapper of the one panel the main screen loads itself: the chapter's stage select.
+		Engine.RegisterPrefabPart(typeof(UIMainLoadedPanel), c => ((UIMainLoadedPanel)c).targetPanel = Child(c.gameObject, "SmallLevelSelectPanel").AddComponent<LevelSelectPanel>().gameObject);
 		Engine.RegisterPrefabPart(typeof(PlayerHUD), c =>
 		{
 			PlayerHUD hud = (PlayerHUD)c;

@@ -21,6 +21,16 @@ namespace GameServer
 			public int[] GemSlots { get; set; } = new int[4];
 			// The mystery stones (Stone ids, 0 for none) set in slots 5 and 6.
 			public int[] Stones { get; set; } = new int[2];
+			// The enchants of the slots (1 to 4) the weapon's rank has opened.
+			public List<Enchant> Enchants { get; set; } = new List<Enchant>();
+		}
+
+		// An enchant slot's bonus: an EquipmentEnchantConfig type and its fraction (0.05 is 5%).
+		public class Enchant
+		{
+			public int Slot { get; set; }
+			public int Type { get; set; }
+			public float Value { get; set; }
 		}
 
 		public class Retinue
@@ -129,6 +139,11 @@ namespace GameServer
 		public double BossExp { get; set; }
 		public Dictionary<int, int> ShopPrices { get; set; } = new Dictionary<int, int>();
 		public List<Mail> Mails { get; set; } = new List<Mail>();
+		// The enchant types a slot rolls among (EquipmentEnchantConfig's rows) and the fractions
+		// between which its value falls (EquipmentConfig's EnchantEffectPercentageFloor and Ceiling).
+		public List<int> EnchantTypes { get; set; } = new List<int>();
+		public float EnchantFloor { get; set; }
+		public float EnchantCeiling { get; set; }
 		// The functions (UnlockConfig ids) the player has unlocked.
 		public List<int> Functions { get; set; } = new List<int>();
 		// The battle power the arena compares (the client reports it as it grows).
@@ -190,6 +205,8 @@ namespace GameServer
 		public Dictionary<int, Dictionary<int, double>> GiftBoxes { get; set; } = new Dictionary<int, Dictionary<int, double>>();
 		public List<int[]> AltarHours { get; set; } = new List<int[]>();
 		public int DialDraws { get; set; }
+		// The belief (the preaching board's points) the player starts with.
+		public int Belief { get; set; }
 		// While hung up, an enemy of the stage falls every so many seconds.
 		public int HangUpKillSeconds { get; set; } = 10;
 		// The hard-mode bosses; the ones open at the start have "open".

@@ -192,6 +192,8 @@ namespace GameServer
 				{
 					// The gems go into the new rank (the client empties the slots too).
 					Array.Clear(w.Inlays, 0, w.Inlays.Length);
+					// A rank that opens an enchant slot brings its first enchant.
+					r.newEnchant = OpenEnchantSlots(s.Player, w);
 				}
 				if (w != null)
 				{

@@ -9,10 +9,10 @@ namespace GameServer
 	public static partial class Requests
 	{
 		// ItemConfig's GemValue: of each rune, the rune mana composing one costs; of the gems of
-		// each rank (58000 + colour * 100 + rank), the essence (energy) composing one from a lesser
-		// gem costs is the difference.
+		// each rank (58000 + colour * 100 + rank, ranks 1 to 16), 50 + 50 * rank: the essence
+		// (energy) composing one from a lesser gem costs is the difference.
 		private static readonly Dictionary<int, double> sRuneValues = new Dictionary<int, double> { { 59001, 20 } };
-		private static readonly double[] sGemValues = { 0, 100, 150 };
+		const int TOP_GEM_RANK = 16;
 		// The mystery stone ore (item 21) raising a stone from level L costs, L times over; a
 		// stone broken down gives it back for each level it has.
 		const int STONE_ORE = 21;
@@ -170,8 +170,8 @@ namespace GameServer
 				Player p = s.Player;
 				int baseRank = q.baseId % 100;
 				int targetRank = q.targetId % 100;
-				bool known = q.baseId / 100 == q.targetId / 100 && baseRank >= 1 && baseRank < targetRank && targetRank < sGemValues.Length;
-				double essence = known ? sGemValues[targetRank] - sGemValues[baseRank] : 0;
+				bool known = q.baseId / 100 == q.targetId / 100 && baseRank >= 1 && baseRank < targetRank && targetRank <= TOP_GEM_RANK;
+				double essence = known ? 50 * (targetRank - baseRank) : 0;
 				if (!known || p.Count(q.baseId) < 1 || p.Energy < essence)
 				{
 					r.result = FAILED;

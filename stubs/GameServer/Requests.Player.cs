@@ -60,7 +60,7 @@ namespace GameServer
 				p.BuyTimes.TryGetValue(q.value, out bought);
 				r.type = q.value;
 				r.buyTimes = bought;
-				r.battleTimes = q.value == 1 ? p.BossBattleTimes : 0;
+				r.battleTimes = q.value == 1 ? p.BossBattleTimes : TimesUsed(q.value);
 				if (p.BuyTimesPrices.Count == 0)
 				{
 					r.result = FAILED;

@@ -44,6 +44,7 @@ namespace GameServer
 			HardBoss();
 			Wanted();
 			PlainA();
+			Enchant();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -164,6 +165,7 @@ namespace GameServer
 					if (sPlayer == null)
 					{
 						sPlayer = Player.Load(Program.PlayerFile);
+						sBeliefPoint = sPlayer.Belief;
 					}
 					s.Player = sPlayer;
 					s.Send(MsgType.S2C_SESSION, new LoginUserInfoProto { session = q.session, userInfo = "" });
@@ -245,6 +247,7 @@ namespace GameServer
 			c.lastStaminaUseTime = now;
 			foreach (Player.Weapon w in p.Weapons)
 			{
+				OpenEnchantSlots(p, w);
 				c.weapons.weapons.Add(BuildWeapon(w));
 				if (w.Equipped)
 				{
@@ -336,6 +339,10 @@ namespace GameServer
 			weapon.inlay4 = w.Inlays[3];
 			weapon.inlay5 = w.Stones[0];
 			weapon.inlay6 = w.Stones[1];
+			foreach (Player.Enchant enchant in w.Enchants)
+			{
+				weapon.enchant.Add(EnchantProto(enchant));
+			}
 			return weapon;
 		}
 

@@ -12,6 +12,7 @@ namespace UnityEngine
 		static readonly List<GameObject> roots = new List<GameObject>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		static readonly Dictionary<Type, Action<Component>> prefabParts = new Dictionary<Type, Action<Component>>();
+		static readonly HashSet<string> emptyFields = new HashSet<string>();
 		static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
@@ -44,6 +45,18 @@ namespace UnityEngine
 		public static void RegisterPrefabPart(Type type, Action<Component> build)
 		{
 			prefabParts[type] = build;
+		}
+
+		// A field that the prefab leaves empty (a panel its script loads itself), named by the start
+		// program: the stand-in puts no placeholder there.
+		public static void LeaveEmpty(Type type, string field)
+		{
+			emptyFields.Add(type.FullName + "." + field);
+		}
+
+		internal static bool LeftEmpty(Type type, string field)
+		{
+			return emptyFields.Contains(type.FullName + "." + field);
 		}
 
 		internal static void BuildPrefabPart(Component c)

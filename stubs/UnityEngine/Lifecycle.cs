@@ -180,7 +180,7 @@ namespace UnityEngine
 				Type ft = f.FieldType;
 				if (ft != typeof(GameObject) && !typeof(Component).IsAssignableFrom(ft)) continue;
 				if (c.destroyed || c.go.destroyed) return;
-				if ((Object)f.GetValue(c)) continue;
+				if ((Object)f.GetValue(c) || Engine.LeftEmpty(c.GetType(), f.Name)) continue;
 				Object value = null;
 				if (ft == typeof(GameObject))
 				{
