@@ -72,13 +72,5 @@ namespace GameServer
 				return ms.ToArray();
 			}
 		}
-
-		/// <summary>
-		/// A game contract by its name, or null while the contract isn't written.
-		/// </summary>
-		public static Type Find(string name)
-		{
-			return typeof(lanmetia.IntValueProto).Assembly.GetType("lanmetia." + name);
-		}
 	}
 }

@@ -1,6 +1,5 @@
 // Stand-in for the game's server: the answers that change the player (stages, equipment,
-// retinues, items, shops, mail, chat) and the plain answers of the rest (the social screens'
-// answers are in Requests.Social.cs).
+// retinues, items, shops, mail, chat); the other screens' answers are in the other Requests.*.cs.
 using System;
 using System.Collections.Generic;
 using lanmetia;
@@ -657,64 +656,10 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The requests answered plainly: the screen opens or the action is confirmed (result 0),
-		/// with nothing in it beyond the empty contract.
+		/// The requests that need no answer.
 		/// </summary>
 		private static void Plain()
 		{
-			Ok(
-				MsgType.C2S_COUPON_GET_REWARD, MsgType.S2C_COUPON_REWARD, "CouponRewardProto",
-				MsgType.C2S_DIAMOND_COMPOSE, MsgType.S2C_DIAMOND_COMPOSE, "DiamandComposeResultProto",
-				MsgType.C2S_OPERATION_MYSTERYSTONE, MsgType.S2C_OPERATION_MYSTERYSTONE, "OperationMysteryStoneResponseProto",
-				MsgType.C2S_RETINUE_RUNES_INLAY, MsgType.S2C_RETINUE_RUNESINLAY, "RetinueRunesInlayResponseProto",
-				MsgType.C2S_RUNE_COMPOSE, MsgType.S2C_RUNE_COMPOSE, "RuleComposeResultProto",
-				MsgType.C2S_GODHOOD_SET, MsgType.S2C_GodHood_Set, "GodhoodSetResponseProto",
-				MsgType.C2S_GODHOOD_REFRESH, MsgType.S2C_GodHood_Refresh, "GodhoodRefreshResponseProto",
-				MsgType.C2S_GODHOOD_REFRESH_CONFIRM, MsgType.S2C_GodHood_Refresh_Confirm, "GodhoodRefreshConfirmResponseProto",
-				MsgType.C2S_TALENT_LOCK, MsgType.S2C_TALENTLOCK, "TalentLockResponseProto",
-				MsgType.C2S_TALENT_REMOVE, MsgType.S2C_TALENT_REMOVE, "TalentRemoveResponseProto",
-				MsgType.C2S_CHANGE_TALENT_TAB, MsgType.S2C_CHANGE_TALENT_TAB, "IntIntProto",
-				MsgType.C2S_RULE_UP, MsgType.S2C_RULE_UP, "RuleUpLevelResponseProto",
-				MsgType.C2S_REALM_UP, MsgType.S2C_REALM_UP, "RealmUpLevelResponseProto",
-				MsgType.C2S_ARENA_FORMATION_CHANGE, MsgType.S2C_ARENA_FORMATION_CHANGE, "ArenaFormationChangeResponseProto",
-				MsgType.C2S_ENTER_DAMAGE, MsgType.S2C_ENTER_DAMAGE, "EventDamageEnterResponseProto",
-				MsgType.C2S_END_DAMAGE, MsgType.S2C_END_DAMAGE, "EventDamageEndResponseProto",
-				MsgType.C2S_START_GBL, MsgType.S2C_START_GBL, "EventGBLStartResponseProto",
-				MsgType.C2S_END_GBL, MsgType.S2C_END_GBL, "EventGBLEndResponseProto",
-				MsgType.C2S_ENTER_SKILL, MsgType.S2C_SKILL_ENTER, "SkillProto",
-				MsgType.C2S_SKILL_BATTLE_BEGIN, MsgType.S2C_SKILL_BATTLE_BEGIN, "SkillBattleBeginResponseProto",
-				MsgType.C2S_SKILL_BATTLE_END, MsgType.S2C_SKILL_BATTLE_END, "SkillBattleEndResponseProto",
-				MsgType.C2S_SURVIVAL_ENTER, MsgType.S2C_SURVIVAL_ENTER, "SurvivalProto",
-				MsgType.C2S_SURVIVAL_BATTLE_END, MsgType.S2C_SURVIVAL_BATTLE_END, "SurvivalBattleEndResponseProto",
-				MsgType.C2S_SURVIVAL_FAIL_BATTLE, MsgType.S2C_SURVIVAL_FAIL_BATTLE, "IntValueProto",
-				MsgType.C2S_BEGIN_SECRETPLACE_FIGHT, MsgType.S2C_BEGIN_SECRETPLACE_FIGHT, "BeginSecretPlaceFightResponseProto",
-				MsgType.C2S_END_SECRETPLACE_FIGHT, MsgType.S2C_END_SECRETPLACE_FIHGT, "EndSecretPlaceFightResponseProto",
-				MsgType.C2S_REFRESH_WANTEDLIST, MsgType.S2C_REFRESH_WANTEDLIST, "WantedRefreshResponseProto",
-				MsgType.C2S_BEGIN_WANTEDBOSS, MsgType.S2C_BEGIN_WANTEDBOSS, "WantedBattleBeginResponseProto",
-				MsgType.C2S_END_WANTEDBOSS, MsgType.S2C_END_WANTEDBOSS, "WantedBattleEndResponseProto",
-				MsgType.C2S_SHARE_WANTED, MsgType.S2C_SHARE_WANTED, "WantedBossShareResponseProto",
-				MsgType.C2S_BOSS_OPERATE, MsgType.S2C_BOSS_OPERATE, "BossOperateResponseProto",
-				MsgType.C2S_WANTED_DAMAGEREWARD, MsgType.S2C_WANTED_DAMAGEREWARD, "WantedDamageRewardResponseProto",
-				MsgType.C2S_GUILDBOSS_END, MsgType.S2C_GUILDBOSS_END, "GuildBossEndBattleResponseProto",
-				MsgType.C2S_ENTER_BACKYARDMINE, MsgType.S2C_ENTER_BACKYARDMINE, "BackyardMineProto",
-				MsgType.C2S_UPGRADE_BACKYARDMINE, MsgType.S2C_UPGRADE_BACKYARDMINE, "BackyardMineUpgradeResponseProto",
-				MsgType.C2S_SHOW_BACKYARDMINE_REWARD, MsgType.S2C_SHOW_BACKYARDMINE_REWARD, "BackyardMineShowRewardProto",
-				MsgType.C2S_GET_BACKYARDMINE_REWARD, MsgType.S2C_GET_BACKYARDMINE_REWARD, "BackyardMineGetRewardProto",
-				MsgType.C2S_ENTER_CLIFFMOUNTAIN, MsgType.S2C_ENTER_CLIFFMOUNTAIN, "CliffMountainProto",
-				MsgType.C2S_OPEN_CLIFFMOUNTAIN, MsgType.S2C_OPEN_CLIFFMOUNTAIN, "OpenCliffMountainResponseProto",
-				MsgType.C2S_TAKE_OR_GIVEUP_CLIFFMOUNTAIN, MsgType.S2C_TAKEorGIVEUP_CLIFFMOUNTAIN, "TakeOrGiveUpResponseProto",
-				MsgType.C2S_SHOW_CLIFFMOUNTAIN_REWARD, MsgType.S2C_SHOW_CLIFFMOUNTAIN_REWARD, "CliffMountainShowRewardProto",
-				MsgType.C2S_GET_CLIFFMOUNTAIN_REWARD, MsgType.S2C_GET_CLIFFMOUNTAIN_REWARD, "CliffMountainGetRewardProto",
-				MsgType.C2S_MYSTERYCAVE, MsgType.S2C_MYSTERYCAVE, "MysteryCaveResponseProto",
-				MsgType.C2S_MYSTERYCAVE_GETITEM, MsgType.S2C_MYSTERYCAVE_GETITEM, "GetItemProto",
-				MsgType.C2S_FIX_SOUL, MsgType.S2C_FIX_SOUL, "FixSoulResponseProto",
-				MsgType.C2S_GAMBLE_STONE, MsgType.S2C_GAMBLE_STONE, "GambleStoneResponseProto",
-				MsgType.C2S_BELIEF_GO, MsgType.S2C_BELIEF_GO, "BeliefGoResultProto",
-				MsgType.C2S_BELIEF_BUILD, MsgType.S2C_BELIEF_BUILD, "BeliefUpgradeSturctureResponseProto",
-				MsgType.C2S_BELIEF_FIGHT_END, MsgType.S2C_BELIEF_FIGHT_END, "BeliefFigheEndResponseProto",
-				MsgType.C2S_BELIEF_BUY_DICE, MsgType.S2C_BELIEF_BUY_DICE, "BeliefBuyDiceResponseProto",
-				MsgType.C2S_WISH_RANK, MsgType.S2C_WISH_RANK, "WishRankProto",
-				MsgType.C2S_ACTIVITY_EXCHANGE_EXCHANGE, MsgType.S2C_ACTIVITY_EXCHANGE_EXCHANGE, "ActivityExchangeExchangeResultProto");
 			// Arena results came back as a message the client no longer reads (S2C_END_ARENA is
 			// marked removed): the end of a fight needs no answer.
 			On<IntIntProto>(MsgType.C2S_END_ARENA, (s, q) => { });

@@ -113,26 +113,6 @@ namespace GameServer
 			};
 		}
 
-		/// <summary>
-		/// The plain answers: each request gets its contract, named, as it stands (result 0),
-		/// under its S2C number. A contract not written yet leaves the request unanswered.
-		/// </summary>
-		private static void Ok(params object[] rows)
-		{
-			for (int i = 0; i < rows.Length; i += 3)
-			{
-				int c2s = (int)rows[i];
-				int s2c = (int)rows[i + 1];
-				Type type = Proto.Find((string)rows[i + 2]);
-				if (type == null)
-				{
-					Console.WriteLine("contract lanmetia." + rows[i + 2] + " is missing: " + Name(c2s) + " goes unanswered");
-					continue;
-				}
-				sTable[c2s] = (s, payload) => s.Send(s2c, Proto.New(type));
-			}
-		}
-
 		private static IntValueProto Int(int value)
 		{
 			return new IntValueProto { value = value };
