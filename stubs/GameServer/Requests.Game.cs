@@ -28,7 +28,7 @@ namespace GameServer
 				r.bossId = stage.BossId;
 				r.progress = p.StageProgress;
 				r.recentProgress = p.StageProgress;
-				r.difficulty = stage.Difficulty;
+				r.difficulty = StageDifficulty(p.CurrentRankId, stage.Id);
 				r.rankId = p.CurrentRankId;
 				for (int i = 0; i < p.EnemiesPerStage; i++)
 				{
@@ -65,23 +65,10 @@ namespace GameServer
 				r.stageType = 1;
 				r.openedStageDetail = OpenedStage(s.Player);
 			});
-			Answer<IntIntProto, StageBossBattleInfoProto>(MsgType.C2S_STAGE_BATTLEBEGIN, MsgType.S2C_STAGE_BOSS_INFO, (s, q, r) => Boss(s.Player, s.Player.GetStage(q.intValue1), q.intValue2, r));
+			Answer<IntIntProto, StageBossBattleInfoProto>(MsgType.C2S_STAGE_BATTLEBEGIN, MsgType.S2C_STAGE_BOSS_INFO, (s, q, r) => Boss(s.Player, s.Player.GetStage(q.intValue1), q.intValue2, r, s));
 			Answer<StageBattleEndRequestProto, StageBossBattleResultProto>(MsgType.C2S_STAGE_BATTLEEND, MsgType.S2C_STAGE_BOSS_RESULT, (s, q, r) => BossEnd(s, s.Player.GetStage(q.stageId), q, r));
-			// Sweeping a beaten boss: its rewards as many times as asked.
 			Answer<IntIntIntProto, StageBossClearResultProto>(MsgType.C2S_STAGE_BOSS_CLEAR, MsgType.S2C_STAGE_BOSS_CLEAR, (s, q, r) => Sweep(s, s.Player.GetStage(q.intValue1), q, r));
-			Answer<IntIntProto, BuyBossTimesResponseProto>(MsgType.C2S_BUY_STAGEBOSS_TIMES, MsgType.S2C_BUY_STAGEBOSS_TIMES, (s, q, r) =>
-			{
-				r.stageID = q.intValue1;
-				r.rankID = q.intValue2;
-				if (!s.Spend(2, 20))
-				{
-					r.result = NO_DIAMONDS;
-					return;
-				}
-				s.Player.BossBattleTimes = 0;
-				r.battleTimes = 0;
-				r.buyTimes = 1;
-			});
+			Answer<IntIntProto, BuyBossTimesResponseProto>(MsgType.C2S_BUY_STAGEBOSS_TIMES, MsgType.S2C_BUY_STAGEBOSS_TIMES, (s, q, r) => BuyBossTimes(s, q, r));
 			On<LongValueProto>(MsgType.C2S_PLAYER_DEAD, (s, q) => { });
 			On(MsgType.C2S_PLAYER_ALIVE, s => s.Send(MsgType.S2C_PLAYER_ALIVE));
 			Answer<Nothing, HangupBeginResponseProto>(MsgType.C2S_HANGUP_BEGIN, MsgType.S2C_HANGUP_BEGIN, (s, q, r) =>
@@ -92,9 +79,9 @@ namespace GameServer
 			Answer<Nothing, HangupEndResponseProto>(MsgType.C2S_HANGUP_END, MsgType.S2C_HANGUP_END, (s, q, r) =>
 			{
 				r.endTime = Player.Now();
-				r.currentHangupTime = s.Player.HangUpStart > 0 ? r.endTime - s.Player.HangUpStart : 0;
 				CountHangUp(s);
 				s.Player.HangUpStart = 0;
+				r.currentHangupTime = HangUpSince(s.Player);
 			});
 		}
 
@@ -107,61 +94,6 @@ namespace GameServer
 			detail.gold = p.GoldPerEnemy;
 			detail.exp = p.ExpPerEnemy;
 			return detail;
-		}
-
-		private static void Boss(Player p, Player.Stage stage, int rankId, StageBossBattleInfoProto r)
-		{
-			r.stageId = stage.Id;
-			r.rankId = rankId;
-			r.difficulty = stage.Difficulty;
-			r.enemyId = stage.BossId;
-			r.enemyLevel = stage.Level;
-			r.gold = p.BossGold;
-			r.exp = p.BossExp;
-		}
-
-		/// <summary>
-		/// A boss beaten (result 1) gives its gold and experience and opens the next stage.
-		/// </summary>
-		private static void BossEnd(Session s, Player.Stage stage, StageBattleEndRequestProto q, StageBossBattleResultProto r)
-		{
-			Player p = s.Player;
-			Player.Stage next = p.GetStage(stage.Next);
-			r.stageId = q.stageId;
-			r.rankId = q.rankId;
-			r.nextRankId = q.rankId;
-			r.nextSmallStageId = next.Id;
-			r.nextBigStageId = next.Big;
-			p.BossBattleTimes++;
-			r.battleTimes = p.BossBattleTimes;
-			r.stageTimes = 1;
-			if (q.result == 1)
-			{
-				s.Give(1, p.BossGold);
-				s.GiveExp(p.BossExp);
-				r.star = 3;
-				r.maxStar = 3;
-				p.CurrentStageId = next.Id;
-				p.StageProgress = 0;
-			}
-		}
-
-		private static void Sweep(Session s, Player.Stage stage, IntIntIntProto q, StageBossClearResultProto r)
-		{
-			Player p = s.Player;
-			int times = Math.Max(1, q.intValue3);
-			r.stageId = stage.Id;
-			r.rankId = q.intValue2;
-			r.bossId = stage.BossId;
-			r.bossLevel = stage.Level;
-			r.gold = p.BossGold * times;
-			r.exp = p.BossExp * times;
-			p.BossBattleTimes += times;
-			r.battleTimes = p.BossBattleTimes;
-			r.stageTimes = times;
-			s.Give(1, r.gold);
-			s.GiveExp(r.exp);
-			r.items.Add(Item(1, r.gold));
 		}
 
 		// ---- weapons: equip, level and rank paid in gold, raise in cracks and stones ----

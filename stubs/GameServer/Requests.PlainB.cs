@@ -360,22 +360,6 @@ namespace GameServer
 			s.Send(MsgType.S2C_HANGUP_MONSTER_NUM_CHANGE, Int(sHangUpKills));
 		}
 
-		// The beaten stages' stars (three a boss) in the big stage: the stages before the current
-		// one in the chain from the first.
-		private static int StarsIn(Player p, int bigStage)
-		{
-			int stars = 0;
-			HashSet<int> seen = new HashSet<int>();
-			for (Player.Stage stage = p.Stages.Count > 0 ? p.Stages[0] : null; stage != null && stage.Id != p.CurrentStageId && seen.Add(stage.Id); stage = p.Stages.Find(x => x.Id == stage.Next))
-			{
-				if (stage.Big == bigStage)
-				{
-					stars += 3;
-				}
-			}
-			return stars;
-		}
-
 		private static void PlayerScreensB()
 		{
 			// Opens every gift box (the player's GiftBoxes) in the bag: their contents come in, the
@@ -450,7 +434,7 @@ namespace GameServer
 				}
 			});
 			// A big stage's star reward (1 to 3) once its stars reach the BigStageConfig row's
-			// threshold, once (only the normal rank's stars are counted here).
+			// threshold, once (the stars the stage bosses were beaten with).
 			Answer<IntIntIntProto, BossAchievementGetRewardResponseProto>(MsgType.C2S_ACHIEVEMENT_BOSS_GET_REWARD, MsgType.S2C_Achivement_Boss_Get_Reward, (s, q, r) =>
 			{
 				int rank = q.intValue1;
@@ -461,7 +445,7 @@ namespace GameServer
 				r.rankID = rank;
 				r.bigStageID = big;
 				r.level = no;
-				if (thresholds == null || rank < 1 || rank > sStarRankBonus.Length || no < 1 || no > 3 || sStarRewardsSent.Contains(key) || (rank == 1 ? StarsIn(s.Player, big) : 0) < thresholds[no - 1])
+				if (thresholds == null || rank < 1 || rank > sStarRankBonus.Length || no < 1 || no > 3 || sStarRewardsSent.Contains(key) || StarsWon(rank, big) < thresholds[no - 1])
 				{
 					r.result = FAILED;
 					return;

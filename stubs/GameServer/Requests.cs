@@ -165,8 +165,13 @@ namespace GameServer
 				s.Player.IsMale = q.isMale;
 				EnterGame(s);
 			});
-			// The heartbeat (every three seconds) counts what a hung-up player's stage has given.
-			On(MsgType.C2S_HEARTBEAT, s => CountHangUp(s));
+			// The heartbeat (every three seconds) counts what a hung-up player's stage has given and
+			// sends the functions newly unlocked.
+			On(MsgType.C2S_HEARTBEAT, s =>
+			{
+				CountHangUp(s);
+				UnlockFunctions(s, true);
+			});
 			On<StringValueProto>(MsgType.C2S_SERVERLOG, (s, q) => Console.WriteLine("client log: " + q.value));
 			On<IntValueProto>(MsgType.C2S_SERVER_TEST, (s, q) => s.Send(MsgType.S2C_SERVER_TEST, Int(q.value)));
 			On(MsgType.C2S_GET_NOTICE, s => s.Send(MsgType.S2C_NOTICE, new StringValueProto { value = s.Player.Notice }));
@@ -191,6 +196,7 @@ namespace GameServer
 		private static void EnterGame(Session s)
 		{
 			Player p = s.Player;
+			UnlockFunctions(s, false);
 			s.Send(MsgType.S2C_FUNCTION_VERSION, Int(p.FunctionVersion));
 			s.Send(MsgType.S2C_ENTERGAMERET, new EnterGameRetProto { data = Proto.Encode(BuildChar(p)) });
 			s.Send(MsgType.S2C_LOGIN_NEW_CONFIG, new StringValueProto { value = "" });
@@ -273,7 +279,8 @@ namespace GameServer
 			c.normalstage.progress = p.StageProgress;
 			c.normalstage.difficulty = stage.Difficulty;
 			c.normalstage.openedStageDetail = OpenedStage(p);
-			c.stagehangup.currentHangUpTime = p.HangUpStart;
+			c.bossInfo = BuildBossInfo();
+			c.stagehangup.currentHangUpTime = HangUpSince(p);
 			c.rulemana = p.RuneMana;
 			c.guide.values.AddRange(p.Guides);
 			AddTalents(p, c);
@@ -328,8 +335,11 @@ namespace GameServer
 
 		private static NormalStageOpenProto OpenedStage(Player p)
 		{
-			Player.Stage stage = p.GetStage(p.CurrentStageId);
-			return new NormalStageOpenProto { rankId = p.CurrentRankId, bigStageId = stage.Big, smallStageId = stage.Id, process = p.StageProgress };
+			// The furthest stage opened (Requests.StageRules.cs), with the progress made there.
+			Player.Stage stage = p.GetStage(OpenedStageId(p));
+			m.BigStageConfig big = BigStageOf(stage.Id);
+			bool there = stage.Id == p.CurrentStageId && sOpenedRank == p.CurrentRankId;
+			return new NormalStageOpenProto { rankId = sOpenedRank, bigStageId = big == null ? stage.Big : big.ID, smallStageId = stage.Id, process = there ? p.StageProgress : 0 };
 		}
 	}
 }
