@@ -58,8 +58,10 @@ namespace GameServer
 				r.damage = sSkillBestDamage;
 				r.rank = sSkillBestDamage > 0 ? 1 : 0;
 			});
-			// The secret place: a run starts on floor 1 (floor 0: none going) and takes a try; a
-			// floor beaten pays its gem essence and leads to the next.
+			// The secret place: a run starts on floor 1 (floor 0: none going) and takes a try (of 5
+			// and those bought), which reaches the client as the reset's answer does (floor 1 and
+			// the tries: the start's answer has no tries); a floor beaten pays its gem essence and
+			// leads to the next.
 			Answer<IntValueProto, BeginSecretPlaceFightResponseProto>(MsgType.C2S_BEGIN_SECRETPLACE_FIGHT, MsgType.S2C_BEGIN_SECRETPLACE_FIGHT, (s, q, r) =>
 			{
 				int floor = q.value;
@@ -67,13 +69,14 @@ namespace GameServer
 				{
 					int times;
 					sFightTimes.TryGetValue(SECRET_PLACE, out times);
-					if (times >= 5)
+					if (times >= TimesAllowed(s.Player, SECRET_PLACE))
 					{
 						r.result = FAILED;
 						return;
 					}
 					sFightTimes[SECRET_PLACE] = times + 1;
 					floor = 1;
+					s.Send(MsgType.S2C_RESET_SECRETPLACE, new ResetResponseProto { battleTimes = TriesShown(s.Player, SECRET_PLACE) });
 				}
 				sSecretFloor = floor;
 				r.currentFloor = floor;
@@ -93,19 +96,19 @@ namespace GameServer
 				r.nextFloor = sSecretFloor;
 				r.highestFloor = sSecretHighestFloor;
 			});
-			// The goblins' treasure: five tries; the gold tapped out of the goblin (the damage) is
+			// The goblins' treasure: five tries and those bought; the gold tapped out of the goblin (the damage) is
 			// its reward.
 			Answer<Nothing, EventGBLStartResponseProto>(MsgType.C2S_START_GBL, MsgType.S2C_START_GBL, (s, q, r) =>
 			{
 				int times;
 				sFightTimes.TryGetValue(GOBLIN, out times);
-				if (times >= 5)
+				if (times >= TimesAllowed(s.Player, GOBLIN))
 				{
 					r.result = FAILED;
 					return;
 				}
 				sFightTimes[GOBLIN] = ++times;
-				r.battleTimes = times;
+				r.battleTimes = TriesShown(s.Player, GOBLIN);
 			});
 			Answer<EventGBLEndRequestProto, EventGBLEndResponseProto>(MsgType.C2S_END_GBL, MsgType.S2C_END_GBL, (s, q, r) =>
 			{

@@ -490,19 +490,21 @@ namespace GameServer
 
 		private static void MiningB()
 		{
-			// A reset of the day's digs takes a reset ticket, or else one of the resets bought
-			// (BUY_TIMES 6) and not used yet.
+			// A reset of the day's digs takes one of the resets bought (BUY_TIMES 6) and not used
+			// yet, or else a reset ticket.
 			Answer<Nothing, ResetMinerResponseProto>(MsgType.C2S_MINER_MANULRESET, MsgType.S2C_MINER_MANULRESET, (s, q, r) =>
 			{
 				Player p = s.Player;
 				int bought;
 				p.BuyTimes.TryGetValue(6, out bought);
 				r.battleTimes = p.MineResets;
-				if (p.MineTimes == 0 || (!s.Spend(MineResetTicket, 1) && bought <= p.MineResets))
+				bool boughtLeft = bought > p.MineResets - sMineTicketResets;
+				if (p.MineTimes == 0 || (!boughtLeft && !s.Spend(MineResetTicket, 1)))
 				{
 					r.result = FAILED;
 					return;
 				}
+				sMineTicketResets += boughtLeft ? 0 : 1;
 				p.MineResets++;
 				p.MineTimes = 0;
 				r.battleTimes = p.MineResets;

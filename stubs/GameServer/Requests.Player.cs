@@ -51,36 +51,10 @@ namespace GameServer
 				r.level = talent.Level;
 				r.talent = p.TalentPoints;
 			});
-			// A buy of times costs the diamonds of BuyTimesPrices for the buys made; buying stage
-			// boss times (1) gives stamina, buying reborn stones (10) gives the stones.
+			// A buy of times: Requests.BuyTimes.cs.
 			Answer<IntValueProto, BuyTimesResponseProto>(MsgType.C2S_BUY_TIMES, MsgType.S2C_BUY_TIMES, (s, q, r) =>
 			{
-				Player p = s.Player;
-				int bought;
-				p.BuyTimes.TryGetValue(q.value, out bought);
-				r.type = q.value;
-				r.buyTimes = bought;
-				r.battleTimes = q.value == 1 ? p.BossBattleTimes : TimesUsed(q.value);
-				if (p.BuyTimesPrices.Count == 0)
-				{
-					r.result = FAILED;
-					return;
-				}
-				if (!s.Spend(2, p.BuyTimesPrices[Math.Min(bought, p.BuyTimesPrices.Count - 1)]))
-				{
-					r.result = NO_DIAMONDS;
-					return;
-				}
-				p.BuyTimes[q.value] = r.buyTimes = bought + 1;
-				if (q.value == 1)
-				{
-					p.Stamina += p.StaminaPerBuy;
-					s.Send(MsgType.S2C_HUMAN_STAMINA_CHANGE, new StaminaChangeProto { stamina = p.Stamina, lastStaminaUseTime = Player.Now() });
-				}
-				else if (q.value == 10)
-				{
-					s.Give(50002, p.RebornStonesPerBuy);
-				}
+				BuyTimes(s, q, r);
 			});
 			// The secret store: showing it costs nothing; a refresh costs a refresh stone (type 1),
 			// 20 diamonds (2) or 40 diamonds (3) and puts every good on sale again.

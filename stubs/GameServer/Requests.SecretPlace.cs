@@ -37,12 +37,12 @@ namespace GameServer
 				if (sSecretFloor == 0 || times >= TimesAllowed(s.Player, SECRET_PLACE))
 				{
 					r.result = FAILED;
-					r.battleTimes = times;
+					r.battleTimes = TriesShown(s.Player, SECRET_PLACE);
 					return;
 				}
 				sFightTimes[SECRET_PLACE] = ++times;
 				sSecretFloor = 1;
-				r.battleTimes = times;
+				r.battleTimes = TriesShown(s.Player, SECRET_PLACE);
 			});
 			// The auto climb passes the floors already beaten from the current one on, at once,
 			// paying each its gem essence; the run goes on above the highest. Nothing to climb fails.
@@ -95,13 +95,14 @@ namespace GameServer
 			Answer<Nothing, ResetGreateSPResponseProto>(MsgType.C2S_RESET_GREATESP, MsgType.S2C_RESET_GREATESP, (s, q, r) =>
 			{
 				int times = TimesUsed(GRAND_SECRET);
-				r.battleTimes = times;
+				r.battleTimes = TriesShown(s.Player, GRAND_SECRET);
 				if (times >= TimesAllowed(s.Player, GRAND_SECRET))
 				{
 					r.result = FAILED;
 					return;
 				}
-				sFightTimes[GRAND_SECRET] = r.battleTimes = times + 1;
+				sFightTimes[GRAND_SECRET] = times + 1;
+				r.battleTimes = TriesShown(s.Player, GRAND_SECRET);
 				sGrandLevel = 1;
 				sGrandChallengeTime = 0;
 				r.greateSecretPlace = BuildGrandSecret(s.Player);

@@ -33,7 +33,7 @@ namespace GameServer
 			{
 				Player p = s.Player;
 				Player.Opponent opponent = p.Opponents.Find(o => o.Id == q.value);
-				if (opponent == null || p.ArenaBattleTimes >= 5)
+				if (opponent == null || p.ArenaBattleTimes >= TimesAllowed(p, ARENA))
 				{
 					r.result = FAILED;
 					return;
@@ -52,7 +52,7 @@ namespace GameServer
 					s.Send(MsgType.S2C_ARENAATOKEN, new ArenaTokenChangeProto { arenaToken = p.ArenaToken });
 				}
 				r.rank = p.ArenaRank;
-				r.battleTimes = p.ArenaBattleTimes;
+				r.battleTimes = TriesShown(p, ARENA);
 				foreach (Player.Opponent o in p.Opponents)
 				{
 					r.opponents.Add(BuildOpponent(o));

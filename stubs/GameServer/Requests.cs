@@ -266,7 +266,7 @@ namespace GameServer
 			{
 				int bought;
 				p.BuyTimes.TryGetValue(id, out bought);
-				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = id == 1 ? p.BossBattleTimes : TimesUsed(id), buyTimes = bought, totalTimes = 5 });
+				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = TriesShown(p, id), buyTimes = bought, totalTimes = DAILY_TIMES });
 			}
 			foreach (KeyValuePair<int, double> item in p.Items)
 			{
