@@ -192,8 +192,8 @@ namespace GameServer
 		public List<Pot> Pots { get; set; } = new List<Pot>();
 		public Pot NpcPot { get; set; }
 		public int FreePotHits { get; set; }
-		// The cave: the explorations a day, the progress one gives (a level is 100), the item a
-		// new level finds.
+		// The cave: the explorations a day, the progress one gives (a level is 100), the item the
+		// last new level found.
 		public int CaveTurns { get; set; }
 		public int CaveStep { get; set; }
 		public Pot CaveItem { get; set; }

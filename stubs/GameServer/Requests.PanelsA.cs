@@ -30,7 +30,8 @@ namespace GameServer
 				r.newStone = BuildStone(made);
 			});
 			// An exploration takes a turn and gives CaveStep progress; reaching 100 opens the next
-			// level and finds its item, which must be collected before exploring on.
+			// level and finds its item (Requests.MiningRules.cs), which must be collected before
+			// exploring on.
 			Answer<Nothing, MysteryCaveResponseProto>(MsgType.C2S_MYSTERYCAVE, MsgType.S2C_MYSTERYCAVE, (s, q, r) =>
 			{
 				Player p = s.Player;
@@ -45,6 +46,7 @@ namespace GameServer
 				{
 					p.CaveProgress -= 100;
 					p.CaveLevel++;
+					p.CaveItem = CaveFind(p.CaveLevel);
 					p.CaveItemFound = p.CaveItem != null;
 				}
 				r.increaseValue = p.CaveStep;

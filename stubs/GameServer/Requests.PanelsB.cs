@@ -69,15 +69,11 @@ namespace GameServer
 			});
 		}
 
-		// The back yard's mines (MineConfig ids: gold, soul stones) with the item each yields, what
-		// a level yields in a round (HomemineConfig) and the gold rising to it costs; their levels
-		// and what each has yielded since it was last emptied (one round waits at the start).
+		// The back yard's mines (MineConfig ids: gold, soul stones), their levels and what each has
+		// yielded since it was last emptied (Requests.MiningRules.cs counts it by the configs).
 		private static readonly int[] sBackYardMines = { 1, 2 };
-		private static readonly int[] sBackYardItems = { 1, 23 };
-		private static readonly int[] sBackYardYields = { 0, 100, 250, 500 };
-		private static readonly int[] sBackYardCosts = { 0, 0, 2000, 4000 };
 		private static readonly int[] sBackYardLevels = { 1, 1 };
-		private static readonly double[] sBackYardStore = { 100, 100 };
+		private static readonly double[] sBackYardStore = { 0, 0 };
 
 		private static void BackYardRequests()
 		{
@@ -94,16 +90,17 @@ namespace GameServer
 			Answer<IntValueProto, BackyardMineUpgradeResponseProto>(MsgType.C2S_UPGRADE_BACKYARDMINE, MsgType.S2C_UPGRADE_BACKYARDMINE, (s, q, r) =>
 			{
 				int i = Array.IndexOf(sBackYardMines, q.value);
-				if (i < 0 || sBackYardLevels[i] + 1 >= sBackYardYields.Length)
+				if (i < 0 || MineBuildCost(sBackYardLevels[i] + 1) < 0)
 				{
 					r.result = FAILED;
 					return;
 				}
-				if (!s.Spend(1, sBackYardCosts[sBackYardLevels[i] + 1]))
+				if (!s.Spend(1, MineBuildCost(sBackYardLevels[i] + 1)))
 				{
 					r.result = NO_GOLD;
 					return;
 				}
+				CountBackYard();
 				sBackYardLevels[i]++;
 				r.backYardMineDetailInfo = new BackYardMineDetailInfoProto { backyardMineType = q.value, level = sBackYardLevels[i] };
 			});
@@ -114,7 +111,7 @@ namespace GameServer
 				r.itemList.AddRange(BackYardStore());
 				for (int i = 0; i < sBackYardMines.Length; i++)
 				{
-					s.Give(sBackYardItems[i], sBackYardStore[i]);
+					s.Give(MineItem(sBackYardMines[i]), sBackYardStore[i]);
 					sBackYardStore[i] = 0;
 				}
 			});
@@ -123,11 +120,12 @@ namespace GameServer
 		private static List<ItemProto> BackYardStore()
 		{
 			List<ItemProto> items = new List<ItemProto>();
+			CountBackYard();
 			for (int i = 0; i < sBackYardMines.Length; i++)
 			{
 				if (sBackYardStore[i] > 0)
 				{
-					items.Add(Item(sBackYardItems[i], sBackYardStore[i]));
+					items.Add(Item(MineItem(sBackYardMines[i]), sBackYardStore[i]));
 				}
 			}
 			return items;
@@ -191,7 +189,9 @@ namespace GameServer
 				List<CliffMountainMineProto> mines = new List<CliffMountainMineProto>();
 				for (int i = 0; i < 3; i++)
 				{
-					CliffMountainMineProto mine = new CliffMountainMineProto { id = q.value * 10 + i + 1, mineType = i == 1 ? 2 : 1, level = i + 1, outputNum = 10 * (i + 1), remainNum = 100 * (i + 1) };
+					// A mine of level i + 1 yields its level's HomemineConfig amount each ten minutes.
+					CliffMountainMineProto mine = new CliffMountainMineProto { id = q.value * 10 + i + 1, mineType = i == 1 ? 2 : 1, level = i + 1, outputNum = MineYield(i + 1) };
+					mine.remainNum = mine.outputNum * (int)(CliffHoldTime / CliffTenMinutes);
 					if (i == 0 && s.Player.Opponents.Count > 0)
 					{
 						mine.opponentInfo = BuildOpponent(s.Player.Opponents[0]);
@@ -261,7 +261,7 @@ namespace GameServer
 			int yield = (int)Math.Min(mine.remainNum, mine.outputNum * (spans - sCliffSpansCounted[mine.id]));
 			mine.remainNum -= yield;
 			sCliffSpansCounted[mine.id] = spans;
-			int item = mine.mineType == 2 ? 23 : 1;
+			int item = MineItem(mine.mineType);
 			double stored;
 			sCliffStore.TryGetValue(item, out stored);
 			sCliffStore[item] = stored + yield;

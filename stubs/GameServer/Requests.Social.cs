@@ -225,16 +225,21 @@ namespace GameServer
 				}
 			});
 
-			// Mining: the first dig of the day is free, the others cost 100 diamonds each; each dig
-			// gives ore (item 22) and raises the ore level's progress.
+			// Mining: the n-th dig of the day costs JewelCostConfig's gold for n (the last row's past
+			// the table), as MiningPanel shows; each dig gives ore (item 22) and raises the ore
+			// level's progress. The client reads today's digs as accumulatedTimes.
 			Answer<IntValueProto, MineResponseProto>(MsgType.C2S_MINER_REQUEST, MsgType.S2C_MINER_RESPONSE, (s, q, r) =>
 			{
 				Player p = s.Player;
 				int times = Math.Max(1, q.value);
-				int paid = p.MineTimes == 0 ? times - 1 : times;
-				if (!s.Spend(2, 100 * paid))
+				double cost = 0;
+				for (int i = 1; i <= times; i++)
 				{
-					r.result = NO_DIAMONDS;
+					cost += DigCost(p.MineTimes + i);
+				}
+				if (!s.Spend(1, cost))
+				{
+					r.result = NO_GOLD;
 					return;
 				}
 				for (int i = 0; i < times; i++)
@@ -247,8 +252,8 @@ namespace GameServer
 				p.MineTimes += times;
 				p.MineAccumulated += times;
 				r.level = p.MineAccumulated / 30;
-				r.mineTimes = p.MineTimes;
-				r.accumulatedTimes = p.MineAccumulated % 30;
+				r.mineTimes = p.MineAccumulated % 30;
+				r.accumulatedTimes = p.MineTimes;
 			});
 		}
 
