@@ -164,13 +164,14 @@ public class ActivityJobTests
 			"click UIMain/theMiningPanel OnResetBtnClick",
 			"wait 2",
 			"screen");
-		// The day's second dig would cost 200 gold; the reset, bought for 50 diamonds (VIP 0's one
-		// buy), brings back the first dig's 100.
+		// The first dig cost JewelCostConfig's 100 gold, the day's second would cost 200; the
+		// reset, the day's first and free (VIP 0's one buy), brings back the first dig's 100.
 		Assert.Contains("UIMain/theMiningPanel/mineOnceLabel  \"[FFFFFF]200\"", output);
 		string after = GameRun.Screen(output, -1);
 		Assert.Contains("UIMain/theMiningPanel/mineOnceLabel  \"[FFFFFF]100\"", after);
 		Assert.Contains("UIMain/theMiningPanel/mineRestTimesLabel  \"[ffd995]提升VIP等级[-]\"", after);
-		Assert.Contains("UIMain/crystalLabel  \"250\"", after);
+		Assert.Contains("UIMain/crystalLabel  \"300\"", after);
+		Assert.Contains("UIMain/coinLabel  \"4,900\"", after);
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -16,7 +16,8 @@ public class BattleJobTests
 		JsonElement player = JsonDocument.Parse(File.ReadAllText(Path.Combine(RepoFolder.Path, "stubs/GameServer/player.json"))).RootElement;
 		double goldPerEnemy = player.GetProperty("goldPerEnemy").GetDouble();
 		double expPerEnemy = player.GetProperty("expPerEnemy").GetDouble();
-		double bossGold = player.GetProperty("bossGold").GetDouble();
+		// The first boss drops its DifficultyConfig row's group 1: 100 gold (and an experience book).
+		double bossGold = 100;
 		double bossExp = player.GetProperty("bossExp").GetDouble();
 
 		List<string> lines = new List<string>

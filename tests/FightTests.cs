@@ -46,7 +46,8 @@ public class FightTests
 		// Beaten, paid, home.
 		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
-		Assert.Equal(gold + player.GetProperty("bossGold").GetDouble(), GameRun.Number(back, "UIMain/coinLabel"));
+		// The boss's drops (DifficultyConfig row 1's group 1) hold 100 gold.
+		Assert.Equal(gold + 100, GameRun.Number(back, "UIMain/coinLabel"));
 		Assert.Equal(exp + player.GetProperty("bossExp").GetDouble(), GameRun.Number(back, "UIMain/xpBarLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
@@ -158,13 +159,15 @@ public class FightTests
 		string before = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第1层\"", before);
 		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"0\"", before);
+		Assert.Contains("UIMain/theSecretPlacePanel/restTimesLabel  \"5/5\"", before);
 		// Floor 1 beaten: its gem essence is among the drops.
 		string drops = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", drops);
 		Assert.Equal(100, GameRun.Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
-		// Back on the secret place, floor 2 next, floor 1 the highest.
+		// Back on the secret place, floor 2 next, floor 1 the highest; the run took a try.
 		string back = GameRun.Screen(output, 3);
 		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第2层\"", back);
+		Assert.Contains("UIMain/theSecretPlacePanel/restTimesLabel  \"4/5\"", back);
 		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"1\"", back);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.DoesNotContain("Exception", output);

@@ -84,12 +84,13 @@ public class PanelTests
 			"click " + detail + " OnCollectBtnClicked",
 			"wait 1",
 			"screen");
-		// Three explorations of 40: level 2 with 20 over, two of five turns left, an item found.
+		// Three explorations of 40: level 2 with 20 over, two of five turns left, an item found:
+		// MysteryCaveConfig's level 1 row (gold, a ruby), the second for level 2.
 		Assert.Contains(detail + "/curLevelLabel  \"第2层\"", output);
 		Assert.Contains(detail + "/advanceExpLabel  \"探索进度 20%\"", output);
 		Assert.Contains(detail + "/turnRemainLabel  \"2\"", output);
-		Assert.Contains(detail + "/foundItem/nameLabel  \"经验书\"", output);
-		Assert.Contains("UIMain/theGetItemPanelSingleVersion/theSingleGeneralItem/nameLabel  \"经验书\"", output);
+		Assert.Contains(detail + "/foundItem/nameLabel  \"红宝石\"", output);
+		Assert.Contains("UIMain/theGetItemPanelSingleVersion/theSingleGeneralItem/nameLabel  \"红宝石\"", output);
 		// The tools' three days have just begun.
 		Assert.Contains("UIMain/theEnchantingRockCaveExplorationPanel/theRestOfTimeToolsLabel  \"工具剩余时间：71:59:5", output);
 	}

@@ -114,11 +114,11 @@ public class PanelTests2
 			"click " + field + "/theGetRewardPopUp OnGetRewardBtnClicked",
 			"wait 1",
 			"screen");
-		// The first mine is the other player's; the second now the player's, its first ten
-		// minutes' 20 soul stones waiting, then collected.
+		// The first mine is the other player's; the second (level 2) now the player's, its first
+		// ten minutes' 250 soul stones (HomemineConfig's level 2) waiting, then collected.
 		Assert.Contains(field + "/theCenterDetailField/openedRoot/mine1/ownerNameLabel  \"铁壁\"", output);
 		Assert.Contains(field + "/theCenterDetailField/openedRoot/mine2/ownerNameLabel  \"Hero1\"", output);
-		Assert.Contains(field + "/theGetRewardPopUp/rewardPropRoot/Prop0/theGeneralItem/generalItemNumLabel  \"20\"", output);
+		Assert.Contains(field + "/theGetRewardPopUp/rewardPropRoot/Prop0/theGeneralItem/generalItemNumLabel  \"250\"", output);
 		Assert.DoesNotContain(field + "/theGetRewardPopUp", output.Substring(output.LastIndexOf("> screen")));
 		Assert.DoesNotContain("Exception", output);
 	}

@@ -127,7 +127,7 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void MiningDigsOnceFreeAndCountsForTheDailyTask()
+	public void MiningDigsOnceForItsJewelCostGoldAndCountsForTheDailyTask()
 	{
 		string output = GameRun.FromMainScreen(
 			"click UIMain/mineBtn",
@@ -141,8 +141,8 @@ public class SocialTests
 		Assert.Contains("UIMain/theMiningPanel/oreLevelProgressRecentValueLabel  \"1\"", output);
 		Assert.Contains("UIMain/crystalLabel  \"300\"", output);
 		Assert.Contains("UIMain/theDailyTaskListPanel/thePropRoot/Prop1/progressLabel  \"1/3\"", output);
-		// The login task's 500 gold.
-		Assert.Contains("UIMain/coinLabel  \"5,500\"", output);
+		// The dig's 100 gold (JewelCostConfig's first) and the login task's 500.
+		Assert.Contains("UIMain/coinLabel  \"5,400\"", output);
 		Assert.DoesNotContain("Exception", output);
 	}
 
