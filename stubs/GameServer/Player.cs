@@ -50,9 +50,7 @@ namespace GameServer
 			public int BossId { get; set; }
 			public int Level { get; set; } = 1;
 			public int Big { get; set; } = 1;
-			public int Difficulty { get; set; } = 1;
 			public List<int> Enemies { get; set; } = new List<int>();
-			public int Next { get; set; }
 		}
 
 		public class Mail

@@ -1,7 +1,7 @@
 // Stand-in for the game's server: the stage bosses by the client's configs. A boss's rank and stage
 // give its DifficultyConfig row (StageRankConfig's DifficultyBase plus BigStageConfig's
 // Difficulty) and drops (that row's DropGroupID of SmallStageConfig's RelatedDropGroupID, what
-// the detail screen shows); its tries a day are SmallStageConfig's ChallengeTimes, a bought batch
+// the detail screen shows) and SmallStageConfig's boss and level; its tries a day are SmallStageConfig's ChallengeTimes, a bought batch
 // costs ConsumeConfig's BuySingleBossTimesConsume; the stages open in the order of
 // StageRankConfig's ContainingBigStageID and BigStageConfig's ContainingSmallStage, the next rank
 // after the last. As the client does: a fight or a sweep costs 5 stamina (the detail screen's
@@ -46,7 +46,7 @@ namespace GameServer
 
 		private static m.SmallStageConfig SmallStage(int id)
 		{
-			return Configs.Rows<m.SmallStageConfig>("SmallStageConfig").Find(c => c.ID == id) ?? new m.SmallStageConfig { ID = id, ChallengeTimes = 5, RelatedDropGroupID = 1 };
+			return Configs.Rows<m.SmallStageConfig>("SmallStageConfig").Find(c => c.ID == id) ?? new m.SmallStageConfig { ID = id, RelatedDropGroupID = 1 };
 		}
 
 		private static m.BigStageConfig BigStageOf(int smallStage)
@@ -182,8 +182,8 @@ namespace GameServer
 			record.Times++;
 			p.BossBattleTimes++;
 			r.difficulty = StageDifficulty(rankId, stage.Id);
-			r.enemyId = stage.BossId;
-			r.enemyLevel = stage.Level;
+			r.enemyId = SmallStage(stage.Id).BossID;
+			r.enemyLevel = SmallStage(stage.Id).MonsterLevel;
 			r.exp = p.BossExp;
 			foreach (KeyValuePair<int, double> drop in StageDrops(rankId, stage.Id))
 			{
@@ -261,8 +261,8 @@ namespace GameServer
 			SendStamina(s);
 			record.Times += times;
 			p.BossBattleTimes += times;
-			r.bossId = stage.BossId;
-			r.bossLevel = stage.Level;
+			r.bossId = SmallStage(stage.Id).BossID;
+			r.bossLevel = SmallStage(stage.Id).MonsterLevel;
 			r.exp = p.BossExp * times;
 			foreach (KeyValuePair<int, double> drop in StageDrops(q.intValue2, stage.Id))
 			{

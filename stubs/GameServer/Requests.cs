@@ -277,7 +277,7 @@ namespace GameServer
 			c.normalstage.level = stage.Level;
 			c.normalstage.bossId = stage.BossId;
 			c.normalstage.progress = p.StageProgress;
-			c.normalstage.difficulty = stage.Difficulty;
+			c.normalstage.difficulty = StageDifficulty(p.CurrentRankId, stage.Id);
 			c.normalstage.openedStageDetail = OpenedStage(p);
 			c.bossInfo = BuildBossInfo();
 			c.stagehangup.currentHangUpTime = HangUpSince(p);
