@@ -133,7 +133,7 @@ public class StageRuleTests
 		lines.Add("wait 5");
 		lines.Add("screen");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
-		lines.Add("wait 5");
+		lines.Add("wait 8");
 		lines.Add("screen");
 
 		string output = GameRun.FromMainScreenAs(player, lines.ToArray());

@@ -96,8 +96,8 @@ namespace GameServer
 				r.nextFloor = sSecretFloor;
 				r.highestFloor = sSecretHighestFloor;
 			});
-			// The goblins' treasure: five tries and those bought; the gold tapped out of the goblin (the damage) is
-			// its reward.
+			// The goblins' treasure: five tries and those bought; the gold tapped out of the goblin
+			// (the damage) is its reward.
 			Answer<Nothing, EventGBLStartResponseProto>(MsgType.C2S_START_GBL, MsgType.S2C_START_GBL, (s, q, r) =>
 			{
 				int times;

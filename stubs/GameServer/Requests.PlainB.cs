@@ -535,7 +535,7 @@ namespace GameServer
 					}
 					else if (mine.opponentInfo == null)
 					{
-						mine.remainNum = 100 * mine.level;
+						mine.remainNum = mine.outputNum * (int)(CliffHoldTime / CliffTenMinutes);
 					}
 				}
 				r.mineDetail.AddRange(sCliffAreas[q.value]);
