@@ -621,9 +621,9 @@ public partial class NetReceiverHandler {
                 UIMain.Instance.theRetinueRaisePanel.RefreshScreen();
                 UIMain.Instance.theTipsPanel.theHowToGetItPanel.Refresh();
             }
-            // theSmallLevelDetailPanel is refreshed without a null check, unlike the select panels
-            // above.
-            UIMain.Instance.theSmallLevelDetailPanel.Refresh(false);
+            if (UIMain.Instance.theSmallLevelDetailPanel != null) {
+                UIMain.Instance.theSmallLevelDetailPanel.Refresh(false);
+            }
             if (UIMain.Instance.theSmallLevelSelectPanel != null) {
                 UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel.Refresh(true);
             }

@@ -261,6 +261,7 @@ public class BattleTests
 		const int rankID = 1;
 		GameObject global = new GameObject("Global");
 		GameObject cameraGO = new GameObject("Main Camera");
+		cameraGO.tag = "MainCamera";
 		GameObject timeGO = new GameObject("GameTimeManager");
 		GameObject battleGO = new GameObject("BattleScene");
 		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);

@@ -29,6 +29,7 @@ static class Scenes
 		RegisterWantedParts();
 		RegisterBeliefParts();
 		RegisterEnchantParts();
+		RegisterPrefabGapParts();
 	}
 
 	// The wanted bosses' screen: its four tabs (item1 the wanted list, item2 the shared bosses,
@@ -268,7 +269,7 @@ static class Scenes
 		{
 			TimeLimitAwesomeHeroDrawCardRewardRoot reward = (TimeLimitAwesomeHeroDrawCardRewardRoot)c;
 			reward.shopRewardItems = Row<ShopRewardItem>(reward.gameObject, "shopRewardItem", 11);
-			foreach (ShopRewardItem item in reward.shopRewardItems) item.gameObject.AddComponent<Animation>();
+			FlyInAnimations(reward.shopRewardItems);
 			reward.singleDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "singleDrawEffect", 1);
 			reward.tenDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "tenDrawEffect", 1);
 		});
@@ -621,6 +622,7 @@ static class Scenes
 		});
 		Engine.RegisterPrefabPart(typeof(EntourageDetailPanel), c =>
 		{
+			HidePanels(c);
 			EntourageDetailPanel detail = (EntourageDetailPanel)c;
 			detail.gemSlots = Row<EntourageDetailGemSlot>(detail.gameObject, "gemSlot", 4);
 			for (int i = 0; i < 4; i++) detail.gemSlots[i].gemSlotNo = i;
@@ -678,7 +680,7 @@ static class Scenes
 		{
 			ShopRewardRoot reward = (ShopRewardRoot)c;
 			reward.shopRewardItems = Row<ShopRewardItem>(reward.gameObject, "shopRewardItem", 11);
-			foreach (ShopRewardItem item in reward.shopRewardItems) item.gameObject.AddComponent<Animation>();
+			FlyInAnimations(reward.shopRewardItems);
 			reward.singleDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "singleDrawEffect", 1);
 			reward.tenDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "tenDrawEffect", 1);
 		});
@@ -761,7 +763,14 @@ static class Scenes
 	// player's HUD has the five skill slots of the formation and a level-up spot for each.
 	static void RegisterBattleParts()
 	{
-		Engine.RegisterPrefabPart(typeof(BattleManager), HidePanels);
+		Engine.RegisterPrefabPart(typeof(BattleManager), c =>
+		{
+			HidePanels(c);
+			// The battle's interface root draws through its own UI camera.
+			GameObject uiCamera = Child(c.gameObject, "Camera");
+			uiCamera.AddComponent<Camera>().orthographic = true;
+			uiCamera.AddComponent<UICamera>();
+		});
 		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), HidePanels);
 		// The loader wrapper of the one panel the main screen loads itself: the chapter's stage select.
 		Engine.RegisterPrefabPart(typeof(UIMainLoadedPanel), c => ((UIMainLoadedPanel)c).targetPanel = Child(c.gameObject, "SmallLevelSelectPanel").AddComponent<LevelSelectPanel>().gameObject);
@@ -787,7 +796,13 @@ static class Scenes
 			hud.bottomBtnSelectedVersion = Objects(hud.gameObject, "bottomBtnSelected", 3);
 		});
 		Engine.RegisterPrefabPart(typeof(BossHUD), c => ((BossHUD)c).bossSkillHUDs = Row<BossSkillHUD>(c.gameObject, "bossSkillHUD", 4));
-		Engine.RegisterPrefabPart(typeof(EnemyController), c => ((EnemyController)c).borderEffectTextures = Row<UITexture>(c.gameObject, "borderEffect", 2));
+		// The enemy also holds the socket its skill hit effects play at ("Fx_Body" in the skill
+		// effect table).
+		Engine.RegisterPrefabPart(typeof(EnemyController), c =>
+		{
+			((EnemyController)c).borderEffectTextures = Row<UITexture>(c.gameObject, "borderEffect", 2);
+			Child(c.gameObject, "Fx-Body");
+		});
 		// The level select: five rank buttons a page, each with its label, icon, selected mark, lock
 		// and clear mark; a boss stage's three stars (lit and grey) and four drops; the three star
 		// rewards of a big stage (reward numbers 1 to 3).
@@ -838,15 +853,68 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(BattleResultPanel), c =>
 		{
 			BattleResultPanel panel = (BattleResultPanel)c;
-			panel.shinningStars = Objects(panel.gameObject, "star", 3);
-			panel.resultRankInfos = Objects(panel.gameObject, "resultRank", 3);
-			panel.resultRankInfoForDModes = Objects(panel.gameObject, "resultRankDMode", 3);
+			panel.shinningStars = Sprites(panel.gameObject, "star", 3, "ResultStar");
+			panel.resultRankInfos = Sprites(panel.gameObject, "resultRank", 3, "ResultRank");
+			panel.resultRankInfoForDModes = Sprites(panel.gameObject, "resultRankDMode", 3, "ResultRankDMode");
 			// Its two animations, each ending in the event that moves the panel on (the rewards
 			// shown, then the panel closable).
 			panel.gameObject.AddComponent<Animation>().clip = Clip("BattleResult", "OnAnimationFinished");
 			panel.secondPartAnimation = panel.gameObject.AddComponent<Animation>();
 			panel.secondPartAnimation.clip = Clip("BattleResultSecondPart", "OnSecondAnimationFinished");
 		});
+	}
+
+	// The parts the scripts wait for that the prefabs above left out. The number labels that grow
+	// (NumGrowAnimationManager) play their animation, which swaps the text in midway and ends by
+	// telling the script; the retinue detail's star mark and resonance pop-ups list the ten
+	// formation slots; a goal row (achievements, daily tasks) has three reward slots; a mail row's
+	// marks (unread, read, attachment) are sprites; the got-a-whole-card box closes on a tap on its
+	// background (HideThePropPanel, which hides the box and lets a paused draw reveal go on).
+	static void RegisterPrefabGapParts()
+	{
+		Engine.RegisterPrefabPart(typeof(NumGrowAnimationManager), c =>
+		{
+			AnimationClip grow = Clip("NumGrow", "ChangeLabel");
+			grow.AddEvent(new AnimationEvent { functionName = "OnAnimationFinished" });
+			c.gameObject.AddComponent<Animation>().clip = grow;
+		});
+		Engine.RegisterPrefabPart(typeof(RetinueDetailStarMarkPopUp), c => ((RetinueDetailStarMarkPopUp)c).propArray = Row<EquipmentOrReinueSOrRSlotProp>(c.gameObject, "slot", 10));
+		Engine.RegisterPrefabPart(typeof(RetinueDetailResonancePopUp), c => ((RetinueDetailResonancePopUp)c).propArray = Row<EquipmentOrReinueSOrRSlotProp>(c.gameObject, "slot", 10));
+		Engine.RegisterPrefabPart(typeof(TargetProgressProp), c => ((TargetProgressProp)c).rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 3));
+		Engine.RegisterPrefabPart(typeof(MailBoxMailProp), c =>
+		{
+			MailBoxMailProp mail = (MailBoxMailProp)c;
+			mail.unreadMark = Sprites(c.gameObject, "unreadMark", 1, "MailUnread")[0];
+			mail.readMark = Sprites(c.gameObject, "readMark", 1, "MailRead")[0];
+			mail.attachmentMark = Sprites(c.gameObject, "attachmentMark", 1, "MailAttachment")[0];
+		});
+		Engine.RegisterPrefabPart(typeof(GetEntireEquipOrRetinuePanel), c =>
+		{
+			GameObject background = Child(c.gameObject, "closeBg");
+			background.AddComponent<BoxCollider>();
+			background.AddComponent<HideThePropPanel>().theEntireCardInfoObj = c.gameObject;
+		});
+	}
+
+	// A draw's reward slots, each with its showing animation; a ten-draw's slots (all but the first,
+	// the single draw's) end theirs with the event that reveals the next
+	// (ShopRewardItemAnimationFinished.OnAnimationFinished).
+	static void FlyInAnimations(ShopRewardItem[] items)
+	{
+		items[0].gameObject.AddComponent<Animation>();
+		for (int i = 1; i < items.Length; i++)
+		{
+			items[i].gameObject.AddComponent<ShopRewardItemAnimationFinished>();
+			items[i].gameObject.AddComponent<Animation>().clip = Clip("ShopRewardItemFly", "OnAnimationFinished");
+		}
+	}
+
+	// Objects showing a sprite each (named with their number from 1).
+	static GameObject[] Sprites(GameObject parent, string name, int count, string sprite)
+	{
+		GameObject[] row = Objects(parent, name, count);
+		for (int i = 0; i < count; i++) row[i].AddComponent<UISprite>().spriteName = count == 1 ? sprite : sprite + (i + 1);
+		return row;
 	}
 
 	// Later entries to the main screen re-show the kept UIMain.

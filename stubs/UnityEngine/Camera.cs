@@ -5,14 +5,14 @@ namespace UnityEngine
 {
 	public class Camera : Behaviour
 	{
-		// The first enabled camera on an active object.
+		// The first enabled camera on an active object tagged "MainCamera".
 		public static Camera main
 		{
 			get
 			{
 				foreach (GameObject go in Engine.AllSceneObjects())
 				{
-					if (!go.activeInHierarchy) continue;
+					if (!go.activeInHierarchy || go.tag != "MainCamera") continue;
 					foreach (Component c in go.components)
 					{
 						Camera cam = c as Camera;
