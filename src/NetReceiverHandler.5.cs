@@ -550,7 +550,10 @@ public partial class NetReceiverHandler
                     UIMain.Instance.theSmallLevelSelectPanel.RefreshSmallStageVersion();
                 }
 
-                UIMain.Instance.theSmallLevelDetailPanel.Refresh(false);
+                if (UIMain.Instance.theSmallLevelDetailPanel != null)
+                {
+                    UIMain.Instance.theSmallLevelDetailPanel.Refresh(false);
+                }
                 if (UIMain.Instance.theSmallLevelSelectPanel != null)
                 {
                     UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel.Refresh(true);

@@ -693,11 +693,12 @@ static class Scenes
 		});
 	}
 
-	// A screen's panels and pop-ups, hidden until it shows them.
-	static void HidePanels(Component c)
+	// A screen's panels and pop-ups, hidden until it shows them (less those its prefab hasn't).
+	static void HidePanels(Component c, params string[] absent)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
+			if (System.Array.IndexOf(absent, f.Name) >= 0) continue;
 			bool panel = (f.Name.StartsWith("the") && (IsPanel(f.Name) || IsPanel(f.FieldType.Name))) || f.Name.EndsWith("PanelGO") || f.Name.EndsWith("PanelKai");
 			bool component = typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract;
 			if (!panel || (f.FieldType != typeof(GameObject) && !component)) continue;
@@ -771,7 +772,12 @@ static class Scenes
 			uiCamera.AddComponent<Camera>().orthographic = true;
 			uiCamera.AddComponent<UICamera>();
 		});
-		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), HidePanels);
+		// The level select's star rewards are its three chests and their pop-up (the Kai, where the
+		// claim's answer shows its rewards); the older list of them (theStarNumRewardPanel, opened
+		// by OnStarRewardBtnClicked) isn't in the prefab: nothing tells it a claim's answer, and
+		// the count its top-right button showed is worked out and left unused.
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), c => HidePanels(c, "theStarNumRewardPanel"));
+		Engine.LeaveEmpty(typeof(LevelSelectPanel), "theStarNumRewardPanel");
 		// The loader wrapper of the one panel the main screen loads itself: the chapter's stage select.
 		Engine.RegisterPrefabPart(typeof(UIMainLoadedPanel), c => ((UIMainLoadedPanel)c).targetPanel = Child(c.gameObject, "SmallLevelSelectPanel").AddComponent<LevelSelectPanel>().gameObject);
 		Engine.RegisterPrefabPart(typeof(PlayerHUD), c =>
@@ -804,8 +810,7 @@ static class Scenes
 			Child(c.gameObject, "Fx-Body");
 		});
 		// The level select: five rank buttons a page, each with its label, icon, selected mark, lock
-		// and clear mark; a boss stage's three stars (lit and grey) and four drops; the three star
-		// rewards of a big stage (reward numbers 1 to 3).
+		// and clear mark; a boss stage's three stars (lit and grey) and four drops.
 		Engine.RegisterPrefabPart(typeof(LevelSelectPanelLevelDifficultSelectRoot), c =>
 		{
 			LevelSelectPanelLevelDifficultSelectRoot root = (LevelSelectPanelLevelDifficultSelectRoot)c;
@@ -844,12 +849,6 @@ static class Scenes
 			panel.grayStars = Objects(panel.gameObject, "grayStar", 3);
 			panel.dropItems = Row<GeneralItem>(panel.gameObject, "dropItem", 4);
 		});
-		Engine.RegisterPrefabPart(typeof(LevelSelectPanelStarNumRewardPanel), c =>
-		{
-			LevelSelectPanelStarNumRewardPanel panel = (LevelSelectPanelStarNumRewardPanel)c;
-			panel.theRewardProps = Row<LevelSelectPanelStarNumRewardProp>(c.gameObject, "reward", 3);
-			for (int i = 0; i < 3; i++) panel.theRewardProps[i].rewardNo = i + 1;
-		});
 		Engine.RegisterPrefabPart(typeof(BattleResultPanel), c =>
 		{
 			BattleResultPanel panel = (BattleResultPanel)c;
@@ -884,9 +883,12 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(MailBoxMailProp), c =>
 		{
 			MailBoxMailProp mail = (MailBoxMailProp)c;
-			mail.unreadMark = Sprites(c.gameObject, "unreadMark", 1, "MailUnread")[0];
-			mail.readMark = Sprites(c.gameObject, "readMark", 1, "MailRead")[0];
-			mail.attachmentMark = Sprites(c.gameObject, "attachmentMark", 1, "MailAttachment")[0];
+			mail.unreadMark = Child(c.gameObject, "unreadMark");
+			mail.unreadMark.AddComponent<UISprite>().spriteName = "MailUnread";
+			mail.readMark = Child(c.gameObject, "readMark");
+			mail.readMark.AddComponent<UISprite>().spriteName = "MailRead";
+			mail.attachmentMark = Child(c.gameObject, "attachmentMark");
+			mail.attachmentMark.AddComponent<UISprite>().spriteName = "MailAttachment";
 		});
 		Engine.RegisterPrefabPart(typeof(GetEntireEquipOrRetinuePanel), c =>
 		{
@@ -909,11 +911,11 @@ static class Scenes
 		}
 	}
 
-	// Objects showing a sprite each (named with their number from 1).
+	// Objects showing a sprite each (both named with their number from 1).
 	static GameObject[] Sprites(GameObject parent, string name, int count, string sprite)
 	{
 		GameObject[] row = Objects(parent, name, count);
-		for (int i = 0; i < count; i++) row[i].AddComponent<UISprite>().spriteName = count == 1 ? sprite : sprite + (i + 1);
+		for (int i = 0; i < count; i++) row[i].AddComponent<UISprite>().spriteName = sprite + (i + 1);
 		return row;
 	}
 
