@@ -778,8 +778,20 @@ static class Scenes
 		// the count its top-right button showed is worked out and left unused.
 		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), c => HidePanels(c, "theStarNumRewardPanel"));
 		Engine.LeaveEmpty(typeof(LevelSelectPanel), "theStarNumRewardPanel");
-		// The loader wrapper of the one panel the main screen loads itself: the chapter's stage select.
-		Engine.RegisterPrefabPart(typeof(UIMainLoadedPanel), c => ((UIMainLoadedPanel)c).targetPanel = Child(c.gameObject, "SmallLevelSelectPanel").AddComponent<LevelSelectPanel>().gameObject);
+		// The loader wrapper of a panel the main screen loads itself (UIMain.GetHelp: the chapter's
+		// stage select when first shown, and every listed panel again after a battle has released
+		// them) holds that panel, named as its prefab, with the script its list names.
+		Engine.RegisterPrefabPart(typeof(UIMainLoadedPanel), c =>
+		{
+			string prefab = c.gameObject.name.Replace("(Clone)", "");
+			foreach (UIMain.UIMainPanelHelper helper in UIMain.Instance.uiMainPanelHelperList)
+			{
+				System.Type type = typeof(UIMain).Assembly.GetType(helper.typeName);
+				if (!helper.prefabPath.EndsWith("/" + prefab) || type == null) continue;
+				((UIMainLoadedPanel)c).targetPanel = Child(c.gameObject, prefab).AddComponent(type).gameObject;
+				return;
+			}
+		});
 		Engine.RegisterPrefabPart(typeof(PlayerHUD), c =>
 		{
 			PlayerHUD hud = (PlayerHUD)c;
