@@ -29,6 +29,7 @@ static class Scenes
 		RegisterWantedParts();
 		RegisterBeliefParts();
 		RegisterEnchantParts();
+		RegisterActivityPagesParts();
 	}
 
 	// The wanted bosses' screen: its four tabs (item1 the wanted list, item2 the shared bosses,
@@ -248,6 +249,29 @@ static class Scenes
 	// their effects), the cave's four tools (types 1 to 4), the level select's three star chests
 	// (reward numbers 1 to 3); the hang-up bag's grid of item cells (100 square) in a clipped scroll
 	// view.
+	// The soul contract page: the partner's labels inside the contracted view; the search field,
+	// the looked-up player's labels (in their root) and the applicant's (in theirs) inside the other.
+	static void RegisterActivityPagesParts()
+	{
+		Engine.RegisterPrefabPart(typeof(SoulContractActivity), c =>
+		{
+			SoulContractActivity page = (SoulContractActivity)c;
+			page.contractedRoot = Child(c.gameObject, "contractedRoot");
+			page.partnerNameLabel = Child(page.contractedRoot, "partnerNameLabel").AddComponent<UILabel>();
+			page.partnerLevelLabel = Child(page.contractedRoot, "partnerLevelLabel").AddComponent<UILabel>();
+			page.partnerBattlePowerLabel = Child(page.contractedRoot, "partnerBattlePowerLabel").AddComponent<UILabel>();
+			page.signTimeLabel = Child(page.contractedRoot, "signTimeLabel").AddComponent<UILabel>();
+			page.notContractedRoot = Child(c.gameObject, "notContractedRoot");
+			page.searchInput = Child(page.notContractedRoot, "searchInput").AddComponent<UIInput>();
+			page.candidateRoot = Child(page.notContractedRoot, "candidateRoot");
+			page.candidateNameLabel = Child(page.candidateRoot, "candidateNameLabel").AddComponent<UILabel>();
+			page.candidateLevelLabel = Child(page.candidateRoot, "candidateLevelLabel").AddComponent<UILabel>();
+			page.applicantRoot = Child(page.notContractedRoot, "applicantRoot");
+			page.applicantNameLabel = Child(page.applicantRoot, "applicantNameLabel").AddComponent<UILabel>();
+			page.applicantLevelLabel = Child(page.applicantRoot, "applicantLevelLabel").AddComponent<UILabel>();
+		});
+	}
+
 	static void RegisterPlainBParts()
 	{
 		Engine.RegisterPrefabPart(typeof(AccumulatedLogInItemProp), c =>

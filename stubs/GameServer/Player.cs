@@ -187,11 +187,10 @@ namespace GameServer
 		// gamble opening the next.
 		public int GambleGold { get; set; }
 		public int GambleOre { get; set; }
-		// The black market's pots (id, item, the diamonds a paid smash costs) and the marketeer's
-		// own pot; the smashes a day that cost nothing.
+		// The black market's pots (id, item) and the marketeer's own pot (its price the diamonds
+		// a capture costs); a smash costs what BlackMarketCostConfig says.
 		public List<Pot> Pots { get; set; } = new List<Pot>();
 		public Pot NpcPot { get; set; }
-		public int FreePotHits { get; set; }
 		// The cave: the explorations a day, the progress one gives (a level is 100), the item a
 		// new level finds.
 		public int CaveTurns { get; set; }
@@ -211,6 +210,10 @@ namespace GameServer
 		public int HangUpKillSeconds { get; set; } = 10;
 		// The hard-mode bosses; the ones open at the start have "open".
 		public List<HardBoss> HardBosses { get; set; } = new List<HardBoss>();
+		// The soul contract: the other player who has asked the player, the partner, when signed.
+		public int ContractApplicant { get; set; }
+		public int ContractPartner { get; set; }
+		public long ContractSignTime { get; set; }
 
 		// A hard-mode (death mode) boss: a big stage of a rank, as the configs have it (BigStageConfig's
 		// BossIDDMode, the DifficultyConfig row of StageRankConfig's DifficultyBaseDMode plus the big

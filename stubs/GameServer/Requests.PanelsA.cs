@@ -145,18 +145,19 @@ namespace GameServer
 				r.rewards.Add(new GambleStoneRewardProto { mysteryStoneOreItem = new ItemProto { id = 21, num = p.GambleOre, type = p.ItemType(21) } });
 				r.masterInfoList.Add(BuildGambleStone(p));
 			});
-			// Smashing a pot gives what it holds: free for the first FreePotHits smashes, then for
-			// the pot's price in diamonds.
+			// Smashing a pot gives what it holds: the day's n-th smash costs BlackMarketCostConfig's
+			// row n (its diamonds, from its VIP level); no row, no smash.
 			Answer<IntValueProto, HitPotResponseProto>(MsgType.C2S_HIT_POT, MsgType.S2C_HIT_POT, (s, q, r) =>
 			{
 				Player p = s.Player;
 				Player.Pot pot = p.Pots.Find(x => x.Id == q.value);
-				if (pot == null || pot.Hit)
+				m.BlackMarketCostConfig cost = ClientConfig<m.BlackMarketCostConfig>("BlackMarketCostConfig").Find(c => c.ConsumeTimes == p.PotHits + 1);
+				if (pot == null || pot.Hit || cost == null || p.VipLevel < cost.VIPlevel)
 				{
 					r.result = FAILED;
 					return;
 				}
-				if (p.PotHits >= p.FreePotHits && !s.Spend(2, pot.Price))
+				if (!s.Spend(2, cost.Consume))
 				{
 					r.result = NO_DIAMONDS;
 					return;
@@ -204,7 +205,7 @@ namespace GameServer
 
 		private static BlackMarketProto BuildBlackMarket(Player p)
 		{
-			BlackMarketProto market = new BlackMarketProto { hitNum = p.PotHits, npcPotID = p.NpcPot == null ? 0 : p.NpcPot.Id };
+			BlackMarketProto market = new BlackMarketProto { hitNum = p.PotHits, npcPotID = p.NpcPot == null ? 0 : p.NpcPot.Id, captureNum = sBlackMarketCaptures, refreshNum = sBlackMarketRefreshes, refreshPrice = BlackMarketRefreshPrice };
 			foreach (Player.Pot pot in p.Pots)
 			{
 				market.potList.Add(BuildPot(p, pot));

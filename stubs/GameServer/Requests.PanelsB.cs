@@ -303,9 +303,10 @@ namespace GameServer
 		private static int sSecKillBought;
 		private static int sSecKillServerRest = 100;
 		// An equipment lottery (14, main id 1401, its tab id too) whose pool a refresh turns to the next of
-		// its two pools for 20 diamonds; a draw costs 10 of its tokens, which spending diamonds
-		// gathers elsewhere (none yet here).
+		// its two pools for 20 diamonds; a draw costs 10 of its points, which spending diamonds
+		// gathers (Requests.ActivityPages.cs).
 		private const int LotteryMainId = 1401;
+		private const int LotteryDrawCost = 10;
 		private const int LotteryRefreshCost = 20;
 		private static readonly int[][] sLotteryPools = { new[] { 50002, 23, 50001 }, new[] { 1, 50003, 50004 } };
 		private static int sLotteryPool;
@@ -321,12 +322,13 @@ namespace GameServer
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = HeroDrawMainId, activityType = 15, activityTitle = "神将降临", activityIcon = "Activity_Hero", activityDescription = "抽取稀有随从" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = SecKillMainId, activityType = 6, activityTitle = "限时秒杀", activityIcon = "Activity_SecKill", activityDescription = "半价转生石" });
 			AddActivitiesB(list);
+			AddActivitiesC(list);
 			return list;
 		}
 
 		private static void ActivityInfo(Session s, int type, int mainId)
 		{
-			if (ActivityInfoB(s, type, mainId))
+			if (ActivityInfoB(s, type, mainId) || ActivityInfoC(s, type, mainId))
 			{
 				return;
 			}
@@ -347,7 +349,8 @@ namespace GameServer
 			}
 			if (type == 14 && mainId == LotteryMainId)
 			{
-				ActivityEquipResponseProto lottery = new ActivityEquipResponseProto { tabID = LotteryMainId, startTime = "2026-12-01", endTime = "2026-12-31", drawCost = 10, refreshCost = LotteryRefreshCost };
+				ActivityEquipResponseProto lottery = new ActivityEquipResponseProto { tabID = LotteryMainId, startTime = "2026-12-01", endTime = "2026-12-31", drawCost = LotteryDrawCost, refreshCost = LotteryRefreshCost };
+				FillLotteryPoints(s.Player, lottery);
 				lottery.itemList.AddRange(LotteryPool());
 				s.Send(MsgType.S2C_ACTIVITY_EQUIP_INFO, lottery);
 				return;
@@ -390,6 +393,7 @@ namespace GameServer
 				}
 				sLotteryPool = (sLotteryPool + 1) % sLotteryPools.Length;
 				r.items.AddRange(LotteryPool());
+				SendLotteryPoints(s);
 			});
 			Answer<IntIntProto, ActivitySeckillBuyResultProto>(MsgType.C2S_ACTIVITY_SECKILL_BUY, MsgType.S2C_ACTIVITY_SECKILL_BUY, (s, q, r) =>
 			{

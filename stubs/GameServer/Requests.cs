@@ -45,6 +45,7 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			ActivityPagesC();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
