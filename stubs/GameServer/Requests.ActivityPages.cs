@@ -321,9 +321,8 @@ namespace GameServer
 			Answer<SoulConvertRequestProto, SoulConvertResponseProto>(MsgType.C2S_SOUL_CONVERT, MsgType.S2C_SOUL_CONVERT, (s, q, r) =>
 			{
 				Player p = s.Player;
-				bool target = ClientConfig<m.EntourageConfig>("EntourageConfig").Exists(e => e.RelatedCrackNumID == q.targetSoulId);
-				bool source = ClientConfig<m.EntourageConfig>("EntourageConfig").Exists(e => e.RelatedCrackNumID == q.sourceSoulId);
-				if (!target || !source || q.sourceSoulId == q.targetSoulId || q.convertNum <= 0 || !s.Spend(q.sourceSoulId, q.convertNum))
+				List<m.EntourageConfig> retinues = ClientConfig<m.EntourageConfig>("EntourageConfig");
+				if (!retinues.Exists(e => e.RelatedCrackNumID == q.targetSoulId) || !retinues.Exists(e => e.RelatedCrackNumID == q.sourceSoulId) || q.sourceSoulId == q.targetSoulId || q.convertNum <= 0 || !s.Spend(q.sourceSoulId, q.convertNum))
 				{
 					r.result = FAILED;
 					return;
