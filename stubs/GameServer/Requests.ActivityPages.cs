@@ -59,17 +59,6 @@ namespace GameServer
 			LotteryAndBlackMarket();
 		}
 
-		/// <summary>
-		/// A client config table, as the client's ProtoBase.LoadPoto reads it.
-		/// </summary>
-		private static List<T> ClientConfig<T>(string name)
-		{
-			using (FileStream stream = File.OpenRead(Path.Combine("Resources", "Config", "ClientProto", name + ".bytes")))
-			{
-				return ProtoBuf.Serializer.Deserialize<List<T>>(stream);
-			}
-		}
-
 		// This file's activities after the others in the activity screen's list.
 		private static void AddActivitiesC(EnterActivityProto list)
 		{
@@ -97,7 +86,7 @@ namespace GameServer
 			{
 				// Nothing is ever paid here, so no total grows.
 				ActivityRechargeProto info = new ActivityRechargeProto { mainID = RechargeMainId };
-				foreach (m.RechargeConfig row in ClientConfig<m.RechargeConfig>("RechargeConfig"))
+				foreach (m.RechargeConfig row in Configs.Rows<m.RechargeConfig>("RechargeConfig"))
 				{
 					ActivityRechargeItemProto item = new ActivityRechargeItemProto { id = row.ID, currentNum = 0, maxNum = row.Price };
 					item.reward.Add(RewardRow(p, sRechargeReward));
@@ -133,7 +122,7 @@ namespace GameServer
 			{
 				// State 0: no single recharge of that many diamonds has been paid.
 				ActivityOnceRechargeProto info = new ActivityOnceRechargeProto { mainID = SingleChargeMainId };
-				foreach (m.RechargeConfig row in ClientConfig<m.RechargeConfig>("RechargeConfig"))
+				foreach (m.RechargeConfig row in Configs.Rows<m.RechargeConfig>("RechargeConfig"))
 				{
 					ActivitySingleChargeItemProto item = new ActivitySingleChargeItemProto { id = row.ID, rechargeNum = row.GetCryStal, state = 0, reward = new RewardProto() };
 					item.reward.items.Add(RewardRow(p, sRechargeReward));
@@ -176,7 +165,7 @@ namespace GameServer
 		private static List<VipGiftItemProto> VipGifts(Player p, Func<int, bool> claimed)
 		{
 			List<VipGiftItemProto> gifts = new List<VipGiftItemProto>();
-			foreach (m.VipConfig row in ClientConfig<m.VipConfig>("VipConfig"))
+			foreach (m.VipConfig row in Configs.Rows<m.VipConfig>("VipConfig"))
 			{
 				VipGiftItemProto gift = new VipGiftItemProto { id = row.VipLevel + 1, vipLevel = row.VipLevel, claimed = claimed(row.VipLevel + 1) };
 				gift.reward.Add(Item(sVipGiftReward[0], sVipGiftReward[1] * (row.VipLevel + 1)));
@@ -321,7 +310,7 @@ namespace GameServer
 			Answer<SoulConvertRequestProto, SoulConvertResponseProto>(MsgType.C2S_SOUL_CONVERT, MsgType.S2C_SOUL_CONVERT, (s, q, r) =>
 			{
 				Player p = s.Player;
-				List<m.EntourageConfig> retinues = ClientConfig<m.EntourageConfig>("EntourageConfig");
+				List<m.EntourageConfig> retinues = Configs.Rows<m.EntourageConfig>("EntourageConfig");
 				if (!retinues.Exists(e => e.RelatedCrackNumID == q.targetSoulId) || !retinues.Exists(e => e.RelatedCrackNumID == q.sourceSoulId) || q.sourceSoulId == q.targetSoulId || q.convertNum <= 0 || !s.Spend(q.sourceSoulId, q.convertNum))
 				{
 					r.result = FAILED;
@@ -410,7 +399,7 @@ namespace GameServer
 					r.result = NO_DIAMONDS;
 					return;
 				}
-				List<m.BlackMarketConfig> rows = ClientConfig<m.BlackMarketConfig>("BlackMarketConfig");
+				List<m.BlackMarketConfig> rows = Configs.Rows<m.BlackMarketConfig>("BlackMarketConfig");
 				foreach (Player.Pot pot in p.Pots)
 				{
 					DrawPot(pot, rows);

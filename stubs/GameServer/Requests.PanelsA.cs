@@ -151,7 +151,7 @@ namespace GameServer
 			{
 				Player p = s.Player;
 				Player.Pot pot = p.Pots.Find(x => x.Id == q.value);
-				m.BlackMarketCostConfig cost = ClientConfig<m.BlackMarketCostConfig>("BlackMarketCostConfig").Find(c => c.ConsumeTimes == p.PotHits + 1);
+				m.BlackMarketCostConfig cost = Configs.Rows<m.BlackMarketCostConfig>("BlackMarketCostConfig").Find(c => c.ConsumeTimes == p.PotHits + 1);
 				if (pot == null || pot.Hit || cost == null || p.VipLevel < cost.VIPlevel)
 				{
 					r.result = FAILED;
