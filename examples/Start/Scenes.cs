@@ -447,6 +447,8 @@ static class Scenes
 		Button(ui.gameObject, "secretShopBtn", () => NetSender.instance.SendSecretStoreRefresh(2, true, 1));
 		Button(ui.gameObject, "rechargeBtn", () => ui.FadeToUIState(UIState.RechargeState));
 		Button(ui.gameObject, "challengeBtn", () => ui.FadeToUIState(UIState.ChallengeState));
+		// The bag shows all items (true is the smelting screen's choice).
+		Button(ui.gameObject, "packageBtn", () => ui.FadeToSmeltPanel(false));
 		// panelsA: the wish well asks for its ranking first; the others open as they are.
 		ui.wishBtn = Child(ui.gameObject, "wishBtn");
 		EventDelegate.Add(ui.wishBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SendWishRank());

@@ -113,6 +113,9 @@ namespace GameServer
 			public double Need { get; set; } = 1;
 			public Dictionary<int, double> Rewards { get; set; } = new Dictionary<int, double>();
 			public bool Gotten { get; set; }
+			// A daily task's vitality and VIP experience, given with its reward.
+			public int Vitality { get; set; }
+			public double VipExp { get; set; }
 		}
 
 		public int Id { get; set; } = 10001;
@@ -126,6 +129,7 @@ namespace GameServer
 		public double Energy { get; set; }
 		public int Stamina { get; set; }
 		public int VipLevel { get; set; }
+		public double VipExp { get; set; }
 		public Dictionary<int, int> ItemTypes { get; set; } = new Dictionary<int, int>();
 		public Dictionary<int, double> Items { get; set; } = new Dictionary<int, double>();
 		public List<Weapon> Weapons { get; set; } = new List<Weapon>();
@@ -174,6 +178,8 @@ namespace GameServer
 		public Dictionary<int, int> BuyTimes { get; set; } = new Dictionary<int, int>();
 		// The secret store's goods; a refresh puts them all on sale again.
 		public List<StoreItem> SecretStore { get; set; } = new List<StoreItem>();
+		// The other stores' goods by store id (1 arena, 3 ladder, 4 death coins; 2 is SecretStore).
+		public Dictionary<int, List<StoreItem>> Stores { get; set; } = new Dictionary<int, List<StoreItem>>();
 		// The functions' version the server runs (FunctionVersionManager: the wish well needs 4).
 		public int FunctionVersion { get; set; }
 		// Gift codes and what each gives once; the soul stones on the wish list with the whole
@@ -260,6 +266,7 @@ namespace GameServer
 		public List<int> Guides = new List<int>();
 		public long HangUpStart;
 		public int ArenaToken;
+		public int DamageToken;
 		public int ArenaRank;
 		public int ArenaBattleTimes;
 		public int UnionId;
@@ -314,6 +321,12 @@ namespace GameServer
 		public HardBoss GetHardBoss(int rank, int big)
 		{
 			return HardBosses.Find(h => h.Rank == rank && h.Big == big);
+		}
+
+		public List<StoreItem> Store(int id)
+		{
+			List<StoreItem> goods;
+			return id == 2 ? SecretStore : Stores.TryGetValue(id, out goods) ? goods : new List<StoreItem>();
 		}
 
 		public Weapon GetWeapon(int id)

@@ -273,10 +273,16 @@ namespace GameServer
 
 		/// <summary>
 		/// Levels a weapon up times, each level paid in gold as EquipmentLevelConfig's rows say: 10
-		/// from level 1, doubling each level up to 160 from level 5 on.
+		/// from level 1, doubling each level up to 160 from level 5 on. The weapon stops at the
+		/// player's level (the strengthen screen's cap).
 		/// </summary>
 		private static int Strengthen(Session s, Player.Weapon w, int times)
 		{
+			times = Math.Min(times, s.Player.Level - w.Level);
+			if (times <= 0)
+			{
+				return FAILED;
+			}
 			double cost = 0;
 			for (int level = w.Level; level < w.Level + times; level++)
 			{
@@ -502,7 +508,7 @@ namespace GameServer
 				int times = Math.Max(1, q.intValue2);
 				if (q.intValue1 == 1 ? !s.Spend(50005, times) : !s.Spend(2, 100 * times))
 				{
-					r.result = NO_DIAMONDS;
+					r.result = q.intValue1 == 1 ? NO_TICKETS : NO_DIAMONDS;
 					return;
 				}
 				for (int i = 0; i < times; i++)
@@ -532,7 +538,8 @@ namespace GameServer
 					r.result = FAILED;
 				}
 			});
-			// Buying with diamonds at the prices of player.json.
+			// Buying with diamonds at the prices of player.json (the raise stones 50001 and 50003 at
+			// the 2 diamonds a stone the raise screens offer).
 			Answer<IntIntProto, DiamondBuyCommodityResponseProto>(MsgType.C2S_DIAMONDBUY_COMMODITY, MsgType.S2C_DIAMONDBUY_COMMODITY, (s, q, r) =>
 			{
 				int price;
@@ -584,7 +591,7 @@ namespace GameServer
 					TakeMail(s, mail);
 					foreach (KeyValuePair<int, double> item in mail.Rewards)
 					{
-						r.rewards.Add(new BaseItemProto { type = s.Player.ItemType(item.Key), id = item.Key, num = (int)item.Value });
+						r.rewards.Add(new BaseItemProto { type = s.Player.ItemType(item.Key), id = item.Key, num = (int)item.Value, dNum = item.Value });
 					}
 				}
 			});
@@ -638,8 +645,17 @@ namespace GameServer
 		private static void Social()
 		{
 			// The sender shows its own message once the send is confirmed; the others (none here)
-			// would get it as S2C_NEW_CHAT.
-			On<SendChatRequestProto>(MsgType.C2S_SEND_CHAT, (s, q) => s.Send(MsgType.S2C_SEND_CHAT, new SendChatResponseProto()));
+			// would get it as S2C_NEW_CHAT. A world message (tab 1) takes a horn (50012), or without
+			// one the 20 diamonds the chat screen offers instead.
+			On<SendChatRequestProto>(MsgType.C2S_SEND_CHAT, (s, q) =>
+			{
+				SendChatResponseProto reply = new SendChatResponseProto();
+				if (q.tabId == 1 && !s.Spend(50012, 1) && !s.Spend(2, 20))
+				{
+					reply.result = NO_DIAMONDS;
+				}
+				s.Send(MsgType.S2C_SEND_CHAT, reply);
+			});
 			// The one player is the whole rank list.
 			Answer<IntValueProto, RankListResponseProto>(MsgType.C2S_RANKLIST, MsgType.S2C_RANKLIST, (s, q, r) =>
 			{

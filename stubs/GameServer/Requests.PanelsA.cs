@@ -131,19 +131,29 @@ namespace GameServer
 
 		private static void GambleAndBlackMarket()
 		{
-			// A gamble costs GambleGold gold, gives GambleOre ore (21) and opens the next master.
+			// A gamble costs GambleGold gold, gives GambleOre ore (21) and opens the next master. The
+			// one-key gamble (the request's isTen, for the VIP levels VipConfig's OneBtnGambleStone
+			// names) gambles OneKeyGambles times, as long as the gold lasts.
 			Answer<BoolValueProto, GambleStoneResponseProto>(MsgType.C2S_GAMBLE_STONE, MsgType.S2C_GAMBLE_STONE, (s, q, r) =>
 			{
 				Player p = s.Player;
-				if (!s.Spend(1, p.GambleGold))
+				if (q.value && !VipRow(p).OneBtnGambleStone)
 				{
-					r.result = NO_GOLD;
+					r.result = FAILED;
 					return;
 				}
-				s.Give(21, p.GambleOre);
-				p.GambleMasters = Math.Min(5, p.GambleMasters + 1);
-				r.rewards.Add(new GambleStoneRewardProto { mysteryStoneOreItem = new ItemProto { id = 21, num = p.GambleOre, type = p.ItemType(21) } });
-				r.masterInfoList.Add(BuildGambleStone(p));
+				for (int i = 0; i < (q.value ? OneKeyGambles : 1) && p.Gold >= p.GambleGold; i++)
+				{
+					s.Spend(1, p.GambleGold);
+					s.Give(21, p.GambleOre);
+					p.GambleMasters = Math.Min(5, p.GambleMasters + 1);
+					r.rewards.Add(new GambleStoneRewardProto { mysteryStoneOreItem = new ItemProto { id = 21, num = p.GambleOre, type = p.ItemType(21) } });
+					r.masterInfoList.Add(BuildGambleStone(p));
+				}
+				if (r.rewards.Count == 0)
+				{
+					r.result = NO_GOLD;
+				}
 			});
 			// Smashing a pot gives what it holds: free for the first FreePotHits smashes, then for
 			// the pot's price in diamonds.

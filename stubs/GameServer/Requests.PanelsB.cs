@@ -23,7 +23,9 @@ namespace GameServer
 			CliffMountainRequests();
 			ActivityRequests();
 			// A rule rises a level: plainly (manner 0) when the player has learnt its talents, forced
-			// (1) for 10 of its fruit a talent missing.
+			// (1) for 10 of its fruit a talent missing, or (2) for ConsumeConfig's FruitPrice
+			// diamonds a talent missing (the row of the reborn stone buys + 1, as the rule screen
+			// prices it), as often a day as VipConfig's RuleForceUpgradeTimes (buy times 12).
 			Answer<IntIntProto, RuleUpLevelResponseProto>(MsgType.C2S_RULE_UP, MsgType.S2C_RULE_UP, (s, q, r) =>
 			{
 				int index = Array.IndexOf(sRuleIds, q.intValue1);
@@ -35,7 +37,15 @@ namespace GameServer
 					return;
 				}
 				int missing = MissingTalents(s.Player, index);
-				if ((q.intValue2 == 0 && missing > 0) || (q.intValue2 == 1 && !s.Spend(sRuleFruits[index], missing * 10)) || q.intValue2 > 1)
+				if (q.intValue2 == 2)
+				{
+					r.result = BuyRuleLevel(s, missing);
+					if (r.result != 0)
+					{
+						return;
+					}
+				}
+				else if ((q.intValue2 == 0 && missing > 0) || (q.intValue2 == 1 && !s.Spend(sRuleFruits[index], missing * 10)) || q.intValue2 > 2)
 				{
 					r.result = FAILED;
 					return;

@@ -8,7 +8,8 @@ namespace GameServer
 	public static partial class Requests
 	{
 		// The secret store's price currencies by cost type (SecretShopItemProp's icons): diamonds,
-		// equipment rank stones, retinue rank stones, soul stones, death coins.
+		// equipment rank stones, retinue rank stones, (arena and ladder tokens: Pay), soul stones,
+		// death coins.
 		private static readonly int[] sCostItems = { 0, 2, 50001, 50003, 0, 0, 23, 26 };
 
 		private static void PlayerRequests()
@@ -31,19 +32,23 @@ namespace GameServer
 				r.id = talent.Id;
 				r.recentTalentPt = p.TalentPoints;
 			});
-			// Raising a talent from level L costs L points a level.
+			// Raising a talent from level L costs L points a level (TalentLevelConfig); a raise the
+			// points can't pay is refused.
 			Answer<IntIntProto, TalentLevelupResponseProto>(MsgType.C2S_TALENT_LEVELUP, MsgType.S2C_TATLENT_LEVELUP, (s, q, r) =>
 			{
 				Player p = s.Player;
 				Player.Talent talent = p.Talents.Find(t => t.Id == q.intValue1);
 				r.tabId = p.TalentTab;
 				r.id = q.intValue1;
-				if (talent == null)
+				int times = Math.Max(1, q.intValue2);
+				if (talent == null || p.TalentPoints < times * talent.Level + times * (times - 1) / 2)
 				{
 					r.result = FAILED;
+					r.level = talent == null ? 0 : talent.Level;
+					r.talent = p.TalentPoints;
 					return;
 				}
-				for (int i = 0; i < Math.Max(1, q.intValue2) && p.TalentPoints >= talent.Level; i++)
+				for (int i = 0; i < times; i++)
 				{
 					p.TalentPoints -= talent.Level;
 					talent.Level++;
@@ -82,8 +87,8 @@ namespace GameServer
 					s.Give(50002, p.RebornStonesPerBuy);
 				}
 			});
-			// The secret store: showing it costs nothing; a refresh costs a refresh stone (type 1),
-			// 20 diamonds (2) or 40 diamonds (3) and puts every good on sale again.
+			// The stores (the one asked for: Player.Store): showing one costs nothing; a refresh costs
+			// a refresh stone (type 1), 20 diamonds (2) or 40 diamonds (3) and puts every good on sale again.
 			Answer<StoreRefreshRequestProto, StoreRefreshResponseProto>(MsgType.C2S_SECRETSTORE_REFRESH, MsgType.S2C_SECRETSTORE_REFRESH_ITEM, (s, q, r) =>
 			{
 				Player p = s.Player;
@@ -96,11 +101,12 @@ namespace GameServer
 						r.result = q.refreshType == 1 ? FAILED : NO_DIAMONDS;
 						return;
 					}
-					p.SecretStore.ForEach(item => item.Sold = false);
+					p.Store(q.storeId).ForEach(item => item.Sold = false);
 				}
-				for (int i = 0; i < p.SecretStore.Count; i++)
+				List<Player.StoreItem> goods = p.Store(q.storeId);
+				for (int i = 0; i < goods.Count; i++)
 				{
-					Player.StoreItem item = p.SecretStore[i];
+					Player.StoreItem item = goods[i];
 					r.items.Add(new RefreshItemProto { id = i + 1, itemId = item.ItemId, num = item.Num, type = p.ItemType(item.ItemId), costType = item.CostType, cost = item.Cost, isSold = item.Sold });
 				}
 			});
@@ -110,14 +116,15 @@ namespace GameServer
 				r.storeId = q.intValue1;
 				r.storeItemId = q.intValue2;
 				int index = q.intValue2 - 1;
-				Player.StoreItem item = index >= 0 && index < p.SecretStore.Count ? p.SecretStore[index] : null;
+				List<Player.StoreItem> goods = p.Store(q.intValue1);
+				Player.StoreItem item = index >= 0 && index < goods.Count ? goods[index] : null;
 				int costItem = item != null && item.CostType >= 0 && item.CostType < sCostItems.Length ? sCostItems[item.CostType] : 0;
-				if (item == null || item.Sold || costItem == 0)
+				if (item == null || item.Sold || (costItem == 0 && item.CostType != 4 && item.CostType != 5))
 				{
 					r.result = FAILED;
 					return;
 				}
-				if (!s.Spend(costItem, item.Cost))
+				if (costItem == 0 ? !PayTokens(s, item.CostType, (int)item.Cost) : !s.Spend(costItem, item.Cost))
 				{
 					r.result = costItem == 2 ? NO_DIAMONDS : FAILED;
 					return;
@@ -125,6 +132,30 @@ namespace GameServer
 				item.Sold = true;
 				s.Give(item.ItemId, item.Num);
 			});
+		}
+
+		/// <summary>
+		/// Takes arena tokens (cost type 4) or ladder tokens (5) if the player has them, and sends
+		/// their new count; false (and nothing taken) otherwise.
+		/// </summary>
+		private static bool PayTokens(Session s, int costType, int cost)
+		{
+			Player p = s.Player;
+			if ((costType == 4 ? p.ArenaToken : p.DamageToken) < cost)
+			{
+				return false;
+			}
+			if (costType == 4)
+			{
+				p.ArenaToken -= cost;
+				s.Send(MsgType.S2C_ARENAATOKEN, new ArenaTokenChangeProto { arenaToken = p.ArenaToken });
+			}
+			else
+			{
+				p.DamageToken -= cost;
+				s.Send(MsgType.S2C_DAMAGETOKEN, new DamageTokenChangeProto { damageToken = p.DamageToken });
+			}
+			return true;
 		}
 
 		/// <summary>

@@ -148,25 +148,23 @@ namespace GameServer
 			});
 
 			// Daily tasks and achievements: each counts what the player has done; a finished one gives
-			// its reward once.
-			Answer<Nothing, VitalityProto>(MsgType.C2S_VITALITY_GET_INFO, MsgType.S2C_VITALITY_GET_INFO, (s, q, r) =>
-			{
-				r.vitality = s.Player.Vitality;
-				foreach (Player.Task task in s.Player.Tasks)
-				{
-					VitalityItemProto item = new VitalityItemProto { id = task.Id, description = task.Description, currentNum = TaskProgress(s.Player, task), maxNum = task.Need, rewardGotten = task.Gotten };
-					foreach (KeyValuePair<int, double> reward in task.Rewards)
-					{
-						item.reward.Add(Item(reward.Key, reward.Value));
-					}
-					r.items.Add(item);
-				}
-			});
-			Answer<IntValueProto, VitalityGetRewardProto>(MsgType.C2S_VITALITY_GET_REWARD, MsgType.S2C_VITALITY_GET_REWARD, (s, q, r) =>
+			// its reward once (a daily task also its vitality and VIP experience, the open task list
+			// then shown again with the new vitality).
+			On(MsgType.C2S_VITALITY_GET_INFO, s => s.Send(MsgType.S2C_VITALITY_GET_INFO, BuildVitality(s.Player)));
+			On<IntValueProto>(MsgType.C2S_VITALITY_GET_REWARD, (s, q) =>
 			{
 				int result;
-				r.reward = Claim(s, s.Player.Tasks.Find(t => t.Id == q.value), out result);
+				Player.Task task = s.Player.Tasks.Find(t => t.Id == q.value);
+				VitalityGetRewardProto r = Proto.New<VitalityGetRewardProto>();
+				r.reward = Claim(s, task, out result);
 				r.result = result;
+				s.Send(MsgType.S2C_VITALITY_GET_REWARD, r);
+				if (result == 0)
+				{
+					s.Player.Vitality += task.Vitality;
+					GiveVipExp(s, task.VipExp);
+					s.Send(MsgType.S2C_VITALITY_GET_INFO, BuildVitality(s.Player));
+				}
 			});
 			Answer<Nothing, AchievementProto>(MsgType.C2S_ACHIEVEMENT_GET_INFO, MsgType.S2C_ACHIEVEMENT_GET_INFO, (s, q, r) =>
 			{
@@ -369,6 +367,22 @@ namespace GameServer
 		/// Gives a finished task's reward once; FAILED (and nothing) for a task unknown, unfinished
 		/// or claimed.
 		/// </summary>
+		private static VitalityProto BuildVitality(Player p)
+		{
+			VitalityProto r = Proto.New<VitalityProto>();
+			r.vitality = p.Vitality;
+			foreach (Player.Task task in p.Tasks)
+			{
+				VitalityItemProto item = new VitalityItemProto { id = task.Id, description = task.Description, currentNum = TaskProgress(p, task), maxNum = task.Need, rewardGotten = task.Gotten };
+				foreach (KeyValuePair<int, double> reward in task.Rewards)
+				{
+					item.reward.Add(Item(reward.Key, reward.Value));
+				}
+				r.items.Add(item);
+			}
+			return r;
+		}
+
 		private static RewardProto Claim(Session s, Player.Task task, out int result)
 		{
 			RewardProto reward = new RewardProto();

@@ -45,6 +45,7 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			ClientRules();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -223,6 +224,7 @@ namespace GameServer
 			c.energy = p.Energy;
 			c.stamina = p.Stamina;
 			c.viplevel = p.VipLevel;
+			c.vipexp = p.VipExp;
 			c.currentTime = now;
 			c.lastStaminaUseTime = now;
 			foreach (Player.Weapon w in p.Weapons)
@@ -282,6 +284,7 @@ namespace GameServer
 			c.arena.retinueFormation.AddRange(p.ArenaFormation == null ? c.retinueFormation : Formation(p.ArenaFormation));
 			c.arena.rank = p.ArenaRank;
 			c.arenaToken = p.ArenaToken;
+			c.damageToken = p.DamageToken;
 			foreach (Player.Opponent o in p.Opponents)
 			{
 				c.arena.opponents.Add(BuildOpponent(o));
