@@ -1,0 +1,41 @@
+using Xunit;
+
+// Issue 20: using a single item from the bag gives what the client's configs say it holds.
+public class ItemRuleTests
+{
+	[Fact]
+	public void StaminaPotionAndGiftBoxGiveWhatTheirConfigsSay()
+	{
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
+			{
+				p["items"]["50021"] = 1;
+				p["items"]["200001"] = 2;
+			}),
+			"click UIMain/packageBtn",
+			"wait 0.5",
+			"screen",
+			"click UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-1",
+			"wait 0.5",
+			"click UIMain/theTipsPanel/theDetailInfoPanel OnUseItemBtnClicked",
+			"wait 1.5",
+			"screen",
+			"click UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-0",
+			"wait 0.5",
+			"click UIMain/theTipsPanel/theDetailInfoPanel OnUseItemBtnClicked",
+			"wait 0.5",
+			"screen");
+		string bag = GameRun.Screen(output, 1);
+		Assert.Contains("UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-0/theGeneralItem/nameLabel  \"随从礼包\"", bag);
+		Assert.Contains("UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-1/theGeneralItem/nameLabel  \"体力药水\"", bag);
+		// ItemConfig's GemAttributeBonus "0:50": the potion gives 50 stamina.
+		Assert.Equal(250, GameRun.Number(GameRun.Screen(output, 2), "UIMain/bossChallengeTimesLabel"));
+		Assert.Contains("UIMain/theTipsPanel/theDetailInfoPanel/itemNumLabel  \"现有1\"", GameRun.Screen(output, 2));
+		// GiftConfig "2:40301:2;5:50004:5": two of 艾琳's cracks (4 to 6) and five experience books.
+		string opened = GameRun.Screen(output, 3);
+		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"艾琳碎片 x2\"", opened);
+		Assert.Contains("huskaPropRoot/Prop0-4/theGeneralItem/generalItemNumLabel  \"6\"", opened);
+		Assert.DoesNotContain("随从礼包", opened);
+		Assert.DoesNotContain("NotExpected", output);
+		Assert.DoesNotContain("Exception", output);
+	}
+}

@@ -1,0 +1,54 @@
+using Xunit;
+
+// Issue 20: the mail count, claiming all mails, the world chat's cost, the daily tasks' vitality
+// and VIP experience, as the client reads them.
+public class MailChatRuleTests
+{
+	[Fact]
+	public void MailCountChatCostVitalityAndVipExperienceReachTheirScreens()
+	{
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p => p["items"]["50012"] = 1),
+			"screen",
+			"click UIMain/mailBtn",
+			"click UIMain/theMailBoxPanel/thePropRoot/Prop0",
+			"wait 1",
+			"click UIMain/theMailDetailPanel OnReturnBtnClicked",
+			"click UIMain/theMailBoxPanel OnOneBtnClaimRewardBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/theMailBoxPanel OnReturnBtnClicked",
+			// One horn for the first world message, the 20 diamonds offered for the second.
+			"click UIMain/chatBtn",
+			"type UIMain/theChatPanel/theInput hello",
+			"click UIMain/theChatPanel OnSendBtnClick",
+			"wait 1",
+			"type UIMain/theChatPanel/theInput again",
+			"click UIMain/theChatPanel OnSendBtnClick",
+			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/dailyTaskBtn",
+			"click UIMain/theDailyTaskListPanel/thePropRoot/Prop0 OnClaimRewardBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/theDailyTaskListPanel OnReturnBtnClicked",
+			"click UIMain/rechargeBtn",
+			"wait 0.5",
+			"screen");
+		Assert.Contains("UIMain/singleAlertMark_Mail/alertNumLabel  \"1\"", GameRun.Screen(output, 1));
+		// The mail read, its count is gone; claiming all shows its 1,000 gold and 50 diamonds.
+		string mailbox = GameRun.Screen(output, 2);
+		Assert.DoesNotContain("singleAlertMark_Mail", mailbox);
+		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"金币 x1,000\"", mailbox);
+		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"钻石 x50\"", mailbox);
+		Assert.Equal(350, GameRun.Number(mailbox, "UIMain/crystalLabel"));
+		string chat = GameRun.Screen(output, 3);
+		Assert.Contains("UIMain/theChatPanel/HaveNumLabel  \"0\"", chat);
+		Assert.Contains("Hero1[-]：again\"", chat);
+		Assert.Equal(330, GameRun.Number(chat, "UIMain/crystalLabel"));
+		// The login task's 10 vitality and 10 VIP experience (of VIP 1's 60).
+		Assert.Contains("UIMain/theDailyTaskListPanel/vitalityLabel  \"10\"", GameRun.Screen(output, 4));
+		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"10/60\"", GameRun.Screen(output, 5));
+		Assert.DoesNotContain("Exception", output);
+	}
+}

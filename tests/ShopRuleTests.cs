@@ -1,0 +1,94 @@
+using Xunit;
+
+// Issue 20: the stores, the recruit draw, the raise screens' stone offers and the strengthen cap,
+// as the client's screens and configs price and limit them.
+public class ShopRuleTests
+{
+	[Fact]
+	public void StoresDrawsRaiseStonesAndStrengthenFollowTheClientsPricesAndLimits()
+	{
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
+			{
+				p["items"]["50001"] = 0;
+				p["items"]["40301"] = 30;
+				p["items"]["50005"] = 0;
+			}),
+			// An arena win's 10 tokens, spent in the arena's own store.
+			"click UIMain FadeToArenaPanel",
+			"click UIMain/theArenaPanel/opponent3",
+			"click UIMain/theBattleSimulationPanel ChallengeBtnClick",
+			"wait 1",
+			"click UIMain/theBattleSimulationPanel OnSkipBtnClicked",
+			"wait 1",
+			"click UIMain/theBattleSimulationPanel OnGetItemRootConfirmBtnClicked",
+			"click UIMain/secretShopBtn",
+			"wait 0.5",
+			"click UIMain/theSecretShopPanel OnTabBtnArenaClicked",
+			"wait 0.5",
+			"screen",
+			"click UIMain/theSecretShopPanel/theSecretShopItemRoot/Prop0 OnBuyButtonClicked",
+			"wait 1",
+			"screen",
+			// A ticket draw without tickets.
+			"click UIMain FadeToShopPanel",
+			"click UIMain/theShopPanel/cardBag1",
+			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
+			"wait 1",
+			"screen",
+			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
+			// The sword (level 2) strengthened four times at player level 5.
+			"click UIMain OnGoToRebornBtnClicked",
+			"click UIMain/theLeadingPanel/equipmentSlot1",
+			"click UIMain/theEquipmentDetailPanel OnStrengthenBtnClicked",
+			"wait 0.5",
+			"click UIMain/theEquipmentStrengthenPanel/strengthenButton OnStrengthenBtnClicked",
+			"wait 0.5",
+			"click UIMain/theEquipmentStrengthenPanel/strengthenButton OnStrengthenBtnClicked",
+			"wait 0.5",
+			"click UIMain/theEquipmentStrengthenPanel/strengthenButton OnStrengthenBtnClicked",
+			"wait 0.5",
+			"click UIMain/theEquipmentStrengthenPanel/strengthenButton OnStrengthenBtnClicked",
+			"wait 0.5",
+			"screen",
+			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
+			// Its raise without a raise stone, the stone bought as offered.
+			"click UIMain/theEquipmentStrengthenPanel OnCloseBtnClicked",
+			"click UIMain/theEquipmentDetailPanel OnRaiseupBtnClicked",
+			"click UIMain/theEquipmentRaisePanel OnRaiseBtnClicked",
+			"wait 0.5",
+			"screen",
+			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
+			"wait 1.5",
+			"click UIMain/theRankRaisePanel OnConfirmBtnClicked",
+			// 艾琳's second raise needs five retinue raise stones (none held).
+			"click UIMain FadeToRetinueDetailPanelWithTop",
+			"click UIMain/theRetinueDetailPanel OnRaiseupBtnClicked",
+			"click UIMain/theRetinueRaisePanel OnRaiseBtnClicked",
+			"wait 1",
+			"click UIMain/theRankRaisePanel OnConfirmBtnClicked",
+			"click UIMain/theRetinueRaisePanel OnRaiseBtnClicked",
+			"wait 0.5",
+			"screen",
+			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
+			"wait 1.5",
+			"screen");
+		string arenaStore = GameRun.Screen(output, 1);
+		Assert.Contains("UIMain/theSecretShopPanel/theSecretShopItemRoot/Prop0/theGeneralItemOnSale/nameLabel  \"经验书\"", arenaStore);
+		Assert.Contains("UIMain/theSecretShopPanel/theSecretShopItemRoot/Prop0/priceIcon  sprite ArenaTokenIcon", arenaStore);
+		Assert.Contains("UIMain/theSecretShopPanel/theArenaTokenNumLabel  \"10\"", arenaStore);
+		Assert.Contains("UIMain/theSecretShopPanel/theArenaTokenNumLabel  \"0\"", GameRun.Screen(output, 2));
+		Assert.Contains("\"购买成功\"", GameRun.Screen(output, 2));
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"招募券不足\"", GameRun.Screen(output, 3));
+		// 20 + 40 + 80 gold to level 5; the fourth is refused.
+		string strengthened = GameRun.Screen(output, 4);
+		Assert.Contains("UIMain/theEquipmentStrengthenPanel/equipmentLevelBeforeChangeNumLabel  \"5/5\"", strengthened);
+		Assert.Equal(4860, GameRun.Number(strengthened, "UIMain/coinLabel"));
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"操作失败\"", strengthened);
+		// Two diamonds a stone: 2 for the sword's one, 10 for 艾琳's five.
+		Assert.Contains("是否要花费2钻石补足", GameRun.Screen(output, 5));
+		Assert.Contains("是否要花费10钻石补足", GameRun.Screen(output, 6));
+		Assert.Equal(298, GameRun.Number(GameRun.Screen(output, 6), "UIMain/crystalLabel"));
+		Assert.Equal(288, GameRun.Number(GameRun.Screen(output, 7), "UIMain/crystalLabel"));
+		Assert.DoesNotContain("Exception", output);
+	}
+}
