@@ -2,7 +2,8 @@
 // (Resources/Config/ClientProto, read with the m.* contracts as the client's ProtoBase does): using
 // an item (gift boxes as GiftConfig fills them, stamina potions as ItemConfig's GemAttributeBonus
 // says), the rule levels bought with diamonds (ConsumeConfig, VipConfig), VIP experience (VipConfig),
-// and the unread mail count after a mail is read, claimed or deleted.
+// and the unread mail count after a mail is read, claimed or deleted; the recruit draw's ticket
+// shortage (ErrorCodeConfig) and the one-key gamble's count.
 using System;
 using System.Collections.Generic;
 using System.IO;
