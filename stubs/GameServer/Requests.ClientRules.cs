@@ -1,12 +1,10 @@
-// Stand-in for the game's server: the answers that follow the client's config tables
-// (Resources/Config/ClientProto, read with the m.* contracts as the client's ProtoBase does): using
-// an item (gift boxes as GiftConfig fills them, stamina potions as ItemConfig's GemAttributeBonus
-// says), the rule levels bought with diamonds (ConsumeConfig, VipConfig), VIP experience (VipConfig),
-// and the unread mail count after a mail is read, claimed or deleted; the recruit draw's ticket
-// shortage (ErrorCodeConfig) and the one-key gamble's count.
+// Stand-in for the game's server: the answers that follow the client's config tables (Configs):
+// using an item (gift boxes as GiftConfig fills them, stamina potions as ItemConfig's
+// GemAttributeBonus says), the rule levels bought with diamonds (ConsumeConfig, VipConfig), VIP
+// experience (VipConfig), and the unread mail count after a mail is read, claimed or deleted; the
+// recruit draw's ticket shortage (ErrorCodeConfig) and the one-key gamble's count.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using lanmetia;
 
 namespace GameServer
@@ -48,8 +46,8 @@ namespace GameServer
 		private static int UseItem(Session s, int itemId, int num, int index, List<IntIntProto> given)
 		{
 			Player p = s.Player;
-			m.ItemConfig item = ClientTable<m.ItemConfig>("ItemConfig").Find(i => i.ID == itemId);
-			m.GiftConfig gift = ClientTable<m.GiftConfig>("GiftConfig").Find(g => g.ID == itemId);
+			m.ItemConfig item = Configs.Rows<m.ItemConfig>("ItemConfig").Find(i => i.ID == itemId);
+			m.GiftConfig gift = Configs.Rows<m.GiftConfig>("GiftConfig").Find(g => g.ID == itemId);
 			if (item == null || p.Count(itemId) < num)
 			{
 				return FAILED;
@@ -98,7 +96,7 @@ namespace GameServer
 			int rebornBuys;
 			p.BuyTimes.TryGetValue(12, out bought);
 			p.BuyTimes.TryGetValue(10, out rebornBuys);
-			List<m.ConsumeConfig> prices = ClientTable<m.ConsumeConfig>("ConsumeConfig");
+			List<m.ConsumeConfig> prices = Configs.Rows<m.ConsumeConfig>("ConsumeConfig");
 			m.ConsumeConfig price = prices.Find(c => c.ConsumeTimes == rebornBuys + 1) ?? prices[prices.Count - 1];
 			if (missing <= 0 || bought >= VipRow(p).RuleForceUpgradeTimes)
 			{
@@ -125,7 +123,7 @@ namespace GameServer
 				return;
 			}
 			p.VipExp += exp;
-			foreach (m.VipConfig row in ClientTable<m.VipConfig>("VipConfig"))
+			foreach (m.VipConfig row in Configs.Rows<m.VipConfig>("VipConfig"))
 			{
 				if (p.VipExp >= row.VipExp && row.VipLevel > p.VipLevel)
 				{
@@ -137,19 +135,8 @@ namespace GameServer
 
 		private static m.VipConfig VipRow(Player p)
 		{
-			List<m.VipConfig> rows = ClientTable<m.VipConfig>("VipConfig");
+			List<m.VipConfig> rows = Configs.Rows<m.VipConfig>("VipConfig");
 			return rows.Find(v => v.VipLevel == p.VipLevel) ?? rows[rows.Count - 1];
-		}
-
-		/// <summary>
-		/// A client config table, as the client's ProtoBase.LoadPoto reads it.
-		/// </summary>
-		private static List<T> ClientTable<T>(string name)
-		{
-			using (FileStream stream = File.OpenRead(Path.Combine("Resources", "Config", "ClientProto", name + ".bytes")))
-			{
-				return ProtoBuf.Serializer.Deserialize<List<T>>(stream);
-			}
 		}
 	}
 }
