@@ -288,6 +288,8 @@ public partial class ClientClass
 		c_PlayerInfo.hardStageBossIroIroInfo = S2C_BuildBossIroIroInfo(proto.hardstage.hardBossInfo);
 		c_PlayerInfo.hardStageLastChallengeFailTime = proto.hardstage.lastChallengeFailTime;
 		c_PlayerInfo.hardStageFailTimesToday = proto.hardstage.failTimesToday;
+		c_PlayerInfo.retinueStarMarkLevel = proto.retinueStarMarkLevel;
+		c_PlayerInfo.retinueResonanceLevel = proto.retinueResonanceLevel;
 		return c_PlayerInfo;
 	}
 

@@ -635,6 +635,24 @@ namespace lanmetia
 			set { _hardstage = value; }
 		}
 
+		private int _retinueStarMarkLevel;
+		[ProtoMember(72, IsRequired = false, Name="retinueStarMarkLevel", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int retinueStarMarkLevel
+		{
+			get { return _retinueStarMarkLevel; }
+			set { _retinueStarMarkLevel = value; }
+		}
+
+		private int _retinueResonanceLevel;
+		[ProtoMember(73, IsRequired = false, Name="retinueResonanceLevel", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int retinueResonanceLevel
+		{
+			get { return _retinueResonanceLevel; }
+			set { _retinueResonanceLevel = value; }
+		}
+
 		private IExtension extensionObject;
 
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)

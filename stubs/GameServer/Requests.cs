@@ -276,6 +276,7 @@ namespace GameServer
 			c.stagehangup.currentHangUpTime = p.HangUpStart;
 			c.rulemana = p.RuneMana;
 			c.guide.values.AddRange(p.Guides);
+			AddStarMarkAndResonance(p, c);
 			AddTalents(p, c);
 			AddRules(p, c);
 			// The arena formation starts as the main one.
