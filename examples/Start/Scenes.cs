@@ -357,7 +357,7 @@ static class Scenes
 		GameObject global = new GameObject("Global");
 		global.AddComponent<GameMain>();
 		global.AddComponent<NetworkSys>();
-		global.AddComponent<TutorialManager>();
+		BindHintGuides(global.AddComponent<TutorialManager>());
 		global.AddComponent<GameTimeManager>();
 		global.AddComponent<NoticeManager>();
 		global.AddComponent<UpdateRarityShinningEffect>();
@@ -753,6 +753,19 @@ static class Scenes
 			if (!type.Name.StartsWith("Guide_") || !typeof(MonoBehaviour).IsAssignableFrom(type)) continue;
 			GameObject prefab = Resources.Load(GameDefine.UIGuidePath + type.Name) as GameObject;
 			if (prefab != null) prefab.AddComponent(type);
+		}
+	}
+
+	// The guide prefabs without a script of their own (GuideConfig's hint steps): a hint whose
+	// button the prefab binds to the tutorial manager's OnTutorialStep, as the player taps it.
+	static readonly int[] HintGuides = { 1201, 1501, 1901, 2201, 2301, 2401, 2501, 2701, 2801, 2901, 3001, 3301, 4201, 20101, 20201, 310101, 440101 };
+
+	static void BindHintGuides(TutorialManager tutorial)
+	{
+		foreach (int id in HintGuides)
+		{
+			GameObject prefab = Resources.Load(GameDefine.UIGuidePath + "Guide_" + id) as GameObject;
+			EventDelegate.Set(prefab.GetComponent<UIButton>().onClick, tutorial.OnTutorialStep);
 		}
 	}
 

@@ -130,6 +130,8 @@ namespace GameServer
 		public Dictionary<int, double> Items { get; set; } = new Dictionary<int, double>();
 		public List<Weapon> Weapons { get; set; } = new List<Weapon>();
 		public List<Retinue> Retinues { get; set; } = new List<Retinue>();
+		// The tutorials (GuideConfig's GuideID) the player has finished.
+		public List<int> Guides { get; set; } = new List<int>();
 		public List<int> Formation { get; set; } = new List<int>();
 		public List<Stage> Stages { get; set; } = new List<Stage>();
 		public int EnemiesPerStage { get; set; } = 5;
@@ -257,7 +259,6 @@ namespace GameServer
 		public int CurrentRankId = 1;
 		public double StageProgress;
 		public int BossBattleTimes;
-		public List<int> Guides = new List<int>();
 		public long HangUpStart;
 		public int ArenaToken;
 		public int ArenaRank;
