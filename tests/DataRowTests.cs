@@ -1,0 +1,139 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Xunit;
+
+// Issue 22: jobs that wanted config rows, texts or player fields, played through the start
+// program: the retinues' star mark and resonance levels, the stamina potion and mine reset ticket
+// by name, a weapon ranked up with gems of all four colours from the bag and one changed for
+// another, the secret place's floors 1 to 4.
+public class DataRowTests
+{
+	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
+
+	[Fact]
+	public void RetinueLevelsItemNamesRankUpAndWeaponChange()
+	{
+		string player = GameRun.PlayerFile(p =>
+		{
+			// Four retinues of rank 2 and three stars: 12 stars, four at rank 2.
+			JsonArray retinues = new JsonArray();
+			foreach (int id in new[] { 301, 307, 311, 314 })
+			{
+				retinues.Add(JsonNode.Parse("{ \"id\": " + id + ", \"level\": 1, \"rank\": 2, \"star\": 3 }"));
+			}
+			p["retinues"] = retinues;
+			// A mail with a stamina potion and a mine reset ticket.
+			p["mails"] = JsonNode.Parse("[ { \"title\": \"补给\", \"content\": \"补给\", \"rewards\": { \"200001\": 2, \"200002\": 1 } } ]");
+			p["itemTypes"]["200001"] = 5;
+			p["itemTypes"]["200002"] = 5;
+			// The blue and yellow gems of rank 1, and a second sword.
+			p["items"]["58301"] = 1;
+			p["items"]["58401"] = 1;
+			p["itemTypes"]["58301"] = 2;
+			p["itemTypes"]["58401"] = 2;
+			p["weapons"].AsArray().Add(JsonNode.Parse("{ \"id\": 105, \"level\": 1, \"rank\": 1, \"raise\": 1, \"equipped\": false, \"gemSlots\": [ 2, 1, 3, 4 ] }"));
+			// The first guide done, the rank-up guide (27) not.
+			JsonArray guides = new JsonArray { 1 };
+			foreach (JsonNode g in p["guides"].AsArray())
+			{
+				if ((int)g != 27) guides.Add((int)g);
+			}
+			p["guides"] = guides;
+		});
+		string output = GameRun.FromMainScreenAs(player,
+			"click UIMain FadeToRetinueDetailPanelWithTop",
+			"wait 1",
+			"screen",
+			"click UIMain/mailBtn",
+			"click UIMain/theMailBoxPanel/thePropRoot/Prop0",
+			"wait 1",
+			"click UIMain/theMailDetailPanel OnClaimBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain OnGoToRebornBtnClicked",
+			"click UIMain/theLeadingPanel/equipmentSlot1",
+			"click UIMain/theEquipmentDetailPanel OnOneBtnInsertBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_2701",
+			"click UIMain/theEquipmentDetailPanel OnRankupBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/theRankRaisePanel OnConfirmBtnClicked",
+			"wait 0.5",
+			"click UIMain/theEquipmentDetailPanel OnChangeEquipmentBtnClicked",
+			"wait 0.5",
+			"click UIMain/theEquipmentListPanelForChangingEquipment/theScrollView/theEquipmentPropRoot/Prop1",
+			"wait 1",
+			"screen");
+
+		// The levels the server gave from the retinues' stars and ranks.
+		string retinue = GameRun.Screen(output, 1);
+		Assert.Contains("UIMain/theRetinueDetailPanel/resonanceLevelLabel  \"1\"", retinue);
+		Assert.Contains("UIMain/theRetinueDetailPanel/starMarkLevelLabel  \"1\"", retinue);
+		string items = GameRun.Screen(output, 2);
+		Assert.Contains("/nameLabel  \"体力药水\"", items);
+		Assert.Contains("/nameLabel  \"挖矿重置券\"", items);
+		// All four slots filled from the bag; the rank-up guide points at the rank-up.
+		string filled = GameRun.Screen(output, 3);
+		Assert.Contains("UIMain/theEquipmentDetailPanel/gemSlot3/gemInsertedSprite  sprite Gem_Blue", filled);
+		Assert.Contains("UIMain/theEquipmentDetailPanel/gemSlot4/gemInsertedSprite  sprite Gem_Yellow", filled);
+		Assert.Contains("UIMain/theTutorialManager/theTutorialDialog  \"宝石已镶满，可以进阶装备了\"", filled);
+		string ranked = GameRun.Screen(output, 4);
+		Assert.Contains("UIMain/theRankRaisePanel/theRightRankRaiseItemDetail/itemNameLabel  \"[00FF00]木剑+1\"", ranked);
+		Assert.DoesNotContain("theTutorialDialog", ranked);
+		// The iron sword now in the sword's slot.
+		Assert.Contains("UIMain/theLeadingPanel/equipmentSlot1/equipmentIcon  sprite 105", GameRun.Screen(output, 5));
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void SecretPlaceFloorsOneToFourAreFoughtForTheirEssence()
+	{
+		List<string> lines = new List<string>
+		{
+			"click UIMain/challengeBtn",
+			"click UIMain/theChallengePanel/secretPlaceItem ChallengeItemBtnClick",
+			"wait 1",
+			"click UIMain/theSecretPlacePanel OnChallengeBtnClicked",
+			"wait 3",
+		};
+		for (int floor = 1; floor <= 4; floor++)
+		{
+			lines.Add("screen");
+			lines.AddRange(Enumerable.Repeat(Tap, 25));
+			lines.Add("wait 6");
+			lines.Add("screen");
+			// The drops' panel, then "next floor?": yes.
+			lines.Add("click \"UIBattle(Clone)/theGetItemPanelItemListVersion\" OnConfirmBtnClicked");
+			lines.Add("wait 1");
+			lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked");
+			lines.Add("wait 4");
+		}
+
+		string output = GameRun.FromMainScreen(lines.ToArray());
+
+		string[] enemies = { "哥布林", "野狼", "骷髅兵", "哥布林" };
+		double[] hp = { 160, 200, 250, 250 };
+		double[] essence = { 100, 120, 150, 180 };
+		for (int floor = 1; floor <= 4; floor++)
+		{
+			// The floor's enemy stands with its newbie level's HP before the taps.
+			string fight = GameRun.Screen(output, 2 * floor - 1);
+			Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"[FFFFFF]" + enemies[floor - 1] + "\"", fight);
+			Assert.Contains("/" + hp[floor - 1].ToString("#,0") + "\"", Line(fight, "UIBattle(Clone)/theBossHUD/bossHPLabel"));
+			Assert.True(GameRun.Number(fight, "UIBattle(Clone)/theBossHUD/bossHPLabel") > 0);
+			// Beaten: its gem essence.
+			string drops = GameRun.Screen(output, 2 * floor);
+			Assert.Contains("UIBattle(Clone)/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", drops);
+			Assert.Equal(essence[floor - 1], GameRun.Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
+		}
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	static string Line(string screen, string path)
+	{
+		return screen.Split('\n').First(l => l.StartsWith(path + "  "));
+	}
+}
