@@ -13,7 +13,6 @@ namespace GameServer
 		const int GOBLIN = 5;
 		// The secret place's gem essence, and what each floor pays of it (SecretPlaceInfoConfig's energy).
 		const int GEM_ESSENCE = 13;
-		private static readonly Dictionary<int, double> sFloorEnergy = new Dictionary<int, double> { { 1, 100 }, { 2, 120 }, { 3, 150 }, { 4, 180 }, { 5, 300 } };
 		// The floor the secret place's run is on (0: none), the highest beaten.
 		private static int sSecretFloor;
 		private static int sSecretHighestFloor;
@@ -121,8 +120,8 @@ namespace GameServer
 
 		private static double FloorEnergy(int floor)
 		{
-			double energy;
-			return sFloorEnergy.TryGetValue(floor, out energy) ? energy : 0;
+			m.SecretPlaceInfoConfig row = Configs.Rows<m.SecretPlaceInfoConfig>("SecretPlaceInfoConfig").Find(f => f.FloorID == floor);
+			return row == null ? 0 : row.Energy;
 		}
 	}
 }

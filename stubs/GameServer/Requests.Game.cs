@@ -318,6 +318,13 @@ namespace GameServer
 			Player.Weapon weapon = s.Player.GetWeapon(weaponId);
 			if (weapon != null)
 			{
+				// The weapon takes the place of the one of its type (EquipmentConfig's ItemType).
+				List<m.EquipmentConfig> types = Configs.Rows<m.EquipmentConfig>("EquipmentConfig");
+				int type = types.Find(t => t.ID == weaponId)?.ItemType ?? 0;
+				foreach (Player.Weapon other in s.Player.Weapons)
+				{
+					if (equipped && other != weapon && type > 0 && types.Find(t => t.ID == other.Id)?.ItemType == type) other.Equipped = false;
+				}
 				weapon.Equipped = equipped;
 				s.Send(s2c, Int(weaponId));
 			}

@@ -1,4 +1,5 @@
-// Stand-in for the game's server: the retinues' star mark and resonance levels it gives at login.
+// Stand-in for the game's server: the retinues' star mark and resonance levels it gives at login,
+// as RetinueStarMarkConfig and RetinueResonanceConfig set them.
 using System.Linq;
 using lanmetia;
 
@@ -6,16 +7,15 @@ namespace GameServer
 {
 	public static partial class Requests
 	{
-		// RetinueStarMarkConfig's rows: the level reached by the retinues' stars in all.
-		private static readonly int[] sStarMarkStars = { 10, 20 };
-		// RetinueResonanceConfig's rows: the level reached when that many retinues have that rank.
-		private static readonly int[][] sResonanceRetinuesAndRank = { new[] { 4, 2 }, new[] { 4, 3 } };
-
+		// The highest star mark level the retinues' stars in all reach, and the highest resonance
+		// level whose number of retinues have its rank.
 		private static void AddStarMarkAndResonance(Player p, EnterGameCharProto c)
 		{
 			int stars = p.Retinues.Sum(r => r.Star);
-			c.retinueStarMarkLevel = sStarMarkStars.Count(need => stars >= need);
-			c.retinueResonanceLevel = sResonanceRetinuesAndRank.Count(need => p.Retinues.Count(r => r.Rank >= need[1]) >= need[0]);
+			c.retinueStarMarkLevel = Configs.Rows<m.RetinueStarMarkConfig>("RetinueStarMarkConfig")
+				.Where(row => stars >= row.TotalStarNeeded).Select(row => row.StarMarkLevel).DefaultIfEmpty(0).Max();
+			c.retinueResonanceLevel = Configs.Rows<m.RetinueResonanceConfig>("RetinueResonanceConfig")
+				.Where(row => p.Retinues.Count(r => r.Rank >= row.RankNeeded) >= row.RetinueNumNeeded).Select(row => row.ResonanceLevel).DefaultIfEmpty(0).Max();
 		}
 	}
 }
