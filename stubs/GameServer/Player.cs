@@ -111,6 +111,9 @@ namespace GameServer
 			public double Need { get; set; } = 1;
 			public Dictionary<int, double> Rewards { get; set; } = new Dictionary<int, double>();
 			public bool Gotten { get; set; }
+			// A daily task's vitality and VIP experience, given with its reward.
+			public int Vitality { get; set; }
+			public double VipExp { get; set; }
 		}
 
 		public int Id { get; set; } = 10001;
@@ -124,10 +127,13 @@ namespace GameServer
 		public double Energy { get; set; }
 		public int Stamina { get; set; }
 		public int VipLevel { get; set; }
+		public double VipExp { get; set; }
 		public Dictionary<int, int> ItemTypes { get; set; } = new Dictionary<int, int>();
 		public Dictionary<int, double> Items { get; set; } = new Dictionary<int, double>();
 		public List<Weapon> Weapons { get; set; } = new List<Weapon>();
 		public List<Retinue> Retinues { get; set; } = new List<Retinue>();
+		// The tutorials (GuideConfig's GuideID) the player has finished.
+		public List<int> Guides { get; set; } = new List<int>();
 		public List<int> Formation { get; set; } = new List<int>();
 		public List<Stage> Stages { get; set; } = new List<Stage>();
 		public int EnemiesPerStage { get; set; } = 5;
@@ -172,6 +178,8 @@ namespace GameServer
 		public Dictionary<int, int> BuyTimes { get; set; } = new Dictionary<int, int>();
 		// The secret store's goods; a refresh puts them all on sale again.
 		public List<StoreItem> SecretStore { get; set; } = new List<StoreItem>();
+		// The other stores' goods by store id (1 arena, 3 ladder, 4 death coins; 2 is SecretStore).
+		public Dictionary<int, List<StoreItem>> Stores { get; set; } = new Dictionary<int, List<StoreItem>>();
 		// The functions' version the server runs (FunctionVersionManager: the wish well needs 4).
 		public int FunctionVersion { get; set; }
 		// Gift codes and what each gives once; the soul stones on the wish list with the whole
@@ -185,11 +193,10 @@ namespace GameServer
 		// gamble opening the next.
 		public int GambleGold { get; set; }
 		public int GambleOre { get; set; }
-		// The black market's pots (id, item, the diamonds a paid smash costs) and the marketeer's
-		// own pot; the smashes a day that cost nothing.
+		// The black market's pots (id, item) and the marketeer's own pot (its price the diamonds
+		// a capture costs); a smash costs what BlackMarketCostConfig says.
 		public List<Pot> Pots { get; set; } = new List<Pot>();
 		public Pot NpcPot { get; set; }
-		public int FreePotHits { get; set; }
 		// The cave: the explorations a day, the progress one gives (a level is 100), the item the
 		// last new level found.
 		public int CaveTurns { get; set; }
@@ -209,6 +216,10 @@ namespace GameServer
 		public int HangUpKillSeconds { get; set; } = 10;
 		// The hard-mode bosses; the ones open at the start have "open".
 		public List<HardBoss> HardBosses { get; set; } = new List<HardBoss>();
+		// The soul contract: the other player who has asked the player, the partner, when signed.
+		public int ContractApplicant { get; set; }
+		public int ContractPartner { get; set; }
+		public long ContractSignTime { get; set; }
 
 		// A hard-mode (death mode) boss: a big stage of a rank, as the configs have it (BigStageConfig's
 		// BossIDDMode, the DifficultyConfig row of StageRankConfig's DifficultyBaseDMode plus the big
@@ -255,9 +266,9 @@ namespace GameServer
 		public int CurrentRankId = 1;
 		public double StageProgress;
 		public int BossBattleTimes;
-		public List<int> Guides = new List<int>();
 		public long HangUpStart;
 		public int ArenaToken;
+		public int DamageToken;
 		public int ArenaRank;
 		public int ArenaBattleTimes;
 		public int UnionId;
@@ -312,6 +323,12 @@ namespace GameServer
 		public HardBoss GetHardBoss(int rank, int big)
 		{
 			return HardBosses.Find(h => h.Rank == rank && h.Big == big);
+		}
+
+		public List<StoreItem> Store(int id)
+		{
+			List<StoreItem> goods;
+			return id == 2 ? SecretStore : Stores.TryGetValue(id, out goods) ? goods : new List<StoreItem>();
 		}
 
 		public Weapon GetWeapon(int id)

@@ -133,32 +133,43 @@ namespace GameServer
 
 		private static void GambleAndBlackMarket()
 		{
-			// A gamble costs GambleGold gold, gives GambleOre ore (21) and opens the next master.
+			// A gamble costs GambleGold gold, gives GambleOre ore (21) and opens the next master. The
+			// one-key gamble (the request's isTen, for the VIP levels VipConfig's OneBtnGambleStone
+			// names) gambles OneKeyGambles times, as long as the gold lasts.
 			Answer<BoolValueProto, GambleStoneResponseProto>(MsgType.C2S_GAMBLE_STONE, MsgType.S2C_GAMBLE_STONE, (s, q, r) =>
 			{
 				Player p = s.Player;
-				if (!s.Spend(1, p.GambleGold))
-				{
-					r.result = NO_GOLD;
-					return;
-				}
-				s.Give(21, p.GambleOre);
-				p.GambleMasters = Math.Min(5, p.GambleMasters + 1);
-				r.rewards.Add(new GambleStoneRewardProto { mysteryStoneOreItem = new ItemProto { id = 21, num = p.GambleOre, type = p.ItemType(21) } });
-				r.masterInfoList.Add(BuildGambleStone(p));
-			});
-			// Smashing a pot gives what it holds: free for the first FreePotHits smashes, then for
-			// the pot's price in diamonds.
-			Answer<IntValueProto, HitPotResponseProto>(MsgType.C2S_HIT_POT, MsgType.S2C_HIT_POT, (s, q, r) =>
-			{
-				Player p = s.Player;
-				Player.Pot pot = p.Pots.Find(x => x.Id == q.value);
-				if (pot == null || pot.Hit)
+				if (q.value && !VipRow(p).OneBtnGambleStone)
 				{
 					r.result = FAILED;
 					return;
 				}
-				if (p.PotHits >= p.FreePotHits && !s.Spend(2, pot.Price))
+				for (int i = 0; i < (q.value ? OneKeyGambles : 1) && p.Gold >= p.GambleGold; i++)
+				{
+					s.Spend(1, p.GambleGold);
+					s.Give(21, p.GambleOre);
+					p.GambleMasters = Math.Min(5, p.GambleMasters + 1);
+					r.rewards.Add(new GambleStoneRewardProto { mysteryStoneOreItem = new ItemProto { id = 21, num = p.GambleOre, type = p.ItemType(21) } });
+					r.masterInfoList.Add(BuildGambleStone(p));
+				}
+				if (r.rewards.Count == 0)
+				{
+					r.result = NO_GOLD;
+				}
+			});
+			// Smashing a pot gives what it holds: the day's n-th smash costs BlackMarketCostConfig's
+			// row n (its diamonds, from its VIP level); no row, no smash.
+			Answer<IntValueProto, HitPotResponseProto>(MsgType.C2S_HIT_POT, MsgType.S2C_HIT_POT, (s, q, r) =>
+			{
+				Player p = s.Player;
+				Player.Pot pot = p.Pots.Find(x => x.Id == q.value);
+				m.BlackMarketCostConfig cost = Configs.Rows<m.BlackMarketCostConfig>("BlackMarketCostConfig").Find(c => c.ConsumeTimes == p.PotHits + 1);
+				if (pot == null || pot.Hit || cost == null || p.VipLevel < cost.VIPlevel)
+				{
+					r.result = FAILED;
+					return;
+				}
+				if (!s.Spend(2, cost.Consume))
 				{
 					r.result = NO_DIAMONDS;
 					return;
@@ -206,7 +217,7 @@ namespace GameServer
 
 		private static BlackMarketProto BuildBlackMarket(Player p)
 		{
-			BlackMarketProto market = new BlackMarketProto { hitNum = p.PotHits, npcPotID = p.NpcPot == null ? 0 : p.NpcPot.Id };
+			BlackMarketProto market = new BlackMarketProto { hitNum = p.PotHits, npcPotID = p.NpcPot == null ? 0 : p.NpcPot.Id, captureNum = sBlackMarketCaptures, refreshNum = sBlackMarketRefreshes, refreshPrice = BlackMarketRefreshPrice };
 			foreach (Player.Pot pot in p.Pots)
 			{
 				market.potList.Add(BuildPot(p, pot));

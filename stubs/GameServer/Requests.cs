@@ -45,6 +45,8 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			ActivityPagesC();
+			ClientRules();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -229,6 +231,7 @@ namespace GameServer
 			c.energy = p.Energy;
 			c.stamina = p.Stamina;
 			c.viplevel = p.VipLevel;
+			c.vipexp = p.VipExp;
 			c.currentTime = now;
 			c.lastStaminaUseTime = now;
 			foreach (Player.Weapon w in p.Weapons)
@@ -283,12 +286,14 @@ namespace GameServer
 			c.stagehangup.currentHangUpTime = HangUpSince(p);
 			c.rulemana = p.RuneMana;
 			c.guide.values.AddRange(p.Guides);
+			AddStarMarkAndResonance(p, c);
 			AddTalents(p, c);
 			AddRules(p, c);
 			// The arena formation starts as the main one.
 			c.arena.retinueFormation.AddRange(p.ArenaFormation == null ? c.retinueFormation : Formation(p.ArenaFormation));
 			c.arena.rank = p.ArenaRank;
 			c.arenaToken = p.ArenaToken;
+			c.damageToken = p.DamageToken;
 			foreach (Player.Opponent o in p.Opponents)
 			{
 				c.arena.opponents.Add(BuildOpponent(o));
