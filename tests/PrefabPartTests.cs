@@ -108,7 +108,7 @@ public class PrefabPartTests
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
 			"wait 1",
-			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem2",
+			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem3",
 			"wait 1",
 			"screen",
 			"click " + StageDetail + " OnPillageBtnClicked",
@@ -122,13 +122,15 @@ public class PrefabPartTests
 		Assert.Contains("UIBattle(Clone)/theBattleResultPanel/star3  sprite ResultStar3", result);
 		Assert.Contains("UIBattle(Clone)/theBattleResultPanel/resultRank3  sprite ResultRank3", result);
 		Assert.DoesNotContain("resultRank2", result);
-		// The sweep takes one of the five tries and gives the boss's 200 gold.
+		// The beaten boss (the third stage listed once the second is open): the fight took one of
+		// the five tries, the sweep another, giving the boss's drops (DifficultyConfig row 1's
+		// group 1: 100 gold).
 		string before = GameRun.Screen(output, 3);
-		Assert.Contains(StageDetail + "/restChallengeTimesLabel  \"(5/5)\"", before);
+		Assert.Contains(StageDetail + "/restChallengeTimesLabel  \"(4/5)\"", before);
 		string swept = GameRun.Screen(output, 4);
-		Assert.Contains(StageDetail + "/restChallengeTimesLabel  \"(4/5)\"", swept);
-		Assert.Contains("UIMain/theGetItemPanelItemListVersion/item1/generalItemNumLabel  \"200\"", swept);
-		Assert.Equal(GameRun.Number(before, "UIMain/coinLabel") + 200, GameRun.Number(swept, "UIMain/coinLabel"));
+		Assert.Contains(StageDetail + "/restChallengeTimesLabel  \"(3/5)\"", swept);
+		Assert.Contains("UIMain/theGetItemPanelItemListVersion/item1/generalItemNumLabel  \"100\"", swept);
+		Assert.Equal(GameRun.Number(before, "UIMain/coinLabel") + 100, GameRun.Number(swept, "UIMain/coinLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
 

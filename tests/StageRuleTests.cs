@@ -130,7 +130,7 @@ public class StageRuleTests
 			"wait 4",
 		};
 		lines.AddRange(Enumerable.Repeat(Tap, 40));
-		lines.Add("wait 5");
+		lines.Add("wait 12");
 		lines.Add("screen");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
 		lines.Add("wait 8");
