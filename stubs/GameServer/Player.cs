@@ -92,6 +92,8 @@ namespace GameServer
 			public int Level { get; set; } = 1;
 			public int Rank { get; set; }
 			public double BattlePower { get; set; }
+			// Days since last online (0: in game); the guild's master may be impeached after a week.
+			public int OfflineDays { get; set; }
 		}
 
 		public class Union
@@ -102,6 +104,19 @@ namespace GameServer
 			public int Level { get; set; } = 1;
 			public int Members { get; set; } = 1;
 			public string Master { get; set; } = "";
+			// The other players in it (the first its master) and today's altar progress.
+			public List<int> MemberIds { get; set; } = new List<int>();
+			public int Altar { get; set; }
+			// Kept while playing (Requests.Guild.cs): the posts (player id: 0 master, 1 vice, 3
+			// member), applicants, texts, experience, log, boss target and points.
+			public Dictionary<int, int> Posts;
+			public List<int> Applicants = new List<int>();
+			public string Notice = "";
+			public string Recruit = "";
+			public double Exp;
+			public List<KeyValuePair<long, string>> Log = new List<KeyValuePair<long, string>>();
+			public int BossTarget;
+			public Dictionary<int, int> BossPoints = new Dictionary<int, int>();
 		}
 
 		// A daily task or achievement: what it counts (Kind), how many it needs, and its reward.
@@ -151,6 +166,8 @@ namespace GameServer
 		public string Notice { get; set; } = "";
 		public List<Opponent> Opponents { get; set; } = new List<Opponent>();
 		public List<Union> Unions { get; set; } = new List<Union>();
+		// The other players who have asked to be the player's friend.
+		public List<int> FriendRequests { get; set; } = new List<int>();
 		public List<Task> Tasks { get; set; } = new List<Task>();
 		public List<Task> Achievements { get; set; } = new List<Task>();
 		public List<Dictionary<int, double>> SignRewards { get; set; } = new List<Dictionary<int, double>>();
@@ -264,6 +281,15 @@ namespace GameServer
 		public int ArenaBattleTimes;
 		public int UnionId;
 		public List<int> UnionApplies = new List<int>();
+		// The guild's day for the player (Requests.Guild.cs): altar donated and boxes claimed, shop
+		// buys, boss damage and rewards claimed, and when the player last left a guild.
+		public bool Donated;
+		public List<int> AltarGotten = new List<int>();
+		public Dictionary<int, int> GuildShopBought = new Dictionary<int, int>();
+		public double GuildBossDamage;
+		public bool GuildBossBoxClaimed;
+		public bool GuildBossGoldClaimed;
+		public long LastQuitTime;
 		public List<int> Friends = new List<int>();
 		public int Vitality;
 		public int SignedDays;

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: the answers of the other fights (the damage ladder, the survivor
-// trial, the guild boss).
+// trial; the guild boss is in Requests.Guild.cs).
 using System;
 using System.Collections.Generic;
 using lanmetia;
@@ -16,10 +16,6 @@ namespace GameServer
 		private static int sSurvivorBestTime;
 		private static int sSurvivorRestTimes = 3;
 		private static int sSurvivorWave;
-		// The guild boss the guild has set as its target (the boss its level 1 opens, GuildRankConfig),
-		// and the fights left today.
-		private const int GuildBossInstance = 1;
-		private static int sGuildBossChallengeTimes = 3;
 
 		private static void Fights2()
 		{
@@ -57,54 +53,6 @@ namespace GameServer
 				}
 				s.Send(MsgType.S2C_SURVIVAL_FAIL_BATTLE, Int(0));
 			});
-
-			// The guild boss: the guild's target (status 1, open to fights) and the fights left; a
-			// fight spends one, its damage earns the contribution points of the highest damage mark
-			// it reaches (GuildBossMarkConfig).
-			On(MsgType.C2S_UNION_BOSS_INFO, s =>
-			{
-				GuildBossListProto list = new GuildBossListProto { guildId = s.Player.UnionId, challengeTimes = sGuildBossChallengeTimes };
-				list.bosses.Add(GuildBoss());
-				s.Send(MsgType.S2C_UNION_BOSS_INFO, list);
-			});
-			Answer<IntValueProto, GuildBossBeginBattleResponseProto>(MsgType.C2S_GUILDBOSS_BEGIN, MsgType.S2C_GUILDBOSS_BEGIN, (s, q, r) =>
-			{
-				if (q.value != GuildBossInstance || sGuildBossChallengeTimes <= 0)
-				{
-					r.result = FAILED;
-					return;
-				}
-				r.bossInfo = GuildBoss();
-			});
-			Answer<GuildBossEndBattleRequestProto, GuildBossEndBattleResponseProto>(MsgType.C2S_GUILDBOSS_END, MsgType.S2C_GUILDBOSS_END, (s, q, r) =>
-			{
-				sGuildBossChallengeTimes--;
-				r.newDamage = q.damage;
-				r.contributionPoints = GuildBossMarks(q.damage);
-				r.challengeTimes = sGuildBossChallengeTimes;
-			});
-		}
-
-		private static UnionBossProto GuildBoss()
-		{
-			return new UnionBossProto { instID = GuildBossInstance, bossID = 1003, level = 10, status = 1, needGuildLevel = 1, requeiredPoints = 100 };
-		}
-
-		// The damage marks (damage reached, points): those of GuildBossMarkConfig.
-		private static readonly double[] GuildBossMarkDamage = { 10000, 100000, 1000000 };
-		private static readonly int[] GuildBossMarkPoints = { 1, 5, 20 };
-
-		private static int GuildBossMarks(double damage)
-		{
-			int points = 0;
-			for (int i = 0; i < GuildBossMarkDamage.Length; i++)
-			{
-				if (damage >= GuildBossMarkDamage[i])
-				{
-					points = GuildBossMarkPoints[i];
-				}
-			}
-			return points;
 		}
 
 		// The survivor bosses of waves 1 to 3, in turn.

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: the answers of the social and activity screens (mailbox list,
-// arena, guild, friends, daily tasks, sign-in, mining).
+// arena, friends, daily tasks, sign-in, mining).
 using System;
 using System.Collections.Generic;
 using lanmetia;
@@ -64,60 +64,6 @@ namespace GameServer
 				foreach (Player.Opponent o in s.Player.Opponents)
 				{
 					r.opponentInfoList.Add(BuildOpponent(o));
-				}
-			});
-
-			// The guilds: those of player.json, and the one the player creates.
-			Answer<Nothing, UnionListResponseProto>(MsgType.C2S_UNION_LIST, MsgType.S2C_UNION_LIST, (s, q, r) =>
-			{
-				foreach (Player.Union u in s.Player.Unions)
-				{
-					r.unions.Add(new UnionSummaryProto { id = u.Id, unionName = u.Name, unionLevel = u.Level, unionIcon = u.Icon, num = u.Members, guildMasterName = u.Master });
-				}
-			});
-			Answer<IntStringProto, UnionCreateResponseProto>(MsgType.C2S_UNION_CREATE, MsgType.S2C_UNION_CREATE, (s, q, r) =>
-			{
-				Player p = s.Player;
-				if (p.UnionId != 0 || p.Unions.Exists(u => u.Name == q.stringValue) || !s.Spend(2, UnionPrice))
-				{
-					r.result = p.UnionId != 0 || p.Diamonds >= UnionPrice ? FAILED : NO_DIAMONDS;
-					return;
-				}
-				Player.Union union = new Player.Union { Id = 900 + p.Unions.Count + 1, Name = q.stringValue, Icon = q.intValue, Level = 1, Members = 1, Master = p.Name };
-				p.Unions.Add(union);
-				p.UnionId = union.Id;
-				r.id = union.Id;
-				r.name = union.Name;
-				r.icon = union.Icon;
-			});
-			Answer<Nothing, UnionDetailResponseProto>(MsgType.C2S_UNION_DETAIL, MsgType.S2C_UNION_DETAIL, (s, q, r) =>
-			{
-				Player p = s.Player;
-				Player.Union union = p.Unions.Find(u => u.Id == p.UnionId);
-				if (union == null)
-				{
-					r.result = FAILED;
-					return;
-				}
-				r.unionDetail = new UnionDetailProto { id = union.Id, unionName = union.Name, unionLevel = union.Level, unionIcon = union.Icon };
-				r.unionDetail.members.Add(new UnionMemberProto { id = p.Id, type = union.Master == p.Name ? 1 : 3, name = p.Name, lv = p.Level, reborns = p.Reborns, isMale = p.IsMale, lastOnlineTime = Player.Now() });
-			});
-			// Applying to a guild (action 0) waits for its master, as does the player's
-			// application list; action 1 withdraws the application.
-			Answer<IntIntProto, UnionApplyResponseProto>(MsgType.C2S_UNION_APPLY, MsgType.S2C_UNION_APPLY, (s, q, r) =>
-			{
-				Player p = s.Player;
-				r.id = q.intValue1;
-				r.action = q.intValue2;
-				if (!p.Unions.Exists(u => u.Id == q.intValue1) || p.UnionId != 0)
-				{
-					r.result = FAILED;
-					return;
-				}
-				p.UnionApplies.Remove(q.intValue1);
-				if (q.intValue2 == 0)
-				{
-					p.UnionApplies.Add(q.intValue1);
 				}
 			});
 
@@ -254,7 +200,6 @@ namespace GameServer
 
 		const int ArenaWinTokens = 10;
 		const int MineOreItem = 22;
-		const int UnionPrice = 100;
 		const int FriendLimit = 20;
 
 		public static int Today()
@@ -357,12 +302,16 @@ namespace GameServer
 			{
 				relation.friends.players.Add(BuildBriefPlayer(o, true));
 			}
+			foreach (Player.Opponent o in p.Opponents.FindAll(x => p.FriendRequests.Contains(x.Id)))
+			{
+				relation.beFriendRequests.players.Add(BuildBriefPlayer(o, false));
+			}
 			return relation;
 		}
 
 		private static BriefPlayerProto BuildBriefPlayer(Player.Opponent o, bool friend)
 		{
-			return new BriefPlayerProto { id = o.Id, name = o.Name, isMale = o.IsMale, level = o.Level, inGame = true, isFriend = friend };
+			return new BriefPlayerProto { id = o.Id, name = o.Name, isMale = o.IsMale, level = o.Level, inGame = o.OfflineDays == 0, isFriend = friend };
 		}
 
 		/// <summary>

@@ -45,6 +45,8 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			Guild();
+			Friends();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -288,6 +290,11 @@ namespace GameServer
 			}
 			c.unionInfo.unionId = p.UnionId;
 			c.unionInfo.unionApplyIds.AddRange(p.UnionApplies);
+			c.unionInfo.unionGold = (int)p.Count(UnionGoldItem);
+			c.unionInfo.lastQuitTime = p.LastQuitTime;
+			c.unionInfo.bossChallengeTimes = 3 - sGuildBossChallengeTimes;
+			c.unionInfo.bossBoxClaimed = p.GuildBossBoxClaimed;
+			c.unionInfo.bossUnionGoldClaimed = p.GuildBossGoldClaimed;
 			c.contSign = BuildContSign(p);
 			foreach (int function in p.Functions)
 			{
