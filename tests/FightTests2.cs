@@ -105,7 +105,8 @@ public class FightTests2
 	{
 		List<string> lines = new List<string>
 		{
-			// A new guild; its boss screen shows the guild's target and the fights left.
+			// A new guild; its boss screen shows the guild level's boss and the fights left; the
+			// master makes it the target.
 			"click UIMain FadeToGuildPanel",
 			"type UIMain/theGuildPanel/notInGuildRoot/createNameInput MyGuild",
 			"click UIMain/theGuildPanel/notInGuildRoot OnCreateBtnClicked",
@@ -113,17 +114,28 @@ public class FightTests2
 			"click UIMain/theGuildPanel/alreadyInGuildRoot OnBossBtnClicked",
 			"wait 1",
 			"screen",
+			"click UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/Prop0 OnSetTargetBtnClicked",
+			"wait 1",
 			"click UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/Prop0/challengeBtn OnChallengeBtnClicked",
 			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
 			"wait 4",
 		};
-		lines.AddRange(Enumerable.Repeat(Tap, 10));
+		// Taps enough for the first damage mark (10,000, GuildBossMarkConfig): its 1 point.
+		lines.AddRange(Enumerable.Repeat(Tap, 300));
 		// The guild boss can't die: its 60 s clock sends the damage; the result pop-up goes home.
 		lines.Add("wait 60");
 		lines.Add("screen");
 		lines.Add(Confirm);
 		lines.Add("wait 4");
 		lines.Add("click UIMain/theGuildPanel/alreadyInGuildRoot OnBossBtnClicked");
+		lines.Add("wait 1");
+		lines.Add("screen");
+		// Having fought, the member claims the boss's box and the guild gold share.
+		lines.Add("click UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot OnRewardBtnClicked");
+		lines.Add("wait 1");
+		lines.Add("click UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/rewardRoot OnClaimBoxBtnClicked");
+		lines.Add("wait 1");
+		lines.Add("click UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/rewardRoot OnClaimGoldBtnClicked");
 		lines.Add("wait 1");
 		lines.Add("screen");
 
@@ -141,6 +153,16 @@ public class FightTests2
 		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/challengeTimesLabel  \"2\"", back);
+		// The fight's point is kept on the boss, and it gave the guild level's 10 guild gold
+		// (GuildRankConfig's ChallengeRewardReputation).
+		Assert.Matches("公会boss战结束信息[0-9,]+/1/10\"", result);
+		Assert.Contains("UIMain/theGuildPanel/alreadyInGuildRoot/guildBossRoot/Prop0/pointsLabel  \"1/100\"", back);
+		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"10\"", back);
+
+		// The first place's box (100 diamonds, GuildBossRankConfig) and the level's share of 50.
+		string rewards = GameRun.Screen(output, 4);
+		Assert.Contains("UIMain/crystalLabel  \"300\"", rewards);
+		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"60\"", rewards);
 		Assert.DoesNotContain("Exception", output);
 	}
 	// ---- the rules the fights rest on ----

@@ -445,6 +445,7 @@ namespace GameServer
 				else
 				{
 					p.GuildBossGoldClaimed = true;
+					r.rewardItem = new GuildBossRewardItemProto();
 					r.unionGold = GuildLevelRow(union.Level).BossRewardReputation;
 					GiveUnionGold(s, GuildLevelRow(union.Level).BossRewardReputation);
 				}
