@@ -102,7 +102,6 @@ namespace GameServer
 			public string Name { get; set; } = "";
 			public int Icon { get; set; } = 1;
 			public int Level { get; set; } = 1;
-			public int Members { get; set; } = 1;
 			public string Master { get; set; } = "";
 			// The other players in it (the first its master) and today's altar progress.
 			public List<int> MemberIds { get; set; } = new List<int>();
