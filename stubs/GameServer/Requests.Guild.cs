@@ -10,7 +10,6 @@
 // away may be impeached; the log's lines.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using lanmetia;
 
 namespace GameServer
@@ -293,7 +292,7 @@ namespace GameServer
 			{
 				Player p = s.Player;
 				Player.Union union = MyUnion(p);
-				m.GuildContributionConfig donation = GuildTable<m.GuildContributionConfig>("GuildContributionConfig").Find(c => c.DonateType == q.value);
+				m.GuildContributionConfig donation = Configs.Rows<m.GuildContributionConfig>("GuildContributionConfig").Find(c => c.DonateType == q.value);
 				if (union == null || donation == null || p.Donated || !s.Spend(1, donation.Cost))
 				{
 					r.result = union != null && donation != null && !p.Donated ? NO_GOLD : FAILED;
@@ -358,7 +357,7 @@ namespace GameServer
 				Player.Union union = MyUnion(s.Player);
 				if (union != null)
 				{
-					foreach (m.GuildRankConfig row in GuildTable<m.GuildRankConfig>("GuildRankConfig"))
+					foreach (m.GuildRankConfig row in Configs.Rows<m.GuildRankConfig>("GuildRankConfig"))
 					{
 						list.bosses.Add(GuildBoss(union, row));
 					}
@@ -368,7 +367,7 @@ namespace GameServer
 			Answer<IntValueProto, GuildBossSetTargetResponseProto>(MsgType.C2S_UNION_BOSS_SET_TARGET, MsgType.S2C_UNION_BOSS_SET_TARGET, (s, q, r) =>
 			{
 				Player.Union union = MyUnion(s.Player);
-				m.GuildRankConfig row = GuildTable<m.GuildRankConfig>("GuildRankConfig").Find(c => c.GuildLevel == q.value);
+				m.GuildRankConfig row = Configs.Rows<m.GuildRankConfig>("GuildRankConfig").Find(c => c.GuildLevel == q.value);
 				r.instId = q.value;
 				if (union == null || row == null || MyPost(s.Player) > 1 || union.BossTarget != 0 || union.Level < row.GuildLevel)
 				{
@@ -452,28 +451,9 @@ namespace GameServer
 			});
 		}
 
-		/// <summary>
-		/// A config table of the client's (Resources/Config/ClientProto/<name>.bytes), read once.
-		/// </summary>
-		private static List<T> GuildTable<T>(string name)
-		{
-			object table;
-			if (!sGuildTables.TryGetValue(name, out table))
-			{
-				using (FileStream file = File.OpenRead(Path.Combine("Resources", "Config", "ClientProto", name + ".bytes")))
-				{
-					table = ProtoBuf.Serializer.Deserialize<List<T>>(file);
-				}
-				sGuildTables[name] = table;
-			}
-			return (List<T>)table;
-		}
-
-		private static readonly Dictionary<string, object> sGuildTables = new Dictionary<string, object>();
-
 		private static m.GuildRankConfig GuildLevelRow(int level)
 		{
-			List<m.GuildRankConfig> rows = GuildTable<m.GuildRankConfig>("GuildRankConfig");
+			List<m.GuildRankConfig> rows = Configs.Rows<m.GuildRankConfig>("GuildRankConfig");
 			return rows.Find(c => c.GuildLevel == level) ?? rows[rows.Count - 1];
 		}
 
@@ -554,7 +534,7 @@ namespace GameServer
 		private static void AddUnionExp(Session s, Player.Union union, double exp)
 		{
 			union.Exp += exp;
-			List<m.GuildRankConfig> rows = GuildTable<m.GuildRankConfig>("GuildRankConfig");
+			List<m.GuildRankConfig> rows = Configs.Rows<m.GuildRankConfig>("GuildRankConfig");
 			while (rows.Exists(c => c.GuildLevel == union.Level + 1) && union.Exp >= GuildLevelRow(union.Level).GuildExp)
 			{
 				union.Exp -= GuildLevelRow(union.Level).GuildExp;
@@ -642,7 +622,7 @@ namespace GameServer
 		private static int GuildBossMarks(double damage)
 		{
 			int points = 0;
-			foreach (m.GuildBossMarkConfig mark in GuildTable<m.GuildBossMarkConfig>("GuildBossMarkConfig"))
+			foreach (m.GuildBossMarkConfig mark in Configs.Rows<m.GuildBossMarkConfig>("GuildBossMarkConfig"))
 			{
 				if (damage >= mark.Damage)
 				{
@@ -657,7 +637,7 @@ namespace GameServer
 		/// </summary>
 		private static string GuildBossBox()
 		{
-			return GuildTable<m.GuildBossRankConfig>("GuildBossRankConfig").Find(c => c.RankFrom <= 1 && 1 <= c.RankTo).Reward;
+			return Configs.Rows<m.GuildBossRankConfig>("GuildBossRankConfig").Find(c => c.RankFrom <= 1 && 1 <= c.RankTo).Reward;
 		}
 	}
 }

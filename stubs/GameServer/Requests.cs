@@ -47,6 +47,7 @@ namespace GameServer
 			Enchant();
 			Guild();
 			Friends();
+			ActivityPagesC();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
