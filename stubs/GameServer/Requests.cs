@@ -48,6 +48,7 @@ namespace GameServer
 			Guild();
 			Friends();
 			ActivityPagesC();
+			ClientRules();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -226,6 +227,7 @@ namespace GameServer
 			c.energy = p.Energy;
 			c.stamina = p.Stamina;
 			c.viplevel = p.VipLevel;
+			c.vipexp = p.VipExp;
 			c.currentTime = now;
 			c.lastStaminaUseTime = now;
 			foreach (Player.Weapon w in p.Weapons)
@@ -285,6 +287,7 @@ namespace GameServer
 			c.arena.retinueFormation.AddRange(p.ArenaFormation == null ? c.retinueFormation : Formation(p.ArenaFormation));
 			c.arena.rank = p.ArenaRank;
 			c.arenaToken = p.ArenaToken;
+			c.damageToken = p.DamageToken;
 			foreach (Player.Opponent o in p.Opponents)
 			{
 				c.arena.opponents.Add(BuildOpponent(o));
