@@ -30,6 +30,7 @@ static class Scenes
 		RegisterBeliefParts();
 		RegisterEnchantParts();
 		RegisterActivityPagesParts();
+		RegisterPrefabGapParts();
 	}
 
 	// The wanted bosses' screen: its four tabs (item1 the wanted list, item2 the shared bosses,
@@ -292,7 +293,7 @@ static class Scenes
 		{
 			TimeLimitAwesomeHeroDrawCardRewardRoot reward = (TimeLimitAwesomeHeroDrawCardRewardRoot)c;
 			reward.shopRewardItems = Row<ShopRewardItem>(reward.gameObject, "shopRewardItem", 11);
-			foreach (ShopRewardItem item in reward.shopRewardItems) item.gameObject.AddComponent<Animation>();
+			FlyInAnimations(reward.shopRewardItems);
 			reward.singleDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "singleDrawEffect", 1);
 			reward.tenDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "tenDrawEffect", 1);
 		});
@@ -381,7 +382,7 @@ static class Scenes
 		GameObject global = new GameObject("Global");
 		global.AddComponent<GameMain>();
 		global.AddComponent<NetworkSys>();
-		global.AddComponent<TutorialManager>();
+		BindHintGuides(global.AddComponent<TutorialManager>());
 		global.AddComponent<GameTimeManager>();
 		global.AddComponent<NoticeManager>();
 		global.AddComponent<UpdateRarityShinningEffect>();
@@ -647,6 +648,7 @@ static class Scenes
 		});
 		Engine.RegisterPrefabPart(typeof(EntourageDetailPanel), c =>
 		{
+			HidePanels(c);
 			EntourageDetailPanel detail = (EntourageDetailPanel)c;
 			detail.gemSlots = Row<EntourageDetailGemSlot>(detail.gameObject, "gemSlot", 4);
 			for (int i = 0; i < 4; i++) detail.gemSlots[i].gemSlotNo = i;
@@ -704,7 +706,7 @@ static class Scenes
 		{
 			ShopRewardRoot reward = (ShopRewardRoot)c;
 			reward.shopRewardItems = Row<ShopRewardItem>(reward.gameObject, "shopRewardItem", 11);
-			foreach (ShopRewardItem item in reward.shopRewardItems) item.gameObject.AddComponent<Animation>();
+			FlyInAnimations(reward.shopRewardItems);
 			reward.singleDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "singleDrawEffect", 1);
 			reward.tenDrawEffectParticleSystems = Row<ParticleSystem>(reward.gameObject, "tenDrawEffect", 1);
 		});
@@ -717,11 +719,12 @@ static class Scenes
 		});
 	}
 
-	// A screen's panels and pop-ups, hidden until it shows them.
-	static void HidePanels(Component c)
+	// A screen's panels and pop-ups, hidden until it shows them (less those its prefab hasn't).
+	static void HidePanels(Component c, params string[] absent)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
+			if (System.Array.IndexOf(absent, f.Name) >= 0) continue;
 			bool panel = (f.Name.StartsWith("the") && (IsPanel(f.Name) || IsPanel(f.FieldType.Name))) || f.Name.EndsWith("PanelGO") || f.Name.EndsWith("PanelKai");
 			bool component = typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract;
 			if (!panel || (f.FieldType != typeof(GameObject) && !component)) continue;
@@ -782,15 +785,52 @@ static class Scenes
 		}
 	}
 
+	// The guide prefabs without a script of their own (GuideConfig's hint steps): a hint whose
+	// button the prefab binds to the tutorial manager's OnTutorialStep, as the player taps it.
+	static readonly int[] HintGuides = { 1201, 1501, 1901, 2201, 2301, 2401, 2501, 2701, 2801, 2901, 3001, 3301, 4201, 20101, 20201, 310101, 440101 };
+
+	static void BindHintGuides(TutorialManager tutorial)
+	{
+		foreach (int id in HintGuides)
+		{
+			GameObject prefab = Resources.Load(GameDefine.UIGuidePath + "Guide_" + id) as GameObject;
+			EventDelegate.Set(prefab.GetComponent<UIButton>().onClick, tutorial.OnTutorialStep);
+		}
+	}
+
 	// The battle screen's prefab (UIBattle) and the level select's: their panels and pop-ups (as on
 	// the main screen, and the ...PanelGO roots of the timed battles) hidden until shown; the
 	// player's HUD has the five skill slots of the formation and a level-up spot for each.
 	static void RegisterBattleParts()
 	{
-		Engine.RegisterPrefabPart(typeof(BattleManager), HidePanels);
-		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), HidePanels);
-		// The loader wrapper of the one panel the main screen loads itself: the chapter's stage select.
-		Engine.RegisterPrefabPart(typeof(UIMainLoadedPanel), c => ((UIMainLoadedPanel)c).targetPanel = Child(c.gameObject, "SmallLevelSelectPanel").AddComponent<LevelSelectPanel>().gameObject);
+		Engine.RegisterPrefabPart(typeof(BattleManager), c =>
+		{
+			HidePanels(c);
+			// The battle's interface root draws through its own UI camera.
+			GameObject uiCamera = Child(c.gameObject, "Camera");
+			uiCamera.AddComponent<Camera>().orthographic = true;
+			uiCamera.AddComponent<UICamera>();
+		});
+		// The level select's star rewards are its three chests and their pop-up (the Kai, where the
+		// claim's answer shows its rewards); the older list of them (theStarNumRewardPanel, opened
+		// by OnStarRewardBtnClicked) isn't in the prefab: nothing tells it a claim's answer, and
+		// the count its top-right button showed is worked out and left unused.
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), c => HidePanels(c, "theStarNumRewardPanel"));
+		Engine.LeaveEmpty(typeof(LevelSelectPanel), "theStarNumRewardPanel");
+		// The loader wrapper of a panel the main screen loads itself (UIMain.GetHelp: the chapter's
+		// stage select when first shown, and every listed panel again after a battle has released
+		// them) holds that panel, named as its prefab, with the script its list names.
+		Engine.RegisterPrefabPart(typeof(UIMainLoadedPanel), c =>
+		{
+			string prefab = c.gameObject.name.Replace("(Clone)", "");
+			foreach (UIMain.UIMainPanelHelper helper in UIMain.Instance.uiMainPanelHelperList)
+			{
+				System.Type type = typeof(UIMain).Assembly.GetType(helper.typeName);
+				if (!helper.prefabPath.EndsWith("/" + prefab) || type == null) continue;
+				((UIMainLoadedPanel)c).targetPanel = Child(c.gameObject, prefab).AddComponent(type).gameObject;
+				return;
+			}
+		});
 		Engine.RegisterPrefabPart(typeof(PlayerHUD), c =>
 		{
 			PlayerHUD hud = (PlayerHUD)c;
@@ -813,10 +853,15 @@ static class Scenes
 			hud.bottomBtnSelectedVersion = Objects(hud.gameObject, "bottomBtnSelected", 3);
 		});
 		Engine.RegisterPrefabPart(typeof(BossHUD), c => ((BossHUD)c).bossSkillHUDs = Row<BossSkillHUD>(c.gameObject, "bossSkillHUD", 4));
-		Engine.RegisterPrefabPart(typeof(EnemyController), c => ((EnemyController)c).borderEffectTextures = Row<UITexture>(c.gameObject, "borderEffect", 2));
+		// The enemy also holds the socket its skill hit effects play at ("Fx_Body" in the skill
+		// effect table).
+		Engine.RegisterPrefabPart(typeof(EnemyController), c =>
+		{
+			((EnemyController)c).borderEffectTextures = Row<UITexture>(c.gameObject, "borderEffect", 2);
+			Child(c.gameObject, "Fx-Body");
+		});
 		// The level select: five rank buttons a page, each with its label, icon, selected mark, lock
-		// and clear mark; a boss stage's three stars (lit and grey) and four drops; the three star
-		// rewards of a big stage (reward numbers 1 to 3).
+		// and clear mark; a boss stage's three stars (lit and grey) and four drops.
 		Engine.RegisterPrefabPart(typeof(LevelSelectPanelLevelDifficultSelectRoot), c =>
 		{
 			LevelSelectPanelLevelDifficultSelectRoot root = (LevelSelectPanelLevelDifficultSelectRoot)c;
@@ -855,24 +900,74 @@ static class Scenes
 			panel.grayStars = Objects(panel.gameObject, "grayStar", 3);
 			panel.dropItems = Row<GeneralItem>(panel.gameObject, "dropItem", 4);
 		});
-		Engine.RegisterPrefabPart(typeof(LevelSelectPanelStarNumRewardPanel), c =>
-		{
-			LevelSelectPanelStarNumRewardPanel panel = (LevelSelectPanelStarNumRewardPanel)c;
-			panel.theRewardProps = Row<LevelSelectPanelStarNumRewardProp>(c.gameObject, "reward", 3);
-			for (int i = 0; i < 3; i++) panel.theRewardProps[i].rewardNo = i + 1;
-		});
 		Engine.RegisterPrefabPart(typeof(BattleResultPanel), c =>
 		{
 			BattleResultPanel panel = (BattleResultPanel)c;
-			panel.shinningStars = Objects(panel.gameObject, "star", 3);
-			panel.resultRankInfos = Objects(panel.gameObject, "resultRank", 3);
-			panel.resultRankInfoForDModes = Objects(panel.gameObject, "resultRankDMode", 3);
+			panel.shinningStars = Sprites(panel.gameObject, "star", 3, "ResultStar");
+			panel.resultRankInfos = Sprites(panel.gameObject, "resultRank", 3, "ResultRank");
+			panel.resultRankInfoForDModes = Sprites(panel.gameObject, "resultRankDMode", 3, "ResultRankDMode");
 			// Its two animations, each ending in the event that moves the panel on (the rewards
 			// shown, then the panel closable).
 			panel.gameObject.AddComponent<Animation>().clip = Clip("BattleResult", "OnAnimationFinished");
 			panel.secondPartAnimation = panel.gameObject.AddComponent<Animation>();
 			panel.secondPartAnimation.clip = Clip("BattleResultSecondPart", "OnSecondAnimationFinished");
 		});
+	}
+
+	// The parts the scripts wait for that the prefabs above left out. The number labels that grow
+	// (NumGrowAnimationManager) play their animation, which swaps the text in midway and ends by
+	// telling the script; the retinue detail's star mark and resonance pop-ups list the ten
+	// formation slots; a goal row (achievements, daily tasks) has three reward slots; a mail row's
+	// marks (unread, read, attachment) are sprites; the got-a-whole-card box closes on a tap on its
+	// background (HideThePropPanel, which hides the box and lets a paused draw reveal go on).
+	static void RegisterPrefabGapParts()
+	{
+		Engine.RegisterPrefabPart(typeof(NumGrowAnimationManager), c =>
+		{
+			AnimationClip grow = Clip("NumGrow", "ChangeLabel");
+			grow.AddEvent(new AnimationEvent { functionName = "OnAnimationFinished" });
+			c.gameObject.AddComponent<Animation>().clip = grow;
+		});
+		Engine.RegisterPrefabPart(typeof(RetinueDetailStarMarkPopUp), c => ((RetinueDetailStarMarkPopUp)c).propArray = Row<EquipmentOrReinueSOrRSlotProp>(c.gameObject, "slot", 10));
+		Engine.RegisterPrefabPart(typeof(RetinueDetailResonancePopUp), c => ((RetinueDetailResonancePopUp)c).propArray = Row<EquipmentOrReinueSOrRSlotProp>(c.gameObject, "slot", 10));
+		Engine.RegisterPrefabPart(typeof(TargetProgressProp), c => ((TargetProgressProp)c).rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 3));
+		Engine.RegisterPrefabPart(typeof(MailBoxMailProp), c =>
+		{
+			MailBoxMailProp mail = (MailBoxMailProp)c;
+			mail.unreadMark = Child(c.gameObject, "unreadMark");
+			mail.unreadMark.AddComponent<UISprite>().spriteName = "MailUnread";
+			mail.readMark = Child(c.gameObject, "readMark");
+			mail.readMark.AddComponent<UISprite>().spriteName = "MailRead";
+			mail.attachmentMark = Child(c.gameObject, "attachmentMark");
+			mail.attachmentMark.AddComponent<UISprite>().spriteName = "MailAttachment";
+		});
+		Engine.RegisterPrefabPart(typeof(GetEntireEquipOrRetinuePanel), c =>
+		{
+			GameObject background = Child(c.gameObject, "closeBg");
+			background.AddComponent<BoxCollider>();
+			background.AddComponent<HideThePropPanel>().theEntireCardInfoObj = c.gameObject;
+		});
+	}
+
+	// A draw's reward slots, each with its showing animation; a ten-draw's slots (all but the first,
+	// the single draw's) end theirs with the event that reveals the next
+	// (ShopRewardItemAnimationFinished.OnAnimationFinished).
+	static void FlyInAnimations(ShopRewardItem[] items)
+	{
+		items[0].gameObject.AddComponent<Animation>();
+		for (int i = 1; i < items.Length; i++)
+		{
+			items[i].gameObject.AddComponent<ShopRewardItemAnimationFinished>();
+			items[i].gameObject.AddComponent<Animation>().clip = Clip("ShopRewardItemFly", "OnAnimationFinished");
+		}
+	}
+
+	// Objects showing a sprite each (both named with their number from 1).
+	static GameObject[] Sprites(GameObject parent, string name, int count, string sprite)
+	{
+		GameObject[] row = Objects(parent, name, count);
+		for (int i = 0; i < count; i++) row[i].AddComponent<UISprite>().spriteName = sprite + (i + 1);
+		return row;
 	}
 
 	// Later entries to the main screen re-show the kept UIMain.
