@@ -64,7 +64,7 @@ public class ArenaPanel : MonoBehaviour
     /// </summary>
     public void OnStartArenaResult(C_StartArenaResponse result)
     {
-        RefreshScreen();
+        Refresh();
         UIMain.Instance.theBattleSimulationPanel.PopUp(result.isWin, result.battleInfo, result.rewardItems);
     }
 

@@ -92,6 +92,10 @@ namespace GameServer
 			public int Level { get; set; } = 1;
 			public int Rank { get; set; }
 			public double BattlePower { get; set; }
+			// The arena formation (slot by slot) and the results the rankings list, by list
+			// ("ladder", "wanted", "survivor", "guildBoss", "skill", "heroDraw").
+			public List<Retinue> Retinues { get; set; } = new List<Retinue>();
+			public Dictionary<string, double> Scores { get; set; } = new Dictionary<string, double>();
 		}
 
 		public class Union
@@ -156,11 +160,10 @@ namespace GameServer
 		public List<Dictionary<int, double>> SignRewards { get; set; } = new List<Dictionary<int, double>>();
 		// Talents: the points left, the talents there are to learn (in turn), the points learning
 		// the next one costs while owning 0, 1, 2 ... (TalentCreateConfig); raising a talent from
-		// level L costs L points (TalentLevelConfig). A reborn gives RebornTalentPoints[reborns].
+		// level L costs L points (TalentLevelConfig).
 		public long TalentPoints { get; set; }
 		public List<int> TalentIds { get; set; } = new List<int>();
 		public List<int> TalentCreateCosts { get; set; } = new List<int>();
-		public List<long> RebornTalentPoints { get; set; } = new List<long>();
 		public List<Talent> Talents { get; set; } = new List<Talent>();
 		// The rune mana composing a rune spends.
 		public double RuneMana { get; set; }

@@ -35,7 +35,7 @@ namespace GameServer
 			{
 				r.hitNum = sSkillBestHits;
 				r.damage = sSkillBestDamage;
-				r.curRank = sSkillBestDamage > 0 ? 1 : 0;
+				r.curRank = OwnRank(s.Player, "skill");
 			});
 			Answer<Nothing, SkillBattleBeginResponseProto>(MsgType.C2S_SKILL_BATTLE_BEGIN, MsgType.S2C_SKILL_BATTLE_BEGIN, (s, q, r) =>
 			{
@@ -56,7 +56,7 @@ namespace GameServer
 				}
 				r.hitNum = sSkillBestHits;
 				r.damage = sSkillBestDamage;
-				r.rank = sSkillBestDamage > 0 ? 1 : 0;
+				r.rank = OwnRank(s.Player, "skill");
 			});
 			// The secret place: a run starts on floor 1 (floor 0: none going) and takes a try; a
 			// floor beaten pays its gem essence and leads to the next.

@@ -79,6 +79,7 @@ namespace GameServer
 			Answer<GuildBossEndBattleRequestProto, GuildBossEndBattleResponseProto>(MsgType.C2S_GUILDBOSS_END, MsgType.S2C_GUILDBOSS_END, (s, q, r) =>
 			{
 				sGuildBossChallengeTimes--;
+				sGuildBossDamage += q.damage;
 				r.newDamage = q.damage;
 				r.contributionPoints = GuildBossMarks(q.damage);
 				r.challengeTimes = sGuildBossChallengeTimes;

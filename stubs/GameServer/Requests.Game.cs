@@ -378,6 +378,7 @@ namespace GameServer
 					r.rank = x.Rank;
 					r.raise = x.Star;
 				}
+				SendArenaPower(s);
 			});
 			// A rank for gold once every rune slot holds a rune; the runes go with it.
 			Answer<IntIntIntProto, RetinueRankUpResponseProto>(MsgType.C2S_RETINUE_RANKUP, MsgType.S2C_RETINUE_RANKUP, (s, q, r) =>
@@ -399,28 +400,36 @@ namespace GameServer
 					r.rank = x.Rank;
 					r.raise = x.Star;
 				}
+				SendArenaPower(s);
 			});
-			// A star (type 1), or as many as the stock pays for (type 0, at most ten), each for the
-			// cracks (40000 + id) and raise stones (50003) of EntourageRaiseConfig's row of the
-			// star it starts from: 10 and 5 for each star above the first.
+			// A star (type 1), or as many as the stock pays for (type 0), each for the cracks
+			// (EntourageConfig's RelatedCrackNumID) and raise stones (50003) that EntourageRaiseConfig's
+			// row of the star it starts from names, once the player has its reborns; refused when the
+			// star it reaches has no row.
 			Answer<IntIntIntProto, RetinueStarUpResponseProto>(MsgType.C2S_RETINUE_STARUP, MsgType.S2C_RETINUE_STARUP, (s, q, r) =>
 			{
 				Player.Retinue x = s.Player.GetRetinue(q.intValue1);
+				m.EntourageConfig config = x == null ? null : Configs.Rows<m.EntourageConfig>("EntourageConfig").Find(c => c.ID == x.Id);
+				List<m.EntourageRaiseConfig> rows = Configs.Rows<m.EntourageRaiseConfig>("EntourageRaiseConfig");
 				r.id = q.intValue1;
 				r.result = FAILED;
-				for (int i = 0; x != null && i < (q.intValue3 == 1 ? 1 : 10); i++)
+				while (config != null)
 				{
-					int cracks = 10 * (x.Star - 1);
-					int stones = 5 * (x.Star - 1);
-					if (s.Player.Count(40000 + x.Id) < cracks || s.Player.Count(50003) < stones)
+					m.EntourageRaiseConfig row = rows.Find(c => c.RaiseID == x.Star);
+					if (row == null || !rows.Exists(c => c.RaiseID == x.Star + 1) || s.Player.Reborns < row.NeedPlayerRebornTimes
+						|| s.Player.Count(config.RelatedCrackNumID) < row.CrackNumNeeded || s.Player.Count(50003) < row.RaiseStoneNum)
 					{
 						break;
 					}
-					s.Spend(40000 + x.Id, cracks);
-					s.Spend(50003, stones);
+					s.Spend(config.RelatedCrackNumID, row.CrackNumNeeded);
+					s.Spend(50003, row.RaiseStoneNum);
 					x.Star++;
 					r.deltaRaise++;
 					r.result = 0;
+					if (q.intValue3 == 1)
+					{
+						break;
+					}
 				}
 				if (x != null)
 				{
@@ -428,6 +437,7 @@ namespace GameServer
 					r.rank = x.Rank;
 					r.raise = x.Star;
 				}
+				SendArenaPower(s);
 			});
 			// Into a formation slot; a retinue already in another slot leaves it.
 			Answer<IntIntProto, RetinueInBattleResponseProto>(MsgType.C2S_RETINUE_IN_BATTLE, MsgType.S2C_RETINUE_INBATTLE, (s, q, r) =>
@@ -438,6 +448,9 @@ namespace GameServer
 					formation.Add(0);
 				}
 				int old = formation.IndexOf(q.intValue2);
+				// The client sets the second slot too: without a swap it names the same slot again.
+				r.secondFormation = q.intValue1;
+				r.secondId = q.intValue2;
 				if (old >= 0 && q.intValue2 != 0)
 				{
 					formation[old] = formation[q.intValue1];
@@ -447,6 +460,7 @@ namespace GameServer
 				formation[q.intValue1] = q.intValue2;
 				r.formation = q.intValue1;
 				r.id = q.intValue2;
+				SendArenaPower(s);
 			});
 			// Each empty rune slot takes a rune the player holds (items 59001 and up), the lowest first.
 			Answer<IntIntProto, RetinueInlayOneKeyResponseProto>(MsgType.C2S_RETINUE_INLAY_ONEKEY, MsgType.S2C_RETINUE_INLAY_ONEKEY, (s, q, r) =>
@@ -593,23 +607,23 @@ namespace GameServer
 				s.Player.Mails.RemoveAll(m => m.Read && (m.Gotten || m.Rewards.Count == 0));
 				r.intValue1 = q.value;
 			});
-			// Reborn: 10 reborn stones (50002) raise the level cap (the client checks level >= reborns *
-			// 100) and give the reborn's talent points.
+			// Reborn: RebornConfig's row of the reborns done names the reborn stones (50002) it takes
+			// and the talent points it gives, as the reborn screen shows them; the level it needs is
+			// the client's, (reborns + 1) * 100. No row, no reborn.
 			Answer<IntValueProto, RebornsResponseProto>(MsgType.C2S_HUMAN_REBORN, MsgType.S2C_HUMAN_REBORN_CHANGE, (s, q, r) =>
 			{
-				if (!s.Spend(50002, 10))
+				Player p = s.Player;
+				m.RebornConfig row = Configs.Rows<m.RebornConfig>("RebornConfig").Find(c => c.RebornTimes == p.Reborns);
+				r.reborns = p.Reborns;
+				if (row == null || p.Level < (p.Reborns + 1) * 100 || !s.Spend(50002, row.NeedRebornStoneNum))
 				{
 					r.result = FAILED;
-					r.reborns = s.Player.Reborns;
 					return;
 				}
-				Player p = s.Player;
-				if (p.Reborns < p.RebornTalentPoints.Count)
-				{
-					p.TalentPoints += p.RebornTalentPoints[p.Reborns];
-				}
+				p.TalentPoints += row.TalentPt;
 				p.Reborns++;
 				r.reborns = p.Reborns;
+				SendTalentChange(s);
 			});
 			// Recharge is not there: orders stay unpaid.
 			On<IntIntProto>(MsgType.C2S_ORDER_CREATE, (s, q) => Unpaid(s));
@@ -633,26 +647,13 @@ namespace GameServer
 			s.Send(MsgType.S2C_Error_String, new StringValueProto { value = "充值未开放：订单未支付" });
 		}
 
-		// ---- chat, friends, ranks ----
+		// ---- chat ----
 
 		private static void Social()
 		{
 			// The sender shows its own message once the send is confirmed; the others (none here)
 			// would get it as S2C_NEW_CHAT.
 			On<SendChatRequestProto>(MsgType.C2S_SEND_CHAT, (s, q) => s.Send(MsgType.S2C_SEND_CHAT, new SendChatResponseProto()));
-			// The one player is the whole rank list.
-			Answer<IntValueProto, RankListResponseProto>(MsgType.C2S_RANKLIST, MsgType.S2C_RANKLIST, (s, q, r) =>
-			{
-				RankListDetailProto me = Proto.New<RankListDetailProto>();
-				me.rank = 1;
-				me.playerId = s.Player.Id;
-				me.playerName = s.Player.Name;
-				me.playerLevel = s.Player.Level;
-				me.reborns = s.Player.Reborns;
-				me.isMale = s.Player.IsMale;
-				r.rankType = q.value;
-				r.details.Add(me);
-			});
 		}
 
 		/// <summary>

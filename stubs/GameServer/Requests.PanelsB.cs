@@ -343,6 +343,7 @@ namespace GameServer
 				draw.rareItem = Item(40301, 1);
 				FillHeroDraw(draw);
 				s.Send(MsgType.S2C_ACTIVITY_RETINUE_INFO, draw);
+				SendHeroDrawRanking(s);
 				return;
 			}
 			if (type == 14 && mainId == LotteryMainId)

@@ -419,6 +419,7 @@ namespace GameServer
 				}
 				p.ArenaFormation = formation;
 				r.retinueFormationList.AddRange(Formation(formation));
+				SendArenaPower(s);
 			});
 		}
 

@@ -264,7 +264,7 @@ namespace GameServer
 		private static void FillHeroDraw(ActivityRetinueResponseProto info)
 		{
 			info.score = sHeroScore;
-			info.rank = 1;
+			info.rank = OwnRank(sPlayer, HERO_DRAW_LIST);
 			info.freeDrawTimes = sHeroLastFreeDraw;
 			info.coolDownDrawTime = HeroFreeCoolDown;
 			info.nextScoreNeeded = Math.Max(0, HeroNextGrade - sHeroScore);
@@ -303,7 +303,8 @@ namespace GameServer
 				}
 				sHeroScore += HeroDrawScore * times;
 				r.score = sHeroScore;
-				r.rank = 1;
+				r.rank = OwnRank(s.Player, HERO_DRAW_LIST);
+				SendHeroDrawRanking(s);
 				r.lastFreeDrawTime = sHeroLastFreeDraw;
 				r.singleDrawDiamondCost = 50;
 				r.nextTenDrawDiamondCost = 450;

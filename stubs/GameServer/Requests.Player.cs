@@ -142,5 +142,16 @@ namespace GameServer
 				c.talentSkillSystem.Add(page);
 			}
 		}
+
+		/// <summary>
+		/// Both pages' points left and the points earned (S2C_TAlENT_CHANGe), as AddTalents counts them.
+		/// </summary>
+		private static void SendTalentChange(Session s)
+		{
+			Player p = s.Player;
+			long total = p.TalentPoints + TalentsCost(p, p.Talents);
+			long idle = total - TalentsCost(p, p.IdleTalents);
+			s.Send(MsgType.S2C_TAlENT_CHANGe, new TalentChangeProto { firstTabRemain = p.TalentTab == 1 ? p.TalentPoints : idle, sencondTabRemain = p.TalentTab == 2 ? p.TalentPoints : idle, humanTalent = total });
+		}
 	}
 }

@@ -26,39 +26,6 @@ namespace GameServer
 				s.Send(MsgType.S2C_MAIL_LIST, list);
 			});
 
-			// The arena: a fight with an opponent is won when the player's battle power is not the
-			// lower; a win takes the opponent's rank if it is better (the opponent takes the player's) and gives
-			// arena tokens.
-			Answer<IntValueProto, StartArenaResponseProto>(MsgType.C2S_START_ARENA, MsgType.S2C_START_ARENA, (s, q, r) =>
-			{
-				Player p = s.Player;
-				Player.Opponent opponent = p.Opponents.Find(o => o.Id == q.value);
-				if (opponent == null || p.ArenaBattleTimes >= 5)
-				{
-					r.result = FAILED;
-					return;
-				}
-				p.ArenaBattleTimes++;
-				r.isWin = p.BattlePower >= opponent.BattlePower;
-				if (r.isWin)
-				{
-					if (p.ArenaRank == 0 || opponent.Rank < p.ArenaRank)
-					{
-						int old = p.ArenaRank;
-						p.ArenaRank = opponent.Rank;
-						opponent.Rank = old;
-					}
-					p.ArenaToken += ArenaWinTokens;
-					s.Send(MsgType.S2C_ARENAATOKEN, new ArenaTokenChangeProto { arenaToken = p.ArenaToken });
-				}
-				r.rank = p.ArenaRank;
-				r.battleTimes = p.ArenaBattleTimes;
-				foreach (Player.Opponent o in p.Opponents)
-				{
-					r.opponents.Add(BuildOpponent(o));
-				}
-				r.battleInfo = ArenaBattle(p.BattlePower, opponent.BattlePower);
-			});
 			Answer<Nothing, CurrentOpponentResponseProto>(MsgType.C2S_CURRENT_OPPONENT, MsgType.S2C_CURRENT_OPPONENT, (s, q, r) =>
 			{
 				foreach (Player.Opponent o in s.Player.Opponents)
@@ -339,10 +306,11 @@ namespace GameServer
 			r.isMale = o.IsMale;
 			r.lv = o.Level;
 			r.rank = o.Rank;
-			r.battlePower = o.BattlePower;
+			r.battlePower = ArenaPower(o);
 			r.isReal = true;
 			r.hp = o.BattlePower * 10;
 			r.clickDamage = o.BattlePower;
+			r.retinueInfo.AddRange(ArenaRetinueInfos(o.Retinues));
 			return r;
 		}
 

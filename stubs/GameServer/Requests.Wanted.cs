@@ -134,6 +134,7 @@ namespace GameServer
 				Player p = s.Player;
 				double damage = Math.Max(0, q.startHp - q.curHp);
 				boss.CurHp = Math.Max(0, boss.CurHp - damage);
+				sWantedDamage += damage;
 				boss.IsAttack = true;
 				r.newDamage = damage;
 				r.attackReward = WantedReward(s, 1, 10 * boss.Level * sWantedBattleType);

@@ -45,6 +45,7 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			ArenaAndRankings();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -181,6 +182,7 @@ namespace GameServer
 			{
 				s.Player.BattlePower = q.value;
 				s.Send(MsgType.S2C_ACHIEVEMENT_POWER_CHANGE, new LongValueProto { value = q.value });
+				SendArenaPower(s);
 			});
 		}
 
@@ -203,6 +205,7 @@ namespace GameServer
 			s.Send(MsgType.S2C_LOGIN_BOSS, Proto.New<BossListDetailProto>());
 			s.Send(MsgType.S2C_LOGIN_PVP, Proto.New<PvPBriefProto>());
 			s.Send(MsgType.S2C_LOGIN_EXTRA, Proto.New<EnterGameCharExtraProto>());
+			SendArenaPower(s);
 			s.StartRealTime();
 		}
 
