@@ -123,11 +123,13 @@ public class FightTests
 		double damage = GameRun.Number(end, "UIBattle(Clone)/theBossHUD/skillDamageLabel");
 		double hits = GameRun.Number(end, "UIBattle(Clone)/theBossHUD/skillClickNumLabel");
 		Assert.True(damage > 0 && hits > 0);
-		// The server keeps it as the best fight, first of the ranking; the screen shows it.
+		// The server keeps it as the best fight, second of the ranking behind 铁壁's 30,000
+		// (player.json); the screen shows it.
 		string back = GameRun.Screen(output, 3);
 		Assert.Equal(damage, GameRun.Number(back, "UIMain/theSkillBattlePanel/maxDamageLabel"));
 		Assert.Equal(hits, GameRun.Number(back, "UIMain/theSkillBattlePanel/maxClickNumLabel"));
-		Assert.Contains("UIMain/theSkillBattlePanel/myRankingLabel  \"1\"", back);
+		Assert.True(damage < 30000);
+		Assert.Contains("UIMain/theSkillBattlePanel/myRankingLabel  \"2\"", back);
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -1,0 +1,52 @@
+using System.Text.Json.Nodes;
+using Xunit;
+
+// Issue 19: a retinue's stars cost what EntourageRaiseConfig's rows name and wait for their
+// rebirths; a retinue put into a slot without a swap leaves the other slots. Played through the
+// program.
+public class RetinueRuleTests
+{
+	const string Raise = "UIMain/theRetinueRaisePanel/";
+	const string Top = "UIMain/theRetinueDetailPanel/theTopEntourageList/";
+
+	[Fact]
+	public void OneKeyRaiseStopsAtTheRebirthTheConfigAsksAndAPlacedRetinueLeavesTheOtherSlot()
+	{
+		// 40 of 艾琳's cracks, 20 raise stones, and 希尔薇 owned outside the formation.
+		string file = GameRun.PlayerFile(p =>
+			{
+				p["items"]["40301"] = 40;
+				p["items"]["50003"] = 20;
+				p["retinues"].AsArray().Add(JsonNode.Parse("{ \"id\": 311 }"));
+			});
+		string output = GameRun.FromMainScreenAs(file,
+			"click UIMain FadeToRetinueDetailPanelWithTop",
+			"click UIMain/theRetinueDetailPanel OnRaiseupBtnClicked",
+			"screen",
+			"click " + Raise + " OnOneBtnRaiseBtnClicked",
+			"wait 2",
+			"click UIMain/theRankRaisePanel OnConfirmBtnClicked",
+			"screen",
+			"click " + Raise + " OnReturnBtnClicked",
+			"click " + Top + "retinueSlot2 OnClick",
+			"click UIMain/theRetinueDetailPanel OnChangeEntourageBtnClicked",
+			"click UIMain/theRetinueListPanel/itemPropParent/itemPropTemplateRetinueVersion2",
+			"wait 2",
+			"screen");
+
+		// Row 1 is free, row 2 takes 10 cracks and 5 stones, row 3 a rebirth: two stars.
+		Assert.Contains(Raise + "oneBtnRaiseTimesLabel  \"可升2星\"", GameRun.Screen(output, 1));
+		string raised = GameRun.Screen(output, 2);
+		Assert.Contains(Raise + "beforeRetinueDetail/theStarRoot/star3  sprite StarWhite", raised);
+		Assert.DoesNotContain(Raise + "beforeRetinueDetail/theStarRoot/star4", raised);
+		Assert.Contains(Raise + "firstIngrediantNumLabel  \"15/10\"", raised);
+		Assert.Contains(Raise + "secondIngrediantNumLabel  \"30/20\"", raised);
+		Assert.Contains(Raise + "limitOfRebornLabel  \"[FF0000]需要1转\"", raised);
+
+		// 希尔薇 into the second slot: 艾琳 stays in the first.
+		string placed = GameRun.Screen(output, 3);
+		Assert.Contains(Top + "retinueSlot1/retinueIcon  sprite Char_Irene_Portrait", placed);
+		Assert.Contains(Top + "retinueSlot2/retinueIcon  sprite Char_Sylvie_Portrait", placed);
+		Assert.DoesNotContain("Exception", output);
+	}
+}
