@@ -45,6 +45,7 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			ActivityPagesC();
 			ArenaAndRankings();
 		}
 
