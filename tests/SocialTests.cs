@@ -25,7 +25,8 @@ public class SocialTests
 			"screen");
 		Assert.Contains("UIMain/theArenaPanel/opponent1/nameLabel  \"铁壁\"", output);
 		Assert.Contains("UIMain/theArenaPanel/rankLabel  \"未上榜\"", output);
-		// Battle power 100 beats 50: the third place, one fight of five spent, 10 tokens.
+		// Arena power 106 (100 and two level-1 retinues) beats 50: the third place, one fight of five
+		// spent, 10 tokens.
 		Assert.Contains("UIMain/theArenaPanel/rankLabel  \"3\"", output);
 		Assert.Contains("UIMain/theArenaPanel/battleTimesLabel  \"还剩次数4/5\"", output);
 		Assert.Contains("UIMain/theArenaPanel/arenaTokenLabel  \"10\"", output);
