@@ -46,6 +46,7 @@ namespace GameServer
 			PlainA();
 			Enchant();
 			ActivityPagesC();
+			ClientRules();
 			ArenaAndRankings();
 		}
 
@@ -227,6 +228,7 @@ namespace GameServer
 			c.energy = p.Energy;
 			c.stamina = p.Stamina;
 			c.viplevel = p.VipLevel;
+			c.vipexp = p.VipExp;
 			c.currentTime = now;
 			c.lastStaminaUseTime = now;
 			foreach (Player.Weapon w in p.Weapons)
@@ -280,12 +282,14 @@ namespace GameServer
 			c.stagehangup.currentHangUpTime = p.HangUpStart;
 			c.rulemana = p.RuneMana;
 			c.guide.values.AddRange(p.Guides);
+			AddStarMarkAndResonance(p, c);
 			AddTalents(p, c);
 			AddRules(p, c);
 			// The arena formation starts as the main one.
 			c.arena.retinueFormation.AddRange(p.ArenaFormation == null ? c.retinueFormation : Formation(p.ArenaFormation));
 			c.arena.rank = p.ArenaRank;
 			c.arenaToken = p.ArenaToken;
+			c.damageToken = p.DamageToken;
 			foreach (Player.Opponent o in p.Opponents)
 			{
 				c.arena.opponents.Add(BuildOpponent(o));
