@@ -695,4 +695,7 @@ public static class MsgType
 	public const int C2S_DRAW_ACTIVITY_EQUIP = 10205;
 	public const int C2S_REFRESH_ACTIVITY_EQUIP = 10206;
 	public const int C2S_ACHIEVEMENT_GET_INFO = 10207;
+	public const int C2S_SEVENDAYSTARGET_GET_INFO = 10208;
+	public const int C2S_TIMESTARGET_GET_INFO = 10209;
+	public const int C2S_ENTER_ALCHEMY = 10210;
 }

@@ -334,6 +334,15 @@ public class NetSender
 		SendInt(MsgType.C2S_ACHIEVEMENT_GET_REWARD, achievementID);
 	}
 
+	/// <summary>
+	/// The seven-day targets, answered with the store (S2C_SEVENDAYSSTORE_GET_INFO) and then
+	/// S2C_SEVENDAYSTARGET_GET_INFO, which opens their screen.
+	/// </summary>
+	public void SEND_SEVENDAYSTARGET_GET_INFO()
+	{
+		Send(MsgType.C2S_SEVENDAYSTARGET_GET_INFO);
+	}
+
 	public void SEND_SEVENDAYSTARGET_GET_REWARD(int targetID)
 	{
 		SendInt(MsgType.C2S_SEVENDAYSTARGET_GET_REWARD, targetID);
@@ -417,6 +426,14 @@ public class NetSender
 	public void SendWishRank()
 	{
 		Send(MsgType.C2S_WISH_RANK);
+	}
+
+	/// <summary>
+	/// The age's three target lists, answered with S2C_TIMESTARGET_GET_INFO, which opens their screen.
+	/// </summary>
+	public void SEND_TIMESTARGET_GET_INFO()
+	{
+		Send(MsgType.C2S_TIMESTARGET_GET_INFO);
 	}
 
 	public void Send_TimesTarget_GetReward(int type, int id)
@@ -731,6 +748,14 @@ public class NetSender
 	public void SEND_WEAPONENCHANT_ALLREFRESH(int weaponID)
 	{
 		SendInt(MsgType.C2S_WEAPONENCHANT_ALLREFRESH, weaponID);
+	}
+
+	/// <summary>
+	/// The alchemy's formulas, answered with S2C_ENTER_ALCHEMY, which opens its screen.
+	/// </summary>
+	public void SEND_ENTER_ALCHEMY()
+	{
+		Send(MsgType.C2S_ENTER_ALCHEMY);
 	}
 
 	public void SEND_ALCHEMY(int weaponID, int formulaID)

@@ -29,6 +29,7 @@ static class Scenes
 		RegisterWantedParts();
 		RegisterBeliefParts();
 		RegisterEnchantParts();
+		RegisterMainEntryParts();
 	}
 
 	// The wanted bosses' screen: its four tabs (item1 the wanted list, item2 the shared bosses,
@@ -462,8 +463,28 @@ static class Scenes
 		// the button from the server's function version 5.
 		ui.preachingBtn = Child(ui.gameObject, "preachingBtn");
 		EventDelegate.Add(ui.preachingBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.PreachingState));
-		// enchant: the button carries the guide script that opens the enchant screen.
-		Child(ui.gameObject, "enchantBtn").AddComponent<Guide_109>();
+		// enchant: the button carries the guide script that opens the enchant screen while its guide
+		// shows, and opens it itself otherwise.
+		GameObject enchantBtn = Child(ui.gameObject, "enchantBtn");
+		enchantBtn.AddComponent<Guide_109>();
+		EventDelegate.Add(enchantBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.EnchantState));
+		// The seven-day and age targets and the alchemy ask for their screens' info (UIMain shows
+		// the one of the two target buttons that fits the day, the alchemy's from function version
+		// 5, its icon the age's); the first charge's two looks open its pop-up; the smithy's smelt
+		// screen opens as it is, the package with every item.
+		ui.sevenDayTargetBtn = Child(ui.gameObject, "sevenDayTargetBtn");
+		EventDelegate.Add(ui.sevenDayTargetBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_SEVENDAYSTARGET_GET_INFO());
+		ui.ageBtn = Child(ui.gameObject, "ageBtn");
+		EventDelegate.Add(ui.ageBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_TIMESTARGET_GET_INFO());
+		ui.ageBtnSprite = ui.ageBtn.AddComponent<UISprite>();
+		ui.alchemyBtn = Child(ui.gameObject, "alchemyBtn");
+		EventDelegate.Add(ui.alchemyBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_ENTER_ALCHEMY());
+		ui.firstChargeBtn = Child(ui.gameObject, "firstChargeBtn");
+		EventDelegate.Add(ui.firstChargeBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.FirstChargeRewardState));
+		ui.firstChargeShinningBtn = Child(ui.gameObject, "firstChargeShinningBtn");
+		EventDelegate.Add(ui.firstChargeShinningBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.FirstChargeRewardState));
+		Button(ui.gameObject, "smeltBtn", () => ui.FadeToUIState(UIState.SmeltState));
+		Button(ui.gameObject, "packageBtn", () => ui.FadeToSmeltPanel(false));
 	}
 
 	// The enchant screen's four slots: each slot's enchant text and its selected mark.
@@ -476,6 +497,79 @@ static class Scenes
 			enchant.slotSelectedMarks = new GameObject[4];
 			for (int i = 0; i < 4; i++) enchant.slotSelectedMarks[i] = Child(c.gameObject, "slotSelectedMark" + (i + 1));
 		});
+	}
+
+	// The rows of the screens the main screen's later entries open: the seven-day targets' lists
+	// (targets and store, each in its root) and seven day tabs (a selected and a lock mark each);
+	// the age screen's four alert marks, the roots of its peak list, its personal or server list
+	// and its description, and its four tabs (peak targets, on at the start, personal, server,
+	// description; one group) bound to its toggle root; the target rows' reward slots and claimed
+	// marks; the alchemy's three formulas with their selected marks; the smelt screen's six
+	// picked-item slots.
+	static void RegisterMainEntryParts()
+	{
+		Engine.RegisterPrefabPart(typeof(SevenDayTargetPanel), c =>
+		{
+			SevenDayTargetPanel seven = (SevenDayTargetPanel)c;
+			seven.targetRoot = Child(c.gameObject, "targetRoot");
+			seven.theTargetPropRoot = Child(seven.targetRoot, "theTargetPropRoot").AddComponent<UICustomPropRoot>();
+			seven.storeRoot = Child(c.gameObject, "storeRoot");
+			seven.theStorePropRoot = Child(seven.storeRoot, "theStorePropRoot").AddComponent<UICustomPropRoot>();
+			UISprite[] selected = Row<UISprite>(c.gameObject, "dayTabSelectedMark", 7);
+			UISprite[] locked = Row<UISprite>(c.gameObject, "dayTabLockedMark", 7);
+			seven.dayTabSelectedMarks = new GameObject[7];
+			seven.dayTabLockedMarks = new GameObject[7];
+			for (int i = 0; i < 7; i++)
+			{
+				selected[i].spriteName = "DayTabSelected";
+				locked[i].spriteName = "DayTabLocked";
+				seven.dayTabSelectedMarks[i] = selected[i].gameObject;
+				seven.dayTabLockedMarks[i] = locked[i].gameObject;
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(AgePanel), c =>
+		{
+			AgePanel age = (AgePanel)c;
+			age.fourAlertMarks = Row<SingleAlertMark>(c.gameObject, "alertMark", 4);
+			age.epicTypeRoot = Child(c.gameObject, "epicTypeRoot");
+			age.theEpicTargetPropRoot = Child(age.epicTypeRoot, "theEpicTargetPropRoot").AddComponent<AgePanelEpicTargetPropRoot>();
+			age.listTypeRoot = Child(c.gameObject, "listTypeRoot");
+			age.theListTargetPropRoot = Child(age.listTypeRoot, "theListTargetPropRoot").AddComponent<AgePanelTargetPropRoot>();
+			age.descriptionTypeRoot = Child(c.gameObject, "descriptionTypeRoot");
+			age.descriptionLabel = Child(age.descriptionTypeRoot, "descriptionLabel").AddComponent<UILabel>();
+			AgePanelToggleRoot root = Child(c.gameObject, "toggleRoot").AddComponent<AgePanelToggleRoot>();
+			root.theAgePanel = age;
+			string[] tabs = { "epicTargetToggle", "selfTargetToggle", "serverTargetToggle", "descriptionToggle" };
+			System.Action<bool>[] handlers = { root.OnEpicTargetToggleClicked, root.OnSelfTargetToggleClicked, root.OnServerTargetToggleClicked, root.OnDescriptionToggleClicked };
+			for (int i = 0; i < 4; i++)
+			{
+				UIToggle tab = Child(root.gameObject, tabs[i]).AddComponent<UIToggle>();
+				tab.group = 17;
+				tab.startsActive = i == 0;
+				tab.gameObject.AddComponent<BoxCollider>();
+				System.Action<bool> handler = handlers[i];
+				EventDelegate.Add(tab.onChange, () => handler(UIToggle.current.value));
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(AgePanelTargetProp), c =>
+		{
+			AgePanelTargetProp row = (AgePanelTargetProp)c;
+			row.rewardItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+			row.claimedMarks = Objects(c.gameObject, "claimedMark", 1);
+		});
+		Engine.RegisterPrefabPart(typeof(AgePanelEpicTargetProp), c =>
+		{
+			AgePanelEpicTargetProp row = (AgePanelEpicTargetProp)c;
+			row.rewardItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+			row.claimdMark = Objects(c.gameObject, "claimedMark", 1);
+		});
+		Engine.RegisterPrefabPart(typeof(AlchemyPanel), c =>
+		{
+			AlchemyPanel alchemy = (AlchemyPanel)c;
+			alchemy.formulaSprites = Row<UISprite>(c.gameObject, "formula", 3);
+			alchemy.formulaSelectedMarks = Objects(c.gameObject, "formulaSelectedMark", 3);
+		});
+		Engine.RegisterPrefabPart(typeof(SmeltPanel), c => ((SmeltPanel)c).selectedItemSlots = Row<GeneralItem>(c.gameObject, "selectedItemSlot", CheckedItemRecord.MaxCheckedItemNum));
 	}
 
 	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)

@@ -207,6 +207,11 @@ namespace GameServer
 		public int DialDraws { get; set; }
 		// The belief (the preaching board's points) the player starts with.
 		public int Belief { get; set; }
+		// The day of the game the player is on (1 the day the character is made): the seven-day
+		// targets' days, then the ages'.
+		public int Day { get; set; } = 1;
+		// The tutorials (GuideConfig's tutorial ids) the player has finished; those he finishes join.
+		public List<int> Guides { get; set; } = new List<int>();
 		// While hung up, an enemy of the stage falls every so many seconds.
 		public int HangUpKillSeconds { get; set; } = 10;
 		// The hard-mode bosses; the ones open at the start have "open".
@@ -257,7 +262,6 @@ namespace GameServer
 		public int CurrentRankId = 1;
 		public double StageProgress;
 		public int BossBattleTimes;
-		public List<int> Guides = new List<int>();
 		public long HangUpStart;
 		public int ArenaToken;
 		public int ArenaRank;

@@ -1,6 +1,6 @@
 // Stand-in for the game's server: the answers of the activity pages (accumulated log-in, spending
 // rewards, mystery cube, ancestors' altar, wheel of fortune, hero draw), the package's one-button
-// gift opening, the hang-up bag, the level select's star rewards, the age targets, the mine's
+// gift opening, the hang-up bag, the level select's star rewards, the mine's
 // reset, the cliff mountain's refresh and robbing, the cave's tools and Cain's summoning.
 using System;
 using System.Collections.Generic;
@@ -315,18 +315,13 @@ namespace GameServer
 			});
 		}
 
-		// ---- the package, the hang-up bag, the star rewards, the age targets ----
+		// ---- the package, the hang-up bag, the star rewards ----
 
 		// The hang-up bag: while hung up (HANGUP_BEGIN to HANGUP_END) the current stage's enemies
 		// fall one every HangUpKillSeconds of the player's, each leaving its gold and experience;
 		// the time counted so far.
 		private static int sHangUpKills;
 		private static long sHangUpCounted;
-		// The age's personal targets (type 2): the level each needs and its reward. (The age screen
-		// shows the targets of a message no request asks for, so no click reaches it here.)
-		private static readonly int[] sAgeLevels = { 5, 10 };
-		private static readonly int[][] sAgeRewards = { new[] { 2, 100 }, new[] { 50002, 5 } };
-		private static readonly HashSet<int> sAgeClaimed = new HashSet<int>();
 		// The star rewards claimed (rank, big stage, reward number) and what each number gives:
 		// the StageRankConfig row's bonus and the DifficultyConfig row's reward.
 		private static readonly HashSet<string> sStarRewardsSent = new HashSet<string>();
@@ -468,20 +463,6 @@ namespace GameServer
 				}
 				sStarRewardsSent.Add(key);
 				s.Give(sStarRewardIds[no - 1], sStarRankBonus[rank - 1][no - 1] + sStarDifficultyReward[no - 1]);
-			});
-			// An age target reached and not claimed yet gives its reward.
-			Answer<IntIntProto, TimesGetRewardProto>(MsgType.C2S_TIMESTARGET_GET_REWARD, MsgType.S2C_TIMESTARGET_GET_REWARD, (s, q, r) =>
-			{
-				int i = q.intValue2 - 1;
-				r.type = q.intValue1;
-				r.id = q.intValue2;
-				if (q.intValue1 != 2 || i < 0 || i >= sAgeLevels.Length || sAgeClaimed.Contains(q.intValue2) || s.Player.Level < sAgeLevels[i])
-				{
-					r.result = FAILED;
-					return;
-				}
-				sAgeClaimed.Add(q.intValue2);
-				r.reward = GiveReward(s, sAgeRewards[i]);
 			});
 		}
 

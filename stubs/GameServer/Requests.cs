@@ -45,6 +45,8 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			Targets();
+			Smithy();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -203,6 +205,7 @@ namespace GameServer
 			s.Send(MsgType.S2C_LOGIN_BOSS, Proto.New<BossListDetailProto>());
 			s.Send(MsgType.S2C_LOGIN_PVP, Proto.New<PvPBriefProto>());
 			s.Send(MsgType.S2C_LOGIN_EXTRA, Proto.New<EnterGameCharExtraProto>());
+			SendTargetDays(s);
 			s.StartRealTime();
 		}
 
@@ -319,6 +322,7 @@ namespace GameServer
 			weapon.inlay4 = w.Inlays[3];
 			weapon.inlay5 = w.Stones[0];
 			weapon.inlay6 = w.Stones[1];
+			weapon.alchemyAttribute = AlchemyAttribute(w.Id);
 			foreach (Player.Enchant enchant in w.Enchants)
 			{
 				weapon.enchant.Add(EnchantProto(enchant));

@@ -15,6 +15,8 @@ public class UIToggle : MonoBehaviour
 	// Within a group, whether a click may turn the chosen one off again.
 	public bool optionCanBeNone;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
+	// Turned on when it starts, its onChange handlers running as at any change.
+	public bool startsActive;
 
 	bool mValue;
 
@@ -27,6 +29,8 @@ public class UIToggle : MonoBehaviour
 	void OnEnable() { if (!list.Contains(this)) list.Add(this); }
 
 	void OnDisable() { list.Remove(this); }
+
+	void Start() { if (startsActive) Set(true, true); }
 
 	public void Set(bool state) { Set(state, true); }
 
