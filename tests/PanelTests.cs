@@ -144,8 +144,8 @@ public class PanelTests
 			new GameObject("Global").AddComponent<GameMain>();
 		}
 
-		// The seven-day screen opens only on the server's own message (the client asks for it
-		// nowhere), so its rules are tried on the screen itself.
+		// The seven-day screen's rules (the days' goals and claim states, the store's counts), tried
+		// on the screen itself.
 		[Fact]
 		public void SevenDayScreenShowsTheChosenDaysGoalsAndStoreAndCountsABuy()
 		{
