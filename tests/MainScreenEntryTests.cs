@@ -18,8 +18,9 @@ public class MainScreenEntryTests
 			"wait 1",
 			"screen",
 			// Level 5 reaches day 1's first target (50 diamonds); day 1's offer costs 100.
-			"click UIMain/theSevenDayTargetPanel/targetRoot/theTargetPropRoot/Prop0 OnClaimRewardBtnClicked",
+			"click UIMain/theSevenDayTargetPanel/targetRoot/theTargetPropRoot/Prop0/claimRewardBtn",
 			"wait 1",
+			"screen",
 			"click UIMain/theSevenDayTargetPanel OnStoreTabBtnClicked",
 			"click UIMain/theSevenDayTargetPanel/storeRoot/theStorePropRoot/Prop0 OnBuyBtnClicked",
 			"wait 1",
@@ -58,32 +59,37 @@ public class MainScreenEntryTests
 		Assert.Contains(Seven + "targetRoot/theTargetPropRoot/Prop0/progressLabel  \"5/5\"", targets);
 		Assert.Contains(Seven + "dayTabLockedMark2  sprite DayTabLocked", targets);
 		Assert.DoesNotContain(Seven + "dayTabLockedMark1 ", targets);
+		Assert.Contains(Seven + "targetRoot/theTargetPropRoot/Prop0/claimRewardBtn  sprite ClaimRewardBtn", targets);
+		Assert.Contains(Seven + "targetRoot/theTargetPropRoot/Prop1/notAchievedBtn  sprite NotAchievedBtn", targets);
 		Assert.Equal(300, GameRun.Number(targets, "UIMain/crystalLabel"));
-		string store = GameRun.Screen(output, 2);
+		string claimed = GameRun.Screen(output, 2);
+		Assert.Contains(Seven + "targetRoot/theTargetPropRoot/Prop0/claimedMark  sprite ClaimedMark", claimed);
+		Assert.Equal(350, GameRun.Number(claimed, "UIMain/crystalLabel"));
+		string store = GameRun.Screen(output, 3);
 		Assert.Equal(250, GameRun.Number(store, "UIMain/crystalLabel"));
 		Assert.Contains(Seven + "storeRoot/theStorePropRoot/Prop0/theGeneralItem/nameLabel  \"转生石\"", store);
 		Assert.Contains(Seven + "storeRoot/theStorePropRoot/Prop0/restNumLabel  \"可购买1次\"", store);
 		Assert.DoesNotContain(Seven + "targetRoot/", store);
 		// Nothing paid: the claim is refused, and the button no longer shines once seen.
-		string charge = GameRun.Screen(output, 3);
+		string charge = GameRun.Screen(output, 4);
 		Assert.Contains("UIMain/theFirstChargeRewardPanel/generalItem1/nameLabel  \"首充礼包一\"", charge);
 		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"操作失败\"", charge);
 		Assert.Contains("UIMain/firstChargeBtn  [click]", charge);
 		Assert.DoesNotContain("UIMain/firstChargeShinningBtn", charge);
 		// Picking ends back on the smelt screen, with the picks in its slots.
-		string picked = GameRun.Screen(output, 4);
+		string picked = GameRun.Screen(output, 5);
 		Assert.Contains(Smelt + "selectedItemSlot1/nameLabel  \"铁肩甲碎片\"", picked);
 		Assert.Equal(2, GameRun.Number(picked, Smelt + "selectedItemSlot1/generalItemNumLabel"));
 		Assert.Contains(Smelt + "selectedItemSlot2/nameLabel  \"力量符文\"", picked);
 		Assert.DoesNotContain("UIMain/thePackagePanel", picked);
 		// 2 * 3 + 1 rarity steps: 70 rune mana and 700 gold.
-		string melted = GameRun.Screen(output, 5);
+		string melted = GameRun.Screen(output, 6);
 		Assert.Equal(70, GameRun.Number(melted, Smelt + "runeManaLabel"));
 		Assert.Equal(700, GameRun.Number(melted, "UIMain/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
 		Assert.Equal(5700, GameRun.Number(melted, "UIMain/coinLabel"));
 		Assert.DoesNotContain(Smelt + "selectedItemSlot1/", melted);
 		// The package lists every item (the refresh stones too), the melted shards gone.
-		string package = GameRun.Screen(output, 6);
+		string package = GameRun.Screen(output, 7);
 		Assert.Contains("/theGeneralItem/nameLabel  \"刷新石\"", package);
 		Assert.Contains(Cells + "Prop0-2/theGeneralItem/nameLabel  \"铁肩甲碎片\"", package);
 		Assert.Equal(8, GameRun.Number(package, Cells + "Prop0-2/theGeneralItem/generalItemNumLabel"));
@@ -109,7 +115,7 @@ public class MainScreenEntryTests
 			"wait 1",
 			"click UIMain/theAgePanel/toggleRoot/selfTargetToggle",
 			"wait 0.3",
-			"click UIMain/theAgePanel/listTypeRoot/theListTargetPropRoot/Prop0 OnClaimRewardBtnClicked",
+			"click UIMain/theAgePanel/listTypeRoot/theListTargetPropRoot/Prop0/claimRewardBtn",
 			"wait 1",
 			"screen",
 			"click UIMain/alchemyBtn",
@@ -135,7 +141,9 @@ public class MainScreenEntryTests
 		string age = GameRun.Screen(output, 2);
 		const string List = "UIMain/theAgePanel/listTypeRoot/theListTargetPropRoot/";
 		Assert.Contains(List + "Prop0/titleLabel  \"等级达到5级\"", age);
+		Assert.Contains(List + "Prop0/alreadyClaimedMark  sprite ClaimedMark", age);
 		Assert.Contains(List + "Prop1/progressLabel  \"5/10\"", age);
+		Assert.Contains(List + "Prop1/cannotClaimRewardMark  sprite NotAchievedBtn", age);
 		Assert.DoesNotContain("UIMain/theAgePanel/epicTypeRoot/", age);
 		Assert.Equal(400, GameRun.Number(age, "UIMain/crystalLabel"));
 		// Formula 4 takes the used formula 2's place; attack +10 for 1000 gold, a break for 200

@@ -503,9 +503,10 @@ static class Scenes
 	// (targets and store, each in its root) and seven day tabs (a selected and a lock mark each);
 	// the age screen's four alert marks, the roots of its peak list, its personal or server list
 	// and its description, and its four tabs (peak targets, on at the start, personal, server,
-	// description; one group) bound to its toggle root; the target rows' reward slots and claimed
-	// marks; the alchemy's three formulas with their selected marks; the smelt screen's six
-	// picked-item slots.
+	// description; one group) bound to its toggle root; the target rows' reward slots, their
+	// claim buttons (bound to the row's claim), not-reached looks and claimed marks (the seven-day
+	// rows' too, those of the achievements and daily tasks); the alchemy's three formulas with
+	// their selected marks; the smelt screen's six picked-item slots.
 	static void RegisterMainEntryParts()
 	{
 		Engine.RegisterPrefabPart(typeof(SevenDayTargetPanel), c =>
@@ -551,17 +552,33 @@ static class Scenes
 				EventDelegate.Add(tab.onChange, () => handler(UIToggle.current.value));
 			}
 		});
+		Engine.RegisterPrefabPart(typeof(TargetProgressProp), c =>
+		{
+			TargetProgressProp row = (TargetProgressProp)c;
+			row.claimRewardBtn = Mark(c.gameObject, "claimRewardBtn", "ClaimRewardBtn");
+			EventDelegate.Add(row.claimRewardBtn.AddComponent<UIButton>().onClick, row.OnClaimRewardBtnClicked);
+			row.notAchievedBtn = Mark(c.gameObject, "notAchievedBtn", "NotAchievedBtn");
+			row.claimedMark = Mark(c.gameObject, "claimedMark", "ClaimedMark");
+		});
 		Engine.RegisterPrefabPart(typeof(AgePanelTargetProp), c =>
 		{
 			AgePanelTargetProp row = (AgePanelTargetProp)c;
 			row.rewardItems = Row<GeneralItem>(c.gameObject, "reward", 2);
-			row.claimedMarks = Objects(c.gameObject, "claimedMark", 1);
+			row.claimRewardBtn = Mark(c.gameObject, "claimRewardBtn", "ClaimRewardBtn");
+			EventDelegate.Add(row.claimRewardBtn.AddComponent<UIButton>().onClick, row.OnClaimRewardBtnClicked);
+			row.cannotClaimRewardMark = Mark(c.gameObject, "cannotClaimRewardMark", "NotAchievedBtn");
+			row.alreadyClaimedMark = Mark(c.gameObject, "alreadyClaimedMark", "ClaimedMark");
+			row.claimedMarks = new GameObject[] { Mark(c.gameObject, "claimedMark1", "ClaimedStamp") };
 		});
 		Engine.RegisterPrefabPart(typeof(AgePanelEpicTargetProp), c =>
 		{
 			AgePanelEpicTargetProp row = (AgePanelEpicTargetProp)c;
 			row.rewardItems = Row<GeneralItem>(c.gameObject, "reward", 2);
-			row.claimdMark = Objects(c.gameObject, "claimedMark", 1);
+			row.claimRewardBtn = Mark(c.gameObject, "claimRewardBtn", "ClaimRewardBtn");
+			EventDelegate.Add(row.claimRewardBtn.AddComponent<UIButton>().onClick, row.OnClaimRewardBtnClicked);
+			row.cannotClaimRewardMark = Mark(c.gameObject, "cannotClaimRewardMark", "NotAchievedBtn");
+			row.alreadyClaimedMark = Mark(c.gameObject, "alreadyClaimedMark", "ClaimedMark");
+			row.claimdMark = new GameObject[] { Mark(c.gameObject, "claimedMark1", "ClaimedStamp") };
 		});
 		Engine.RegisterPrefabPart(typeof(AlchemyPanel), c =>
 		{
@@ -570,6 +587,14 @@ static class Scenes
 			alchemy.formulaSelectedMarks = Objects(c.gameObject, "formulaSelectedMark", 3);
 		});
 		Engine.RegisterPrefabPart(typeof(SmeltPanel), c => ((SmeltPanel)c).selectedItemSlots = Row<GeneralItem>(c.gameObject, "selectedItemSlot", CheckedItemRecord.MaxCheckedItemNum));
+	}
+
+	// A sprite of the prefab's art: a button's or a mark's look.
+	static GameObject Mark(GameObject parent, string name, string sprite)
+	{
+		GameObject go = Child(parent, name);
+		go.AddComponent<UISprite>().spriteName = sprite;
+		return go;
 	}
 
 	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)
