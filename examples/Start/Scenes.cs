@@ -469,9 +469,9 @@ static class Scenes
 		enchantBtn.AddComponent<Guide_109>();
 		EventDelegate.Add(enchantBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.EnchantState));
 		// The seven-day and age targets and the alchemy ask for their screens' info (UIMain shows
-		// the one of the two target buttons that fits the day, the alchemy's from function version
-		// 5, its icon the age's); the first charge's two looks open its pop-up; the smithy's smelt
-		// screen opens as it is, the package with every item.
+		// the one of the two target buttons that fits the day, the age's with the age's icon, and
+		// the alchemy's from function version 5); the first charge's two looks open its pop-up; the
+		// smithy's smelt screen opens as it is, the package with every item.
 		ui.sevenDayTargetBtn = Child(ui.gameObject, "sevenDayTargetBtn");
 		EventDelegate.Add(ui.sevenDayTargetBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_SEVENDAYSTARGET_GET_INFO());
 		ui.ageBtn = Child(ui.gameObject, "ageBtn");

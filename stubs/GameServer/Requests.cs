@@ -188,7 +188,8 @@ namespace GameServer
 
 		/// <summary>
 		/// The enter-game message with the whole player, then the ten login messages whose
-		/// arrival GameMain waits for (flags 0x3FF) before it loads the main scene.
+		/// arrival GameMain waits for (flags 0x3FF) before it loads the main scene, and the day of
+		/// the seven-day targets (or the age).
 		/// </summary>
 		private static void EnterGame(Session s)
 		{
