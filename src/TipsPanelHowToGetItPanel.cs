@@ -95,10 +95,14 @@ public class TipsPanelHowToGetItPanel : UIBasePopUpPanel
         UIMain.Instance.FadeToShopPanel();
     }
 
+    /// <summary>
+    /// Through the smelt screen, so the package's pick comes back to it to smelt.
+    /// </summary>
     public void OnJumpTo_SmeltBtnClicked()
     {
         LeaveForJump();
-        UIMain.Instance.FadeToSmeltPanel(true);
+        UIMain.Instance.FadeToUIState(UIState.SmeltState);
+        UIMain.Instance.theSmeltPanel.OnSelectItemBtnClicked();
     }
 
     void LeaveForJump()

@@ -52,6 +52,15 @@ public class MainScreenEntryTests
 			"wait 0.5",
 			"click UIMain/packageBtn",
 			"wait 0.5",
+			"screen",
+			// The tips' way to smelting (an empty equipment slot's) picks for the smelt screen too.
+			"click UIMain OnGoToRebornBtnClicked",
+			"click UIMain/theLeadingPanel/equipmentSlot4",
+			"click UIMain/theTipsPanel/theHowToGetItPanel OnJumpTo_SmeltBtnClicked",
+			"wait 0.5",
+			"click " + Cells + "Prop0-3",
+			"click UIMain/thePackagePanel/theCheckedItemRecord OnConfirmBtnClicked",
+			"wait 0.5",
 			"screen");
 		string targets = GameRun.Screen(output, 1);
 		Assert.Contains(Seven + "recentDayLabel  \"第1天\"", targets);
@@ -94,6 +103,10 @@ public class MainScreenEntryTests
 		Assert.Contains(Cells + "Prop0-2/theGeneralItem/nameLabel  \"铁肩甲碎片\"", package);
 		Assert.Equal(8, GameRun.Number(package, Cells + "Prop0-2/theGeneralItem/generalItemNumLabel"));
 		Assert.DoesNotContain("UIMain/thePackagePanel/theCheckedItemRecord", package);
+		string tipsPick = GameRun.Screen(output, 8);
+		Assert.Contains(Smelt + "selectedItemSlot1/nameLabel  \"绿宝石\"", tipsPick);
+		Assert.DoesNotContain("UIMain/thePackagePanel", tipsPick);
+		Assert.DoesNotContain("UIMain/theLeadingPanel", tipsPick);
 		Assert.DoesNotContain("Exception", output);
 	}
 
