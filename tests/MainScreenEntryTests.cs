@@ -39,7 +39,7 @@ public class MainScreenEntryTests
 			"wait 0.3",
 			"click UIMain/thePackagePanel/theItemDetailPopUp/theNumInputRoot OnPlusBtnClicked",
 			"click UIMain/thePackagePanel/theItemDetailPopUp OnConfirmBtnClicked",
-			"click " + Cells + "Prop1-0",
+			"click " + Cells + "Prop0-3",
 			"wait 0.3",
 			"click UIMain/thePackagePanel/theItemDetailPopUp OnCloseBtnClicked",
 			"click UIMain/thePackagePanel/theCheckedItemRecord OnConfirmBtnClicked",
@@ -58,7 +58,9 @@ public class MainScreenEntryTests
 			"click UIMain/theLeadingPanel/equipmentSlot4",
 			"click UIMain/theTipsPanel/theHowToGetItPanel OnJumpTo_SmeltBtnClicked",
 			"wait 0.5",
-			"click " + Cells + "Prop0-3",
+			"click " + Cells + "Prop0-2",
+			"wait 0.3",
+			"click UIMain/thePackagePanel/theItemDetailPopUp OnConfirmBtnClicked",
 			"click UIMain/thePackagePanel/theCheckedItemRecord OnConfirmBtnClicked",
 			"wait 0.5",
 			"screen");
@@ -104,7 +106,7 @@ public class MainScreenEntryTests
 		Assert.Equal(8, GameRun.Number(package, Cells + "Prop0-2/theGeneralItem/generalItemNumLabel"));
 		Assert.DoesNotContain("UIMain/thePackagePanel/theCheckedItemRecord", package);
 		string tipsPick = GameRun.Screen(output, 8);
-		Assert.Contains(Smelt + "selectedItemSlot1/nameLabel  \"绿宝石\"", tipsPick);
+		Assert.Contains(Smelt + "selectedItemSlot1/nameLabel  \"艾琳碎片\"", tipsPick);
 		Assert.DoesNotContain("UIMain/thePackagePanel", tipsPick);
 		Assert.DoesNotContain("UIMain/theLeadingPanel", tipsPick);
 		Assert.DoesNotContain("Exception", output);

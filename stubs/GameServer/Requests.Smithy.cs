@@ -14,8 +14,6 @@ namespace GameServer
 {
 	public static partial class Requests
 	{
-		// ItemConfig's Rarity of the items the package lets the player smelt (types 1 to 4).
-		private static readonly Dictionary<int, int> sSmeltRarities = new Dictionary<int, int> { { 30101, 1 }, { 30102, 1 }, { 30104, 3 }, { 40301, 2 }, { 40307, 3 }, { 40311, 2 }, { 58101, 2 }, { 58201, 2 }, { 59001, 1 } };
 		const int SMELT_MANA = 10;
 		const int SMELT_GOLD = 100;
 		const int ALCHEMY_RANK = 22;
@@ -37,20 +35,21 @@ namespace GameServer
 
 		private static void Smithy()
 		{
-			// Every piece asked for must be in the bag; all go at once.
+			// Every piece asked for must be in the bag and of the types the package lets the player
+			// smelt (ItemConfig's ItemType 1 to 4); all go at once.
 			Answer<ItemsProto, MeltResponseProto>(MsgType.C2S_BLACKSMITH_MELT, MsgType.S2C_BlackSmith_Melt, (s, q, r) =>
 			{
 				Player p = s.Player;
 				int steps = 0;
 				foreach (ItemProto item in q.items)
 				{
-					int rarity;
-					if (item.num <= 0 || !sSmeltRarities.TryGetValue(item.id, out rarity) || p.Count(item.id) < item.num)
+					m.ItemConfig row = Configs.Rows<m.ItemConfig>("ItemConfig").Find(c => c.ID == item.id);
+					if (item.num <= 0 || row == null || row.ItemType < 1 || row.ItemType > 4 || p.Count(item.id) < item.num)
 					{
 						r.result = FAILED;
 						return;
 					}
-					steps += rarity * (int)item.num;
+					steps += row.Rarity * (int)item.num;
 				}
 				if (steps == 0)
 				{
