@@ -122,7 +122,7 @@ public class MainScreenEntryTests
 				p["day"] = 9;
 				p["functionVersion"] = 5;
 				p["weapons"][0]["rank"] = 22;
-				p["guides"] = new JsonArray(1);
+				p["guides"].AsArray().Add(1);
 				p["functions"].AsArray().Add(44);
 			}),
 			"screen",
