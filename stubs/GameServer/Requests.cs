@@ -47,6 +47,8 @@ namespace GameServer
 			Enchant();
 			Targets();
 			Smithy();
+			Guild();
+			Friends();
 			ActivityPagesC();
 			ClientRules();
 		}
@@ -297,6 +299,11 @@ namespace GameServer
 			}
 			c.unionInfo.unionId = p.UnionId;
 			c.unionInfo.unionApplyIds.AddRange(p.UnionApplies);
+			c.unionInfo.unionGold = (int)p.Count(UnionGoldItem);
+			c.unionInfo.lastQuitTime = p.LastQuitTime;
+			c.unionInfo.bossChallengeTimes = 3 - sGuildBossChallengeTimes;
+			c.unionInfo.bossBoxClaimed = p.GuildBossBoxClaimed;
+			c.unionInfo.bossUnionGoldClaimed = p.GuildBossGoldClaimed;
 			c.contSign = BuildContSign(p);
 			foreach (int function in p.Functions)
 			{
