@@ -233,6 +233,9 @@ namespace GameServer
 		public int DialDraws { get; set; }
 		// The belief (the preaching board's points) the player starts with.
 		public int Belief { get; set; }
+		// The day of the game the player is on (1 the day the character is made): the seven-day
+		// targets' days, then the ages'.
+		public int Day { get; set; } = 1;
 		// While hung up, an enemy of the stage falls every so many seconds.
 		public int HangUpKillSeconds { get; set; } = 10;
 		// The hard-mode bosses; the ones open at the start have "open".

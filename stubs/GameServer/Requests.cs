@@ -45,6 +45,8 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			Targets();
+			Smithy();
 			Guild();
 			Friends();
 			ActivityPagesC();
@@ -192,7 +194,8 @@ namespace GameServer
 
 		/// <summary>
 		/// The enter-game message with the whole player, then the ten login messages whose
-		/// arrival GameMain waits for (flags 0x3FF) before it loads the main scene.
+		/// arrival GameMain waits for (flags 0x3FF) before it loads the main scene, and the day of
+		/// the seven-day targets (or the age).
 		/// </summary>
 		private static void EnterGame(Session s)
 		{
@@ -210,6 +213,7 @@ namespace GameServer
 			s.Send(MsgType.S2C_LOGIN_PVP, Proto.New<PvPBriefProto>());
 			s.Send(MsgType.S2C_LOGIN_EXTRA, Proto.New<EnterGameCharExtraProto>());
 			SendArenaPower(s);
+			SendTargetDays(s);
 			s.StartRealTime();
 		}
 
@@ -334,6 +338,7 @@ namespace GameServer
 			weapon.inlay4 = w.Inlays[3];
 			weapon.inlay5 = w.Stones[0];
 			weapon.inlay6 = w.Stones[1];
+			weapon.alchemyAttribute = AlchemyAttribute(w.Id);
 			foreach (Player.Enchant enchant in w.Enchants)
 			{
 				weapon.enchant.Add(EnchantProto(enchant));
