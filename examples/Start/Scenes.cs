@@ -29,6 +29,7 @@ static class Scenes
 		RegisterWantedParts();
 		RegisterBeliefParts();
 		RegisterEnchantParts();
+		RegisterMainEntryParts();
 		RegisterActivityPagesParts();
 		RegisterPrefabGapParts();
 	}
@@ -489,8 +490,27 @@ static class Scenes
 		// the button from the server's function version 5.
 		ui.preachingBtn = Child(ui.gameObject, "preachingBtn");
 		EventDelegate.Add(ui.preachingBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.PreachingState));
-		// enchant: the button carries the guide script that opens the enchant screen.
-		Child(ui.gameObject, "enchantBtn").AddComponent<Guide_109>();
+		// enchant: the button carries the guide script that opens the enchant screen while its guide
+		// shows, and opens it itself otherwise.
+		GameObject enchantBtn = Child(ui.gameObject, "enchantBtn");
+		enchantBtn.AddComponent<Guide_109>();
+		EventDelegate.Add(enchantBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.EnchantState));
+		// The seven-day and age targets and the alchemy ask for their screens' info (UIMain shows
+		// the one of the two target buttons that fits the day, the age's with the age's icon, and
+		// the alchemy's from function version 5); the first charge's two looks open its pop-up; the
+		// smithy's smelt screen opens as it is.
+		ui.sevenDayTargetBtn = Child(ui.gameObject, "sevenDayTargetBtn");
+		EventDelegate.Add(ui.sevenDayTargetBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_SEVENDAYSTARGET_GET_INFO());
+		ui.ageBtn = Child(ui.gameObject, "ageBtn");
+		EventDelegate.Add(ui.ageBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_TIMESTARGET_GET_INFO());
+		ui.ageBtnSprite = ui.ageBtn.AddComponent<UISprite>();
+		ui.alchemyBtn = Child(ui.gameObject, "alchemyBtn");
+		EventDelegate.Add(ui.alchemyBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_ENTER_ALCHEMY());
+		ui.firstChargeBtn = Child(ui.gameObject, "firstChargeBtn");
+		EventDelegate.Add(ui.firstChargeBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.FirstChargeRewardState));
+		ui.firstChargeShinningBtn = Child(ui.gameObject, "firstChargeShinningBtn");
+		EventDelegate.Add(ui.firstChargeShinningBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.FirstChargeRewardState));
+		Button(ui.gameObject, "smeltBtn", () => ui.FadeToUIState(UIState.SmeltState));
 	}
 
 	// The enchant screen's four slots: each slot's enchant text and its selected mark.
@@ -503,6 +523,96 @@ static class Scenes
 			enchant.slotSelectedMarks = new GameObject[4];
 			for (int i = 0; i < 4; i++) enchant.slotSelectedMarks[i] = Child(c.gameObject, "slotSelectedMark" + (i + 1));
 		});
+	}
+
+	// The rows of the screens the main screen's later entries open: the seven-day targets' lists
+	// (targets and store, each in its root) and seven day tabs (a selected and a lock mark each);
+	// the age screen's four alert marks, the roots of its peak list, its personal or server list
+	// and its description, and its four tabs (peak targets, on at the start, personal, server,
+	// description; one group) bound to its toggle root; the age rows' reward slots, claim buttons
+	// (bound to the row's claim), not-reached looks and claimed marks (the seven-day rows' with the
+	// goal rows', RegisterPrefabGapParts); the alchemy's three formulas with their selected marks;
+	// the smelt screen's six picked-item slots.
+	static void RegisterMainEntryParts()
+	{
+		Engine.RegisterPrefabPart(typeof(SevenDayTargetPanel), c =>
+		{
+			SevenDayTargetPanel seven = (SevenDayTargetPanel)c;
+			seven.targetRoot = Child(c.gameObject, "targetRoot");
+			seven.theTargetPropRoot = Child(seven.targetRoot, "theTargetPropRoot").AddComponent<UICustomPropRoot>();
+			seven.storeRoot = Child(c.gameObject, "storeRoot");
+			seven.theStorePropRoot = Child(seven.storeRoot, "theStorePropRoot").AddComponent<UICustomPropRoot>();
+			UISprite[] selected = Row<UISprite>(c.gameObject, "dayTabSelectedMark", 7);
+			UISprite[] locked = Row<UISprite>(c.gameObject, "dayTabLockedMark", 7);
+			seven.dayTabSelectedMarks = new GameObject[7];
+			seven.dayTabLockedMarks = new GameObject[7];
+			for (int i = 0; i < 7; i++)
+			{
+				selected[i].spriteName = "DayTabSelected";
+				locked[i].spriteName = "DayTabLocked";
+				seven.dayTabSelectedMarks[i] = selected[i].gameObject;
+				seven.dayTabLockedMarks[i] = locked[i].gameObject;
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(AgePanel), c =>
+		{
+			AgePanel age = (AgePanel)c;
+			age.fourAlertMarks = Row<SingleAlertMark>(c.gameObject, "alertMark", 4);
+			age.epicTypeRoot = Child(c.gameObject, "epicTypeRoot");
+			age.theEpicTargetPropRoot = Child(age.epicTypeRoot, "theEpicTargetPropRoot").AddComponent<AgePanelEpicTargetPropRoot>();
+			age.listTypeRoot = Child(c.gameObject, "listTypeRoot");
+			age.theListTargetPropRoot = Child(age.listTypeRoot, "theListTargetPropRoot").AddComponent<AgePanelTargetPropRoot>();
+			age.descriptionTypeRoot = Child(c.gameObject, "descriptionTypeRoot");
+			age.descriptionLabel = Child(age.descriptionTypeRoot, "descriptionLabel").AddComponent<UILabel>();
+			AgePanelToggleRoot root = Child(c.gameObject, "toggleRoot").AddComponent<AgePanelToggleRoot>();
+			root.theAgePanel = age;
+			string[] tabs = { "epicTargetToggle", "selfTargetToggle", "serverTargetToggle", "descriptionToggle" };
+			System.Action<bool>[] handlers = { root.OnEpicTargetToggleClicked, root.OnSelfTargetToggleClicked, root.OnServerTargetToggleClicked, root.OnDescriptionToggleClicked };
+			for (int i = 0; i < 4; i++)
+			{
+				UIToggle tab = Child(root.gameObject, tabs[i]).AddComponent<UIToggle>();
+				tab.group = 17;
+				tab.startsActive = i == 0;
+				tab.gameObject.AddComponent<BoxCollider>();
+				System.Action<bool> handler = handlers[i];
+				EventDelegate.Add(tab.onChange, () => handler(UIToggle.current.value));
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(AgePanelTargetProp), c =>
+		{
+			AgePanelTargetProp row = (AgePanelTargetProp)c;
+			row.rewardItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+			row.claimRewardBtn = Mark(c.gameObject, "claimRewardBtn", "ClaimRewardBtn");
+			EventDelegate.Add(row.claimRewardBtn.AddComponent<UIButton>().onClick, row.OnClaimRewardBtnClicked);
+			row.cannotClaimRewardMark = Mark(c.gameObject, "cannotClaimRewardMark", "NotAchievedBtn");
+			row.alreadyClaimedMark = Mark(c.gameObject, "alreadyClaimedMark", "ClaimedMark");
+			row.claimedMarks = new GameObject[] { Mark(c.gameObject, "claimedMark1", "ClaimedStamp") };
+		});
+		Engine.RegisterPrefabPart(typeof(AgePanelEpicTargetProp), c =>
+		{
+			AgePanelEpicTargetProp row = (AgePanelEpicTargetProp)c;
+			row.rewardItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+			row.claimRewardBtn = Mark(c.gameObject, "claimRewardBtn", "ClaimRewardBtn");
+			EventDelegate.Add(row.claimRewardBtn.AddComponent<UIButton>().onClick, row.OnClaimRewardBtnClicked);
+			row.cannotClaimRewardMark = Mark(c.gameObject, "cannotClaimRewardMark", "NotAchievedBtn");
+			row.alreadyClaimedMark = Mark(c.gameObject, "alreadyClaimedMark", "ClaimedMark");
+			row.claimdMark = new GameObject[] { Mark(c.gameObject, "claimedMark1", "ClaimedStamp") };
+		});
+		Engine.RegisterPrefabPart(typeof(AlchemyPanel), c =>
+		{
+			AlchemyPanel alchemy = (AlchemyPanel)c;
+			alchemy.formulaSprites = Row<UISprite>(c.gameObject, "formula", 3);
+			alchemy.formulaSelectedMarks = Objects(c.gameObject, "formulaSelectedMark", 3);
+		});
+		Engine.RegisterPrefabPart(typeof(SmeltPanel), c => ((SmeltPanel)c).selectedItemSlots = Row<GeneralItem>(c.gameObject, "selectedItemSlot", CheckedItemRecord.MaxCheckedItemNum));
+	}
+
+	// A sprite of the prefab's art: a button's or a mark's look.
+	static GameObject Mark(GameObject parent, string name, string sprite)
+	{
+		GameObject go = Child(parent, name);
+		go.AddComponent<UISprite>().spriteName = sprite;
+		return go;
 	}
 
 	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)
@@ -917,9 +1027,11 @@ static class Scenes
 	// The parts the scripts wait for that the prefabs above left out. The number labels that grow
 	// (NumGrowAnimationManager) play their animation, which swaps the text in midway and ends by
 	// telling the script; the retinue detail's star mark and resonance pop-ups list the ten
-	// formation slots; a goal row (achievements, daily tasks) has three reward slots; a mail row's
-	// marks (unread, read, attachment) are sprites; the got-a-whole-card box closes on a tap on its
-	// background (HideThePropPanel, which hides the box and lets a paused draw reveal go on).
+	// formation slots; a goal row (achievements, daily tasks, seven-day targets) has three reward
+	// slots and its claim button (bound to the row's claim), not-reached look and claimed mark; a
+	// mail row's marks (unread, read, attachment) are sprites; the got-a-whole-card box closes on a
+	// tap on its background (HideThePropPanel, which hides the box and lets a paused draw reveal go
+	// on).
 	static void RegisterPrefabGapParts()
 	{
 		Engine.RegisterPrefabPart(typeof(NumGrowAnimationManager), c =>
@@ -930,7 +1042,15 @@ static class Scenes
 		});
 		Engine.RegisterPrefabPart(typeof(RetinueDetailStarMarkPopUp), c => ((RetinueDetailStarMarkPopUp)c).propArray = Row<EquipmentOrReinueSOrRSlotProp>(c.gameObject, "slot", 10));
 		Engine.RegisterPrefabPart(typeof(RetinueDetailResonancePopUp), c => ((RetinueDetailResonancePopUp)c).propArray = Row<EquipmentOrReinueSOrRSlotProp>(c.gameObject, "slot", 10));
-		Engine.RegisterPrefabPart(typeof(TargetProgressProp), c => ((TargetProgressProp)c).rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 3));
+		Engine.RegisterPrefabPart(typeof(TargetProgressProp), c =>
+		{
+			TargetProgressProp row = (TargetProgressProp)c;
+			row.rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 3);
+			row.claimRewardBtn = Mark(c.gameObject, "claimRewardBtn", "ClaimRewardBtn");
+			EventDelegate.Add(row.claimRewardBtn.AddComponent<UIButton>().onClick, row.OnClaimRewardBtnClicked);
+			row.notAchievedBtn = Mark(c.gameObject, "notAchievedBtn", "NotAchievedBtn");
+			row.claimedMark = Mark(c.gameObject, "claimedMark", "ClaimedMark");
+		});
 		Engine.RegisterPrefabPart(typeof(MailBoxMailProp), c =>
 		{
 			MailBoxMailProp mail = (MailBoxMailProp)c;

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: the answers of the social and activity screens (mailbox list,
-// arena, guild, friends, daily tasks, sign-in, mining).
+// arena, friends, daily tasks, sign-in, mining).
 using System;
 using System.Collections.Generic;
 using lanmetia;
@@ -26,98 +26,11 @@ namespace GameServer
 				s.Send(MsgType.S2C_MAIL_LIST, list);
 			});
 
-			// The arena: a fight with an opponent is won when the player's battle power is not the
-			// lower; a win takes the opponent's rank if it is better (the opponent takes the player's) and gives
-			// arena tokens.
-			Answer<IntValueProto, StartArenaResponseProto>(MsgType.C2S_START_ARENA, MsgType.S2C_START_ARENA, (s, q, r) =>
-			{
-				Player p = s.Player;
-				Player.Opponent opponent = p.Opponents.Find(o => o.Id == q.value);
-				if (opponent == null || p.ArenaBattleTimes >= TimesAllowed(p, ARENA))
-				{
-					r.result = FAILED;
-					return;
-				}
-				p.ArenaBattleTimes++;
-				r.isWin = p.BattlePower >= opponent.BattlePower;
-				if (r.isWin)
-				{
-					if (p.ArenaRank == 0 || opponent.Rank < p.ArenaRank)
-					{
-						int old = p.ArenaRank;
-						p.ArenaRank = opponent.Rank;
-						opponent.Rank = old;
-					}
-					p.ArenaToken += ArenaWinTokens;
-					s.Send(MsgType.S2C_ARENAATOKEN, new ArenaTokenChangeProto { arenaToken = p.ArenaToken });
-				}
-				r.rank = p.ArenaRank;
-				r.battleTimes = TriesShown(p, ARENA);
-				foreach (Player.Opponent o in p.Opponents)
-				{
-					r.opponents.Add(BuildOpponent(o));
-				}
-				r.battleInfo = ArenaBattle(p.BattlePower, opponent.BattlePower);
-			});
 			Answer<Nothing, CurrentOpponentResponseProto>(MsgType.C2S_CURRENT_OPPONENT, MsgType.S2C_CURRENT_OPPONENT, (s, q, r) =>
 			{
 				foreach (Player.Opponent o in s.Player.Opponents)
 				{
 					r.opponentInfoList.Add(BuildOpponent(o));
-				}
-			});
-
-			// The guilds: those of player.json, and the one the player creates.
-			Answer<Nothing, UnionListResponseProto>(MsgType.C2S_UNION_LIST, MsgType.S2C_UNION_LIST, (s, q, r) =>
-			{
-				foreach (Player.Union u in s.Player.Unions)
-				{
-					r.unions.Add(new UnionSummaryProto { id = u.Id, unionName = u.Name, unionLevel = u.Level, unionIcon = u.Icon, num = u.Members, guildMasterName = u.Master });
-				}
-			});
-			Answer<IntStringProto, UnionCreateResponseProto>(MsgType.C2S_UNION_CREATE, MsgType.S2C_UNION_CREATE, (s, q, r) =>
-			{
-				Player p = s.Player;
-				if (p.UnionId != 0 || p.Unions.Exists(u => u.Name == q.stringValue) || !s.Spend(2, UnionPrice))
-				{
-					r.result = p.UnionId != 0 || p.Diamonds >= UnionPrice ? FAILED : NO_DIAMONDS;
-					return;
-				}
-				Player.Union union = new Player.Union { Id = 900 + p.Unions.Count + 1, Name = q.stringValue, Icon = q.intValue, Level = 1, Members = 1, Master = p.Name };
-				p.Unions.Add(union);
-				p.UnionId = union.Id;
-				r.id = union.Id;
-				r.name = union.Name;
-				r.icon = union.Icon;
-			});
-			Answer<Nothing, UnionDetailResponseProto>(MsgType.C2S_UNION_DETAIL, MsgType.S2C_UNION_DETAIL, (s, q, r) =>
-			{
-				Player p = s.Player;
-				Player.Union union = p.Unions.Find(u => u.Id == p.UnionId);
-				if (union == null)
-				{
-					r.result = FAILED;
-					return;
-				}
-				r.unionDetail = new UnionDetailProto { id = union.Id, unionName = union.Name, unionLevel = union.Level, unionIcon = union.Icon };
-				r.unionDetail.members.Add(new UnionMemberProto { id = p.Id, type = union.Master == p.Name ? 1 : 3, name = p.Name, lv = p.Level, reborns = p.Reborns, isMale = p.IsMale, lastOnlineTime = Player.Now() });
-			});
-			// Applying to a guild (action 0) waits for its master, as does the player's
-			// application list; action 1 withdraws the application.
-			Answer<IntIntProto, UnionApplyResponseProto>(MsgType.C2S_UNION_APPLY, MsgType.S2C_UNION_APPLY, (s, q, r) =>
-			{
-				Player p = s.Player;
-				r.id = q.intValue1;
-				r.action = q.intValue2;
-				if (!p.Unions.Exists(u => u.Id == q.intValue1) || p.UnionId != 0)
-				{
-					r.result = FAILED;
-					return;
-				}
-				p.UnionApplies.Remove(q.intValue1);
-				if (q.intValue2 == 0)
-				{
-					p.UnionApplies.Add(q.intValue1);
 				}
 			});
 
@@ -257,7 +170,6 @@ namespace GameServer
 
 		const int ArenaWinTokens = 10;
 		const int MineOreItem = 22;
-		const int UnionPrice = 100;
 		const int FriendLimit = 20;
 
 		public static int Today()
@@ -342,10 +254,11 @@ namespace GameServer
 			r.isMale = o.IsMale;
 			r.lv = o.Level;
 			r.rank = o.Rank;
-			r.battlePower = o.BattlePower;
+			r.battlePower = ArenaPower(o);
 			r.isReal = true;
 			r.hp = o.BattlePower * 10;
 			r.clickDamage = o.BattlePower;
+			r.retinueInfo.AddRange(ArenaRetinueInfos(o.Retinues));
 			return r;
 		}
 
@@ -360,12 +273,16 @@ namespace GameServer
 			{
 				relation.friends.players.Add(BuildBriefPlayer(o, true));
 			}
+			foreach (Player.Opponent o in p.Opponents.FindAll(x => p.FriendRequests.Contains(x.Id)))
+			{
+				relation.beFriendRequests.players.Add(BuildBriefPlayer(o, false));
+			}
 			return relation;
 		}
 
 		private static BriefPlayerProto BuildBriefPlayer(Player.Opponent o, bool friend)
 		{
-			return new BriefPlayerProto { id = o.Id, name = o.Name, isMale = o.IsMale, level = o.Level, inGame = true, isFriend = friend };
+			return new BriefPlayerProto { id = o.Id, name = o.Name, isMale = o.IsMale, level = o.Level, inGame = o.OfflineDays == 0, isFriend = friend };
 		}
 
 		/// <summary>

@@ -45,8 +45,13 @@ namespace GameServer
 			Wanted();
 			PlainA();
 			Enchant();
+			Targets();
+			Smithy();
+			Guild();
+			Friends();
 			ActivityPagesC();
 			ClientRules();
+			ArenaAndRankings();
 		}
 
 		public static void Dispatch(Session session, int type, byte[] payload)
@@ -188,12 +193,14 @@ namespace GameServer
 			{
 				s.Player.BattlePower = q.value;
 				s.Send(MsgType.S2C_ACHIEVEMENT_POWER_CHANGE, new LongValueProto { value = q.value });
+				SendArenaPower(s);
 			});
 		}
 
 		/// <summary>
 		/// The enter-game message with the whole player, then the ten login messages whose
-		/// arrival GameMain waits for (flags 0x3FF) before it loads the main scene.
+		/// arrival GameMain waits for (flags 0x3FF) before it loads the main scene, and the day of
+		/// the seven-day targets (or the age).
 		/// </summary>
 		private static void EnterGame(Session s)
 		{
@@ -211,6 +218,8 @@ namespace GameServer
 			s.Send(MsgType.S2C_LOGIN_BOSS, Proto.New<BossListDetailProto>());
 			s.Send(MsgType.S2C_LOGIN_PVP, Proto.New<PvPBriefProto>());
 			s.Send(MsgType.S2C_LOGIN_EXTRA, Proto.New<EnterGameCharExtraProto>());
+			SendArenaPower(s);
+			SendTargetDays(s);
 			s.StartRealTime();
 		}
 
@@ -300,6 +309,11 @@ namespace GameServer
 			}
 			c.unionInfo.unionId = p.UnionId;
 			c.unionInfo.unionApplyIds.AddRange(p.UnionApplies);
+			c.unionInfo.unionGold = (int)p.Count(UnionGoldItem);
+			c.unionInfo.lastQuitTime = p.LastQuitTime;
+			c.unionInfo.bossChallengeTimes = 3 - sGuildBossChallengeTimes;
+			c.unionInfo.bossBoxClaimed = p.GuildBossBoxClaimed;
+			c.unionInfo.bossUnionGoldClaimed = p.GuildBossGoldClaimed;
 			c.contSign = BuildContSign(p);
 			foreach (int function in p.Functions)
 			{
@@ -331,6 +345,7 @@ namespace GameServer
 			weapon.inlay4 = w.Inlays[3];
 			weapon.inlay5 = w.Stones[0];
 			weapon.inlay6 = w.Stones[1];
+			weapon.alchemyAttribute = AlchemyAttribute(w.Id);
 			foreach (Player.Enchant enchant in w.Enchants)
 			{
 				weapon.enchant.Add(EnchantProto(enchant));
