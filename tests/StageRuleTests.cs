@@ -130,10 +130,10 @@ public class StageRuleTests
 			"wait 4",
 		};
 		lines.AddRange(Enumerable.Repeat(Tap, 40));
-		lines.Add("wait 20");
+		lines.Add("wait 12");
 		lines.Add("screen");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
-		lines.Add("wait 12");
+		lines.Add("wait 8");
 		lines.Add("screen");
 
 		string output = GameRun.FromMainScreenAs(player, lines.ToArray());
