@@ -248,43 +248,6 @@ public class ActivityJobTests
 	}
 
 	[Fact]
-	public void HangUpBagFillsWhileHungUpAndIsTaken()
-	{
-		string detail = "UIMain/theOnHookPanel/theOnHookRewardDetail";
-		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
-			{
-				p["hangUpKillSeconds"] = 1;
-				p["functions"].AsArray().Add(10);
-			}),
-			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_1",
-			"wait 1",
-			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnExploreBtnClicked",
-			"wait 4",
-			"click \"UIBattle(Clone)\" OnHomeBtnClicked",
-			"wait 5",
-			"click UIMain OpenOnHookPanel",
-			"wait 1",
-			"screen",
-			"click UIMain/theOnHookPanel OnTakeAllBtnClicked",
-			"wait 2",
-			"screen");
-		// Home from the stage hangs up: an enemy a second, 10 gold and 20 experience each, counted
-		// at the heartbeats and at the take.
-		string bag = output.Substring(output.LastIndexOf("> screen"));
-		bag = output.Substring(0, output.Length - bag.Length);
-		int kills = (int)GameRun.Number(bag, detail + "/hangUpKillMonsterNumLabel/targetUILabel");
-		Assert.True(kills > 0);
-		Assert.Equal(10 * kills, GameRun.Number(bag, detail + "/hangUpGoldLabel/targetUILabel"));
-		Assert.Equal(20 * kills, GameRun.Number(bag, detail + "/hangUpXPNumLabel/targetUILabel"));
-		int gold = (int)GameRun.Number(GameRun.Screen(output, -1), "UIMain/coinLabel");
-		Assert.True(gold >= 5000 + 10 * kills && gold % 10 == 0, "gold " + gold);
-		Assert.DoesNotContain("UIMain/theOnHookPanel", GameRun.Screen(output, -1));
-		Assert.DoesNotContain("Exception", output);
-	}
-
-	[Fact]
 	public void StarChestIsClaimedOnceTheBossIsBeaten()
 	{
 		List<string> lines = new List<string>

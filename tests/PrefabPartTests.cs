@@ -135,7 +135,7 @@ public class PrefabPartTests
 	}
 
 	[Fact]
-	public void HangUpNumbersFollowTheKillsAndGoalAndMailRowsShowTheirRewardsAndMarks()
+	public void HangUpNumbersFollowTheKillsTheBagIsTakenAndGoalAndMailRowsShowTheirRewardsAndMarks()
 	{
 		const string Hook = "UIMain/theOnHookPanel/theOnHookRewardDetail/";
 		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
@@ -158,6 +158,7 @@ public class PrefabPartTests
 			"screen",
 			"click UIMain/theOnHookPanel OnTakeAllBtnClicked",
 			"wait 2",
+			"screen",
 			"click UIMain/achievementBtn",
 			"wait 1",
 			"screen",
@@ -173,13 +174,19 @@ public class PrefabPartTests
 		Assert.True(kills > first, first + " then " + kills);
 		Assert.Equal(10 * kills, GameRun.Number(later, Hook + "hangUpGoldLabel/targetUILabel"));
 		Assert.Equal(20 * kills, GameRun.Number(later, Hook + "hangUpXPNumLabel/targetUILabel"));
+		// The take pays the bag (an enemy a second, counted at the heartbeats and at the take) and
+		// closes the panel.
+		string taken = GameRun.Screen(output, 3);
+		int gold = (int)GameRun.Number(taken, "UIMain/coinLabel");
+		Assert.True(gold >= 5000 + 10 * kills && gold % 10 == 0, "gold " + gold);
+		Assert.DoesNotContain("UIMain/theOnHookPanel", taken);
 		// The achievements' rewards: 30 diamonds, 2,000 gold (their screen loaded again after the
 		// battle released it).
-		string goals = GameRun.Screen(output, 3);
+		string goals = GameRun.Screen(output, 4);
 		Assert.Contains("UIMain/Panels/AchievementPanel/thePropRoot/Prop0/reward1/generalItemNumLabel  \"30\"", goals);
 		Assert.Contains("UIMain/Panels/AchievementPanel/thePropRoot/Prop1/reward1/generalItemNumLabel  \"2,000\"", goals);
 		// The welcome mail is unread and holds rewards.
-		string mail = GameRun.Screen(output, 4);
+		string mail = GameRun.Screen(output, 5);
 		Assert.Contains("UIMain/theMailBoxPanel/thePropRoot/Prop0/unreadMark  sprite MailUnread", mail);
 		Assert.Contains("UIMain/theMailBoxPanel/thePropRoot/Prop0/attachmentMark  sprite MailAttachment", mail);
 		Assert.DoesNotContain("Prop0/readMark", mail);

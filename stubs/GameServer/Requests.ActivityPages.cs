@@ -6,7 +6,6 @@
 // the client's ProtoBase does); where no table names one, the rule is this file's own and says so.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using lanmetia;
 
 namespace GameServer
