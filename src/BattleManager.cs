@@ -3546,7 +3546,7 @@ GameData.Instance.recentNormalStageBrief.recentFightingEnemyID].type;
             bool preCheckOK = true;
             for (int i = 0; i < GameData.Instance.playerInfo.retinueList.Count; i++)
             {
-                if (GameData.Instance.playerInfo.retinueList[i].raise > 0)
+                if (GameData.Instance.playerInfo.retinueList[i].raise > 1)
                 {
                     preCheckOK = false;
                 }

@@ -14,7 +14,7 @@ public class GuideTests
 	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 
 	// The server's player with the given guides not done (and the first one done unless given).
-	static string PlayerWithout(int[] guides, System.Action<JsonNode> change)
+	internal static string PlayerWithout(int[] guides, System.Action<JsonNode> change)
 	{
 		return GameRun.PlayerFile(p =>
 		{

@@ -109,7 +109,7 @@ public class StageRuleTests
 	[Fact]
 	public void LastStageOfTheRankOpensTheNextRank()
 	{
-		// The player has reached the valley's last stage (the rank's last) and reborn once, as the
+		// The player has reached the cave's last stage (the rank's last) and reborn once, as the
 		// hard rank (StageRankConfig's RebornNeededBase 1) asks.
 		string player = GameRun.PlayerFile(p =>
 		{
@@ -138,7 +138,7 @@ public class StageRuleTests
 
 		string output = GameRun.FromMainScreenAs(player, lines.ToArray());
 
-		Assert.Contains("UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  \"【普通】山谷深处\"", GameRun.Screen(output, 1));
+		Assert.Contains("UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  \"【普通】洞窟深处\"", GameRun.Screen(output, 1));
 		// The win goes on to the hard rank's first stage.
 		Assert.Contains("UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  \"【困难】森林入口\"", GameRun.Screen(output, 2));
 		Assert.DoesNotContain("Exception", output);
