@@ -4,25 +4,31 @@ using System.Text.Json.Nodes;
 using Xunit;
 
 // Issue 22: jobs that wanted config rows, texts or player fields, played through the start
-// program: the retinues' star mark and resonance levels, the stamina potion and mine reset ticket
-// by name, a weapon ranked up with gems of all four colours from the bag and one changed for
+// program: the grand secret place's countdown after a lost fight, the retinues' star mark and
+// resonance levels (on the retinue screen and in their pop-ups), the stamina potion and mine reset
+// ticket by name, a weapon ranked up with gems of all four colours from the bag and one changed for
 // another, the secret place's floors 1 to 4.
 public class DataRowTests
 {
 	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 
 	[Fact]
-	public void RetinueLevelsItemNamesRankUpAndWeaponChange()
+	public void GrandSecretCountdownRetinueLevelsItemNamesRankUpAndWeaponChange()
 	{
 		string player = GameRun.PlayerFile(p =>
 		{
-			// Four retinues of rank 2 and three stars: 12 stars, four at rank 2.
+			// Four retinues of rank 2 and three stars in the formation (its four slots open at four
+			// reborns): 12 stars, four at rank 2.
 			JsonArray retinues = new JsonArray();
 			foreach (int id in new[] { 301, 307, 311, 314 })
 			{
 				retinues.Add(JsonNode.Parse("{ \"id\": " + id + ", \"level\": 1, \"rank\": 2, \"star\": 3 }"));
 			}
 			p["retinues"] = retinues;
+			p["formation"] = JsonNode.Parse("[ 301, 307, 311, 314 ]");
+			p["reborns"] = 4;
+			// Weaker than the grand secret place's first guard (40).
+			p["battlePower"] = 10;
 			// A mail with a stamina potion and a mine reset ticket.
 			p["mails"] = JsonNode.Parse("[ { \"title\": \"补给\", \"content\": \"补给\", \"rewards\": { \"200001\": 2, \"200002\": 1 } } ]");
 			p["itemTypes"]["200001"] = 5;
@@ -42,9 +48,32 @@ public class DataRowTests
 			p["guides"] = guides;
 		});
 		string output = GameRun.FromMainScreenAs(player,
+			"click UIMain/challengeBtn",
+			"click UIMain/theChallengePanel/grandSecretItem ChallengeItemBtnClick",
+			"wait 1",
+			"click UIMain/theGrandSecretPanel OnChallengeBtnClicked",
+			"click UIMain/theBattleSimulationPanel ChallengeBtnClick",
+			"wait 1",
+			"click UIMain/theBattleSimulationPanel OnSkipBtnClicked",
+			"wait 1",
+			"click UIMain/theBattleSimulationPanel OnGetItemRootConfirmBtnClicked",
+			"wait 2",
+			"screen",
+			"click UIMain ReturnToLastUIState",
+			"click UIMain ReturnToLastUIState",
+			"wait 1",
 			"click UIMain FadeToRetinueDetailPanelWithTop",
 			"wait 1",
+			"click UIMain/theRetinueDetailPanel OnRetinueStarMarkBtnClicked",
+			"wait 1",
 			"screen",
+			"click UIMain/theRetinueDetailPanel/theRetinueStarMarkPopUp OnCloseBtnClicked",
+			"wait 1",
+			"click UIMain/theRetinueDetailPanel OnRetinueResonanceBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/theRetinueDetailPanel/theRetinueResonancePopUp OnCloseBtnClicked",
+			"wait 1",
 			"click UIMain/mailBtn",
 			"click UIMain/theMailBoxPanel/thePropRoot/Prop0",
 			"wait 1",
@@ -68,23 +97,32 @@ public class DataRowTests
 			"wait 1",
 			"screen");
 
-		// The levels the server gave from the retinues' stars and ranks.
-		string retinue = GameRun.Screen(output, 1);
-		Assert.Contains("UIMain/theRetinueDetailPanel/resonanceLevelLabel  \"1\"", retinue);
-		Assert.Contains("UIMain/theRetinueDetailPanel/starMarkLevelLabel  \"1\"", retinue);
-		string items = GameRun.Screen(output, 2);
+		// The grand secret place's fight lost: its floor closed for the server's five minutes.
+		string lost = GameRun.Screen(output, 1);
+		Assert.Contains("UIMain/theGrandSecretPanel/CurFloor  \"第1层\"", lost);
+		Assert.Matches("UIMain/theGrandSecretPanel/ChallengeBtnTips  \"04:5[0-9]后挑战\"", lost);
+		// The levels the server gave from the formation's stars and ranks, as their pop-ups count.
+		string starMark = GameRun.Screen(output, 2);
+		Assert.Contains("UIMain/theRetinueDetailPanel/starMarkLevelLabel  \"1\"", starMark);
+		Assert.Contains("UIMain/theRetinueDetailPanel/theRetinueStarMarkPopUp/totalStarNumLabel  \"12\"", starMark);
+		Assert.Contains("UIMain/theRetinueDetailPanel/theRetinueStarMarkPopUp/recentStarMarkEffectLabel  \"Lv1，", starMark);
+		string resonance = GameRun.Screen(output, 3);
+		Assert.Contains("UIMain/theRetinueDetailPanel/resonanceLevelLabel  \"1\"", resonance);
+		Assert.Contains("UIMain/theRetinueDetailPanel/theRetinueResonancePopUp/recentResonanceLevelLabel  \"1\"", resonance);
+		Assert.Contains("UIMain/theRetinueDetailPanel/theRetinueResonancePopUp/recentResonanceRequirementLabel  \"4个随从达到[00FF00]优秀+1\"", resonance);
+		string items = GameRun.Screen(output, 4);
 		Assert.Contains("/nameLabel  \"体力药水\"", items);
 		Assert.Contains("/nameLabel  \"挖矿重置券\"", items);
 		// All four slots filled from the bag; the rank-up guide points at the rank-up.
-		string filled = GameRun.Screen(output, 3);
+		string filled = GameRun.Screen(output, 5);
 		Assert.Contains("UIMain/theEquipmentDetailPanel/gemSlot3/gemInsertedSprite  sprite Gem_Blue", filled);
 		Assert.Contains("UIMain/theEquipmentDetailPanel/gemSlot4/gemInsertedSprite  sprite Gem_Yellow", filled);
 		Assert.Contains("UIMain/theTutorialManager/theTutorialDialog  \"宝石已镶满，可以进阶装备了\"", filled);
-		string ranked = GameRun.Screen(output, 4);
+		string ranked = GameRun.Screen(output, 6);
 		Assert.Contains("UIMain/theRankRaisePanel/theRightRankRaiseItemDetail/itemNameLabel  \"[00FF00]木剑+1\"", ranked);
 		Assert.DoesNotContain("theTutorialDialog", ranked);
 		// The iron sword now in the sword's slot.
-		Assert.Contains("UIMain/theLeadingPanel/equipmentSlot1/equipmentIcon  sprite 105", GameRun.Screen(output, 5));
+		Assert.Contains("UIMain/theLeadingPanel/equipmentSlot1/equipmentIcon  sprite 105", GameRun.Screen(output, 7));
 		Assert.DoesNotContain("Exception", output);
 	}
 

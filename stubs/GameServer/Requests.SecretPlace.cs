@@ -15,7 +15,8 @@ namespace GameServer
 		const int DAILY_TIMES = 5;
 		// The grand secret place's ore: its floors' reward, the last of each floor's rewards.
 		const int ORE = 21;
-		// A lost fight closes the floor for this long.
+		// A lost fight closes the floor for this long (sent as GreateSecretPlaceProto.challengeTime,
+		// the grand secret panel's countdown): a rule of its own, no client config names one.
 		const long GRAND_SECRET_RETRY_MS = 5 * 60 * 1000;
 
 		// The grand secret place: the floor to fight (from 1), the highest beaten, when the next
