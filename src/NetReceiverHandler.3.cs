@@ -13,7 +13,15 @@ public partial class NetReceiverHandler
 			// recorded as sent before the panel confirms it.
 			Debug.LogError("rankID = " + response.rankID + " bigStageID = " + response.bigStageID + " level = " + response.level);
 			GameData.Instance.playerInfo.bossIroIroInfo.UpdateSentLevel(response.rankID, response.bigStageID, response.level);
-			UIMain.Instance.theSmallLevelSelectPanel.theStarRewardPanel.OnServerConfirmed(response);
+			// A claim from the star rewards' list is answered there; one from a chest's pop-up there.
+			if (UIMain.Instance.theSmallLevelSelectPanel.theStarNumRewardPanel.gameObject.activeSelf)
+			{
+				UIMain.Instance.theSmallLevelSelectPanel.theStarNumRewardPanel.OnServerConfirmed(response);
+			}
+			else
+			{
+				UIMain.Instance.theSmallLevelSelectPanel.theStarRewardPanel.OnServerConfirmed(response);
+			}
 		}
 		else
 		{

@@ -170,12 +170,15 @@ public class RetinueRaisePanel : MonoBehaviour
         int num3 = 0;
         double num4 = GameData.Instance.playerInfo.GetItemNum(0xc353);
         double num5 = GameData.Instance.playerInfo.GetItemNum(retinueConfig.relatedCrackNumID);
-        // The loop ends only when the reborn requirement fails or one of the running totals
-        // exceeds the stock. If a config row costs nothing and has no reborn requirement, it never
-        // stops.
+        // The loop ends when the star a step reaches has no config row, the reborn requirement
+        // fails or one of the running totals exceeds the stock.
         while (true)
         {
             RetinueConfigManger.RetinueRaiseConfig config2 = RetinueConfigManger.GetRetinueRaiseConfig(tempRaise);
+            if (RetinueConfigManger.GetRetinueRaiseConfig(tempRaise + 1).raiseID == 0)
+            {
+                break;
+            }
             if (config2.needPlayerRebornTimes > 0)
             {
                 if (GameData.Instance.playerInfo.rebornTimes < config2.needPlayerRebornTimes)

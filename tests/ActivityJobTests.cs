@@ -247,8 +247,8 @@ public class ActivityJobTests
 		Assert.DoesNotContain("Exception", output);
 	}
 
-	[Fact]
-	public void StarChestIsClaimedOnceTheBossIsBeaten()
+	// The first chapter's boss beaten with three stars, back at its stage select.
+	static List<string> FirstBossBeaten()
 	{
 		List<string> lines = new List<string>
 		{
@@ -271,6 +271,16 @@ public class ActivityJobTests
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
 			"wait 1",
+		});
+		return lines;
+	}
+
+	[Fact]
+	public void StarChestIsClaimedOnceTheBossIsBeaten()
+	{
+		List<string> lines = FirstBossBeaten();
+		lines.AddRange(new[]
+		{
 			"click UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/box1 OnClick",
 			"wait 1",
 			"screen",
@@ -284,6 +294,33 @@ public class ActivityJobTests
 		Assert.Contains("UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai/titleLabel  \"3星奖励\"", output);
 		int before = (int)GameRun.Number(output, "UIMain/coinLabel");
 		Assert.Equal(before + 800, GameRun.Number(GameRun.Screen(output, -1), "UIMain/coinLabel"));
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	// Issue 21: the same reward claimed from the star rewards' list shows its rewards there.
+	[Fact]
+	public void StarRewardIsClaimedFromTheList()
+	{
+		const string List = "UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanel";
+		List<string> lines = FirstBossBeaten();
+		lines.AddRange(new[]
+		{
+			"click UIMain/Panels/SmallLevelSelectPanel OnStarRewardBtnClicked",
+			"wait 1",
+			"screen",
+			"click " + List + "/reward1 OnClaimRewardBtnClicked",
+			"wait 1",
+			"screen",
+		});
+		string output = GameRun.FromMainScreen(lines.ToArray());
+		string shown = GameRun.Screen(output, 1);
+		Assert.Contains(List + "/starNumLabel  \"3/9\"", shown);
+		Assert.Contains(List + "/reward1/rewardGeneralItem1/generalItemNumLabel  \"500\"", shown);
+		Assert.Contains(List + "/reward3/starNumThresholdLabel  \"9\"", shown);
+		string claimed = GameRun.Screen(output, 2);
+		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"金币 x500\"", claimed);
+		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"金币 x300\"", claimed);
+		Assert.Equal(GameRun.Number(shown, "UIMain/coinLabel") + 800, GameRun.Number(claimed, "UIMain/coinLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

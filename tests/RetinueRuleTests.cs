@@ -1,13 +1,27 @@
+using System.Linq;
 using System.Text.Json.Nodes;
 using Xunit;
 
 // Issue 19: a retinue's stars cost what EntourageRaiseConfig's rows name and wait for their
-// rebirths; a retinue put into a slot without a swap leaves the other slots. Played through the
+// rebirths and end at the table's last row; a retinue put into a slot without a swap leaves the
+// other slots. Played through the
 // program.
 public class RetinueRuleTests
 {
 	const string Raise = "UIMain/theRetinueRaisePanel/";
 	const string Top = "UIMain/theRetinueDetailPanel/theTopEntourageList/";
+
+	// The raise screen shown, then a one-key raise confirmed and shown.
+	static readonly string[] OneKeyRaise =
+	{
+		"click UIMain FadeToRetinueDetailPanelWithTop",
+		"click UIMain/theRetinueDetailPanel OnRaiseupBtnClicked",
+		"screen",
+		"click " + Raise + " OnOneBtnRaiseBtnClicked",
+		"wait 2",
+		"click UIMain/theRankRaisePanel OnConfirmBtnClicked",
+		"screen",
+	};
 
 	[Fact]
 	public void OneKeyRaiseStopsAtTheRebirthTheConfigAsksAndAPlacedRetinueLeavesTheOtherSlot()
@@ -19,20 +33,13 @@ public class RetinueRuleTests
 				p["items"]["50003"] = 20;
 				p["retinues"].AsArray().Add(JsonNode.Parse("{ \"id\": 311 }"));
 			});
-		string output = GameRun.FromMainScreenAs(file,
-			"click UIMain FadeToRetinueDetailPanelWithTop",
-			"click UIMain/theRetinueDetailPanel OnRaiseupBtnClicked",
-			"screen",
-			"click " + Raise + " OnOneBtnRaiseBtnClicked",
-			"wait 2",
-			"click UIMain/theRankRaisePanel OnConfirmBtnClicked",
-			"screen",
+		string output = GameRun.FromMainScreenAs(file, OneKeyRaise.Concat(new[] {
 			"click " + Raise + " OnReturnBtnClicked",
 			"click " + Top + "retinueSlot2 OnClick",
 			"click UIMain/theRetinueDetailPanel OnChangeEntourageBtnClicked",
 			"click UIMain/theRetinueListPanel/itemPropParent/itemPropTemplateRetinueVersion2",
 			"wait 2",
-			"screen");
+			"screen" }).ToArray());
 
 		// Row 1 is free, row 2 takes 10 cracks and 5 stones, row 3 a rebirth: two stars.
 		Assert.Contains(Raise + "oneBtnRaiseTimesLabel  \"可升2星\"", GameRun.Screen(output, 1));
@@ -47,6 +54,31 @@ public class RetinueRuleTests
 		string placed = GameRun.Screen(output, 3);
 		Assert.Contains(Top + "retinueSlot1/retinueIcon  sprite Char_Irene_Portrait", placed);
 		Assert.Contains(Top + "retinueSlot2/retinueIcon  sprite Char_Sylvie_Portrait", placed);
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	[Fact]
+	public void OneKeyCountEndsAtTheLastRowAndARaisePastItIsRefused()
+	{
+		// A reborned player with stock for every row: row 3 would raise to a star with no row.
+		string file = GameRun.PlayerFile(p =>
+			{
+				p["items"]["40301"] = 100;
+				p["items"]["50003"] = 50;
+				p["reborns"] = 1;
+			});
+		string output = GameRun.FromMainScreenAs(file, OneKeyRaise.Concat(new[] {
+			"click " + Raise + " OnRaiseBtnClicked",
+			"wait 2",
+			"screen" }).ToArray());
+
+		Assert.Contains(Raise + "oneBtnRaiseTimesLabel  \"可升2星\"", GameRun.Screen(output, 1));
+		string raised = GameRun.Screen(output, 2);
+		Assert.Contains(Raise + "beforeRetinueDetail/theStarRoot/star3  sprite StarWhite", raised);
+		Assert.DoesNotContain(Raise + "oneBtnRaiseTimesLabel", raised);
+		string refused = GameRun.Screen(output, 3);
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"操作失败\"", refused);
+		Assert.DoesNotContain(Raise + "beforeRetinueDetail/theStarRoot/star4", refused);
 		Assert.DoesNotContain("Exception", output);
 	}
 }

@@ -829,12 +829,11 @@ static class Scenes
 		});
 	}
 
-	// A screen's panels and pop-ups, hidden until it shows them (less those its prefab hasn't).
-	static void HidePanels(Component c, params string[] absent)
+	// A screen's panels and pop-ups, hidden until it shows them.
+	static void HidePanels(Component c)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
-			if (System.Array.IndexOf(absent, f.Name) >= 0) continue;
 			bool panel = (f.Name.StartsWith("the") && (IsPanel(f.Name) || IsPanel(f.FieldType.Name))) || f.Name.EndsWith("PanelGO") || f.Name.EndsWith("PanelKai");
 			bool component = typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract;
 			if (!panel || (f.FieldType != typeof(GameObject) && !component)) continue;
@@ -921,12 +920,7 @@ static class Scenes
 			uiCamera.AddComponent<Camera>().orthographic = true;
 			uiCamera.AddComponent<UICamera>();
 		});
-		// The level select's star rewards are its three chests and their pop-up (the Kai, where the
-		// claim's answer shows its rewards); the older list of them (theStarNumRewardPanel, opened
-		// by OnStarRewardBtnClicked) isn't in the prefab: nothing tells it a claim's answer, and
-		// the count its top-right button showed is worked out and left unused.
-		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), c => HidePanels(c, "theStarNumRewardPanel"));
-		Engine.LeaveEmpty(typeof(LevelSelectPanel), "theStarNumRewardPanel");
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanel), HidePanels);
 		// The loader wrapper of a panel the main screen loads itself (UIMain.GetHelp: the chapter's
 		// stage select when first shown, and every listed panel again after a battle has released
 		// them) holds that panel, named as its prefab, with the script its list names.
@@ -1009,6 +1003,13 @@ static class Scenes
 			panel.stars = Objects(panel.gameObject, "star", 3);
 			panel.grayStars = Objects(panel.gameObject, "grayStar", 3);
 			panel.dropItems = Row<GeneralItem>(panel.gameObject, "dropItem", 4);
+		});
+		// The star rewards' list: its three rows (reward numbers 1 to 3).
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanelStarNumRewardPanel), c =>
+		{
+			LevelSelectPanelStarNumRewardPanel panel = (LevelSelectPanelStarNumRewardPanel)c;
+			panel.theRewardProps = Row<LevelSelectPanelStarNumRewardProp>(c.gameObject, "reward", 3);
+			for (int i = 0; i < 3; i++) panel.theRewardProps[i].rewardNo = i + 1;
 		});
 		Engine.RegisterPrefabPart(typeof(BattleResultPanel), c =>
 		{
