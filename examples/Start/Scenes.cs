@@ -950,6 +950,9 @@ static class Scenes
 			{
 				// A slot is pressed through its collider.
 				hud.playerSkillHUDs[i].gameObject.AddComponent<BoxCollider>();
+				// The slot's serialized skillID, which no script sets: its number (1 to 5), as a
+				// skill slot (the click needs it >= 0, the boss-6 guide 22 > 0 in the first slot).
+				hud.playerSkillHUDs[i].skillID = i + 1;
 				hud.retinueLevelUpEffectParents[i] = hud.playerSkillHUDs[i].transform;
 			}
 		});
