@@ -51,6 +51,9 @@ namespace GameServer
 			public int Level { get; set; } = 1;
 			public int Big { get; set; } = 1;
 			public List<int> Enemies { get; set; } = new List<int>();
+			// The enemies' prefixes and drops (Requests.StageEnemies.cs).
+			public List<int> Prefixes { get; set; } = new List<int>();
+			public List<int> Drops { get; set; } = new List<int>();
 		}
 
 		public class Mail

@@ -36,7 +36,7 @@ namespace GameServer
 				}
 			});
 			// One enemy beaten (result 0; 1 is an enemy that left, as chests and altars do): its gold
-			// and experience, progress towards the boss, and the enemy that takes its place.
+			// and experience (and drop), progress towards the boss, and the enemy fought next.
 			Answer<StageContinueRequestProto, StageStepProto>(MsgType.C2S_STAGE_CONTINUE, MsgType.S2C_STAGE_STEP_STATE, (s, q, r) =>
 			{
 				Player p = s.Player;
@@ -47,6 +47,7 @@ namespace GameServer
 				if (q.result == 0)
 				{
 					s.Give(1, p.GoldPerEnemy);
+					GiveDrop(s, stage, q.enemyId);
 					r.heroLevelUp = s.GiveExp(p.ExpPerEnemy);
 					p.StageProgress = Math.Min(100, p.StageProgress + 100.0 / p.EnemiesPerStage);
 				}
@@ -57,7 +58,8 @@ namespace GameServer
 				}
 				r.progress = p.StageProgress;
 				r.nextProcessId = q.enemyId + 1;
-				r.nextDetail = Enemy(p, stage, q.enemyId + 1);
+				// The client names the place it fights next and puts the next detail there.
+				r.nextDetail = Enemy(p, stage, q.enemyId);
 			});
 			Answer<IntValueProto, StageLeaveProto>(MsgType.C2S_STAGE_LEAVE, MsgType.S2C_STAGE_LEAVE, (s, q, r) =>
 			{
@@ -93,6 +95,7 @@ namespace GameServer
 			detail.enemyLevel = stage.Level;
 			detail.gold = p.GoldPerEnemy;
 			detail.exp = p.ExpPerEnemy;
+			AddPrefixAndDrop(p, stage, process, detail);
 			return detail;
 		}
 
