@@ -171,4 +171,83 @@ public class GuideTests
 		Assert.True(GameRun.Number(done, "UIBattle(Clone)/theAccountInfoHUD/goldLabel") > GameRun.Number(second, "UIBattle(Clone)/theAccountInfoHUD/goldLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
+
+	// The guides the battle checks: in the trial stage 6 (big stage 0, the level select's third)
+	// a reborn-ready player (level 100, RebornConfig's 10 stones) meets guide 30 at the first
+	// enemy, 19 when it dies, 15 at the elite (the stage's third enemy) and 12 at the fourth's drop
+	// of 50005; the stage's boss brings 22 (the first skill ready, from the stage's battle); the
+	// trial bosses 1 and 2 bring 5 and 9 with their first skill (no weapon above level 1); boss 10
+	// kills the player with its skill 2021 and brings 24. Each shows its words and ends.
+	[Fact]
+	public void BattleGuidesShowAtTheirStepsAndEnd()
+	{
+		string tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
+		string[] home = { "click \"UIBattle(Clone)\" OnHomeBtnClicked", "wait 3" };
+		System.Func<int, string[]> trial = item => new[]
+		{
+			"click UIMain FadeToLevelSelectState",
+			"wait 1",
+			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem3",
+			"wait 1",
+			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem" + item,
+		};
+		string challenge = "click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked";
+		List<string> lines = new List<string>(trial(2))
+		{
+			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnExploreBtnClicked",
+			"wait 4",
+			"screen",
+			"click " + BattleGuide + "3001\"", tap, "wait 3", "screen",
+			"click " + BattleGuide + "1901\"", tap, "wait 3", "screen",
+			"click " + BattleGuide + "1501\"", tap, "wait 3", tap, "wait 3", "screen",
+			"click " + BattleGuide + "1201\"", "wait 1", "screen",
+		};
+		lines.AddRange(home);
+		lines.AddRange(trial(2));
+		lines.AddRange(new[] { challenge, "wait 4", "screen", "click " + BattleGuide + "2201\"", "wait 1", "screen" });
+		// Bosses 1 and 2: their skill comes 3 s into the fight and its guide ends 1.4 s (2.1 s) on.
+		foreach (int item in new[] { 4, 3 })
+		{
+			lines.AddRange(home);
+			lines.AddRange(trial(item));
+			lines.AddRange(new[] { challenge, "wait 4" });
+			for (int i = 0; i < 8; i++) lines.AddRange(new[] { "wait 0.5", "screen" });
+			lines.AddRange(new[] { "wait 2", "screen" });
+		}
+		lines.AddRange(home);
+		lines.AddRange(trial(1));
+		lines.AddRange(new[] { challenge, "wait 11", "screen", "click " + BattleGuide + "2401\"", "wait 1", "screen" });
+
+		string player = PlayerWithout(new[] { 5, 9, 12, 15, 19, 22, 24, 30 }, p =>
+		{
+			p["level"] = 100;
+			foreach (JsonNode w in p["weapons"].AsArray()) w["level"] = 1;
+		});
+		string output = GameRun.FromMainScreenAs(player, lines.ToArray());
+
+		const string Words = "UIBattle(Clone)/theTutorialManager/theTutorialDialog  ";
+		string first = GameRun.Screen(output, 1);
+		Assert.Contains("UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  \"【普通】试炼6\"", first);
+		Assert.Contains(Words + "\"转生石足够，可以转生了\"", first);
+		Assert.Contains(Words + "\"集齐碎片可以招募新的随从\"", GameRun.Screen(output, 2));
+		string elite = GameRun.Screen(output, 3);
+		Assert.Contains(Words + "\"带词缀的精英怪更加强大\"", elite);
+		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"[FFFF96]精英", elite);
+		Assert.Contains(Words + "\"获得了装备碎片，集齐可合成装备\"", GameRun.Screen(output, 4));
+		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 5));
+		string boss6 = GameRun.Screen(output, 6);
+		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"试炼首领6", boss6);
+		Assert.Contains(Words + "\"技能已就绪，点击释放技能\"", boss6);
+		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 7));
+		// Guide 5 during boss 1's fight (screens 8 to 15), then over; guide 9 during boss 2's.
+		Assert.Contains(Enumerable.Range(8, 8), n => GameRun.Screen(output, n).Contains(Words + "\"首领要放出大招了，挺住！\""));
+		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 16));
+		Assert.Contains(Enumerable.Range(17, 8), n => GameRun.Screen(output, n).Contains(Words + "\"装备能大幅提升伤害\""));
+		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 25));
+		string dead = GameRun.Screen(output, 26);
+		Assert.Contains("UIBattle(Clone)/thePlayerHUD/playerHPLabel  \"0/", dead);
+		Assert.Contains(Words + "\"战败了，提升实力再来挑战\"", dead);
+		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 27));
+		Assert.DoesNotContain("Exception", output);
+	}
 }
