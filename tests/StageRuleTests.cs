@@ -115,8 +115,8 @@ public class StageRuleTests
 		{
 			p["reborns"] = 1;
 			System.Text.Json.Nodes.JsonArray stages = p["stages"].AsArray();
-			System.Text.Json.Nodes.JsonNode last = stages[stages.Count - 1];
-			stages.RemoveAt(stages.Count - 1);
+			System.Text.Json.Nodes.JsonNode last = stages.First(s => (int)s["id"] == 202);
+			stages.Remove(last);
 			stages.Insert(0, last);
 		});
 		List<string> lines = new List<string>
