@@ -476,8 +476,7 @@ static class Scenes
 		// The bag shows all items (true is the smelting screen's choice).
 		Button(ui.gameObject, "packageBtn", () => ui.FadeToSmeltPanel(false));
 		// panelsA: the wish well asks for its ranking first; the others open as they are.
-		ui.wishBtn = Child(ui.gameObject, "wishBtn");
-		EventDelegate.Add(ui.wishBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SendWishRank());
+		ui.wishBtn = Button(ui.gameObject, "wishBtn", () => NetSender.instance.SendWishRank());
 		Button(ui.gameObject, "blackMarketBtn", () => ui.FadeToUIState(UIState.BlackMarketeerState));
 		Button(ui.gameObject, "caveBtn", () => ui.FadeToUIState(UIState.EnchantingRockCaveExplorationState));
 		Button(ui.gameObject, "gambleStoneBtn", () => ui.FadeToUIState(UIState.GambleStoneState));
@@ -488,8 +487,7 @@ static class Scenes
 		Button(ui.gameObject, "fixSoulBtn", () => ui.FadeToUIState(UIState.FixSoulState));
 		// belief: the preaching board opens as it is (its board came with the player); UIMain shows
 		// the button from the server's function version 5.
-		ui.preachingBtn = Child(ui.gameObject, "preachingBtn");
-		EventDelegate.Add(ui.preachingBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.PreachingState));
+		ui.preachingBtn = Button(ui.gameObject, "preachingBtn", () => ui.FadeToUIState(UIState.PreachingState));
 		// enchant: the button carries the guide script that opens the enchant screen while its guide
 		// shows, and opens it itself otherwise.
 		GameObject enchantBtn = Child(ui.gameObject, "enchantBtn");
@@ -499,17 +497,12 @@ static class Scenes
 		// the one of the two target buttons that fits the day, the age's with the age's icon, and
 		// the alchemy's from function version 5); the first charge's two looks open its pop-up; the
 		// smithy's smelt screen opens as it is.
-		ui.sevenDayTargetBtn = Child(ui.gameObject, "sevenDayTargetBtn");
-		EventDelegate.Add(ui.sevenDayTargetBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_SEVENDAYSTARGET_GET_INFO());
-		ui.ageBtn = Child(ui.gameObject, "ageBtn");
-		EventDelegate.Add(ui.ageBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_TIMESTARGET_GET_INFO());
+		ui.sevenDayTargetBtn = Button(ui.gameObject, "sevenDayTargetBtn", () => NetSender.instance.SEND_SEVENDAYSTARGET_GET_INFO());
+		ui.ageBtn = Button(ui.gameObject, "ageBtn", () => NetSender.instance.SEND_TIMESTARGET_GET_INFO());
 		ui.ageBtnSprite = ui.ageBtn.AddComponent<UISprite>();
-		ui.alchemyBtn = Child(ui.gameObject, "alchemyBtn");
-		EventDelegate.Add(ui.alchemyBtn.AddComponent<UIButton>().onClick, () => NetSender.instance.SEND_ENTER_ALCHEMY());
-		ui.firstChargeBtn = Child(ui.gameObject, "firstChargeBtn");
-		EventDelegate.Add(ui.firstChargeBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.FirstChargeRewardState));
-		ui.firstChargeShinningBtn = Child(ui.gameObject, "firstChargeShinningBtn");
-		EventDelegate.Add(ui.firstChargeShinningBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.FirstChargeRewardState));
+		ui.alchemyBtn = Button(ui.gameObject, "alchemyBtn", () => NetSender.instance.SEND_ENTER_ALCHEMY());
+		ui.firstChargeBtn = Button(ui.gameObject, "firstChargeBtn", () => ui.FadeToUIState(UIState.FirstChargeRewardState));
+		ui.firstChargeShinningBtn = Button(ui.gameObject, "firstChargeShinningBtn", () => ui.FadeToUIState(UIState.FirstChargeRewardState));
 		Button(ui.gameObject, "smeltBtn", () => ui.FadeToUIState(UIState.SmeltState));
 	}
 
@@ -615,9 +608,11 @@ static class Scenes
 		return go;
 	}
 
-	static void Button(GameObject parent, string name, EventDelegate.Callback onClick)
+	static GameObject Button(GameObject parent, string name, EventDelegate.Callback onClick)
 	{
-		EventDelegate.Add(Child(parent, name).AddComponent<UIButton>().onClick, onClick);
+		GameObject button = Child(parent, name);
+		EventDelegate.Add(button.AddComponent<UIButton>().onClick, onClick);
+		return button;
 	}
 
 	// The rows the social screens' prefabs hold: the arena's three opponents, the chat's channel
@@ -1058,12 +1053,9 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(MailBoxMailProp), c =>
 		{
 			MailBoxMailProp mail = (MailBoxMailProp)c;
-			mail.unreadMark = Child(c.gameObject, "unreadMark");
-			mail.unreadMark.AddComponent<UISprite>().spriteName = "MailUnread";
-			mail.readMark = Child(c.gameObject, "readMark");
-			mail.readMark.AddComponent<UISprite>().spriteName = "MailRead";
-			mail.attachmentMark = Child(c.gameObject, "attachmentMark");
-			mail.attachmentMark.AddComponent<UISprite>().spriteName = "MailAttachment";
+			mail.unreadMark = Mark(c.gameObject, "unreadMark", "MailUnread");
+			mail.readMark = Mark(c.gameObject, "readMark", "MailRead");
+			mail.attachmentMark = Mark(c.gameObject, "attachmentMark", "MailAttachment");
 		});
 		Engine.RegisterPrefabPart(typeof(GetEntireEquipOrRetinuePanel), c =>
 		{

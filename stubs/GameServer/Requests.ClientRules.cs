@@ -79,7 +79,7 @@ namespace GameServer
 			if (stamina > 0)
 			{
 				p.Stamina += stamina;
-				s.Send(MsgType.S2C_HUMAN_STAMINA_CHANGE, new StaminaChangeProto { stamina = p.Stamina, lastStaminaUseTime = Player.Now() });
+				SendStamina(s);
 			}
 			return 0;
 		}
@@ -92,12 +92,8 @@ namespace GameServer
 		private static int BuyRuleLevel(Session s, int missing)
 		{
 			Player p = s.Player;
-			int bought;
-			int rebornBuys;
-			p.BuyTimes.TryGetValue(12, out bought);
-			p.BuyTimes.TryGetValue(10, out rebornBuys);
-			List<m.ConsumeConfig> prices = Configs.Rows<m.ConsumeConfig>("ConsumeConfig");
-			m.ConsumeConfig price = prices.Find(c => c.ConsumeTimes == rebornBuys + 1) ?? prices[prices.Count - 1];
+			int bought = Bought(p, 12);
+			m.ConsumeConfig price = Consume(Bought(p, 10) + 1);
 			if (missing <= 0 || bought >= VipRow(p).RuleForceUpgradeTimes)
 			{
 				return FAILED;

@@ -477,10 +477,8 @@ namespace GameServer
 			Answer<Nothing, ResetMinerResponseProto>(MsgType.C2S_MINER_MANULRESET, MsgType.S2C_MINER_MANULRESET, (s, q, r) =>
 			{
 				Player p = s.Player;
-				int bought;
-				p.BuyTimes.TryGetValue(6, out bought);
 				r.battleTimes = p.MineResets;
-				bool boughtLeft = bought > p.MineResets - sMineTicketResets;
+				bool boughtLeft = Bought(p, MINE) > p.MineResets - sMineTicketResets;
 				if (p.MineTimes == 0 || (!boughtLeft && !s.Spend(MineResetTicket, 1)))
 				{
 					r.result = FAILED;

@@ -178,9 +178,7 @@ namespace GameServer
 
 		private static int TimesAllowed(Player p, int challenge)
 		{
-			int bought;
-			p.BuyTimes.TryGetValue(challenge, out bought);
-			return DAILY_TIMES + bought;
+			return DAILY_TIMES + Bought(p, challenge);
 		}
 
 		/// <summary>

@@ -58,7 +58,7 @@ namespace GameServer
 				}
 				foreach (ItemProto item in q.items)
 				{
-					s.Give(item.id, -item.num);
+					s.Spend(item.id, item.num);
 				}
 				p.RuneMana += SMELT_MANA * steps;
 				s.Send(MsgType.S2C_RULEMANA_CHANGE, new RulemanaChangeProto { rulemana = p.RuneMana });

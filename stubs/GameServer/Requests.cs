@@ -276,9 +276,7 @@ namespace GameServer
 			// goblin, mine, grand secret place, reborn stones, rules).
 			foreach (int id in new[] { 1, 2, 3, 4, 5, 6, 8, 10, 12 })
 			{
-				int bought;
-				p.BuyTimes.TryGetValue(id, out bought);
-				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = TriesShown(p, id), buyTimes = bought, totalTimes = DAILY_TIMES });
+				c.challenges.Add(new ChallengeInfoProto { id = id, battleTimes = TriesShown(p, id), buyTimes = Bought(p, id), totalTimes = DAILY_TIMES });
 			}
 			foreach (KeyValuePair<int, double> item in p.Items)
 			{
