@@ -10,7 +10,6 @@ using Xunit;
 public class GuideAfterBossTests
 {
 	const string Select = "UIMain/Panels/SmallLevelSelectPanel";
-	const string Dialog = "UIBattle(Clone)/theTutorialManager/theTutorialDialog  ";
 	const string Area = "UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  ";
 
 	// The player starts at the given stage (the furthest opened), the given guides not done.
@@ -33,7 +32,7 @@ public class GuideAfterBossTests
 		yield return "wait 1";
 		yield return "click " + Select + "/theSmallLevelDetailPanel OnChallengeBtnClicked";
 		yield return "wait 4";
-		foreach (string tap in Enumerable.Repeat("click \"UIBattle(Clone)/theBattleAreaManager\"", taps)) yield return tap;
+		foreach (string tap in Enumerable.Repeat(GuideTests.Tap, taps)) yield return tap;
 		yield return "wait 6";
 		if (guide == null)
 		{
@@ -42,7 +41,7 @@ public class GuideAfterBossTests
 			yield break;
 		}
 		yield return "screen";
-		yield return "click \"UIBattle(Clone)/theTutorialManager/theGuidePrefabRoot/Guide_" + guide + "\"";
+		yield return "click " + GuideTests.BattleGuide + guide + "\"";
 		yield return "wait 0.5";
 		yield return "click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked";
 		yield return "wait 4";
@@ -54,7 +53,7 @@ public class GuideAfterBossTests
 		string shown = GameRun.Screen(output, n);
 		Assert.Contains(Area + "\"【普通】" + stage + "\"", shown);
 		Assert.Contains("UIBattle(Clone)/theBattleResultPanel/star3", shown);
-		Assert.Contains(Dialog + "\"" + words + "\"", shown);
+		Assert.Contains(GuideTests.BattleDialog + "\"" + words + "\"", shown);
 		Assert.Contains("UIBattle(Clone)/theTutorialManager/theGuidePrefabRoot/Guide_" + guide, shown);
 		string after = GameRun.Screen(output, n + 1);
 		Assert.Contains(Select + "/levelGridRoot", after);

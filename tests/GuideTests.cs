@@ -10,8 +10,9 @@ public class GuideTests
 {
 	const string Guide = "UIMain/theTutorialManager/theGuidePrefabRoot/Guide_";
 	const string Dialog = "UIMain/theTutorialManager/theTutorialDialog  ";
-	const string BattleGuide = "\"UIBattle(Clone)/theTutorialManager/theGuidePrefabRoot/Guide_";
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
+	internal const string BattleGuide = "\"UIBattle(Clone)/theTutorialManager/theGuidePrefabRoot/Guide_";
+	internal const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
+	internal const string BattleDialog = "UIBattle(Clone)/theTutorialManager/theTutorialDialog  ";
 
 	// The server's player with the given guides not done (and the first one done unless given).
 	internal static string PlayerWithout(int[] guides, System.Action<JsonNode> change)
@@ -161,10 +162,10 @@ public class GuideTests
 		string output = GameRun.FromMainScreenAs(PlayerWithout(new[] { 1, 201, 202 }, p => { }), lines.ToArray());
 
 		string first = GameRun.Screen(output, 1);
-		Assert.Contains("UIBattle(Clone)/theTutorialManager/theTutorialDialog  \"点击屏幕攻击敌人\"", first);
+		Assert.Contains(BattleDialog + "\"点击屏幕攻击敌人\"", first);
 		double gold = GameRun.Number(first, "UIBattle(Clone)/theAccountInfoHUD/goldLabel");
 		string second = GameRun.Screen(output, 2);
-		Assert.Contains("UIBattle(Clone)/theTutorialManager/theTutorialDialog  \"击败敌人可以获得金币和经验\"", second);
+		Assert.Contains(BattleDialog + "\"击败敌人可以获得金币和经验\"", second);
 		Assert.True(GameRun.Number(second, "UIBattle(Clone)/theAccountInfoHUD/goldLabel") > gold);
 		string done = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("theTutorialDialog", done);
@@ -181,7 +182,6 @@ public class GuideTests
 	[Fact]
 	public void BattleGuidesShowAtTheirStepsAndEnd()
 	{
-		string tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 		string[] home = { "click \"UIBattle(Clone)\" OnHomeBtnClicked", "wait 3" };
 		System.Func<int, string[]> trial = item => new[]
 		{
@@ -197,9 +197,9 @@ public class GuideTests
 			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnExploreBtnClicked",
 			"wait 4",
 			"screen",
-			"click " + BattleGuide + "3001\"", tap, "wait 3", "screen",
-			"click " + BattleGuide + "1901\"", tap, "wait 3", "screen",
-			"click " + BattleGuide + "1501\"", tap, "wait 3", tap, "wait 3", "screen",
+			"click " + BattleGuide + "3001\"", Tap, "wait 3", "screen",
+			"click " + BattleGuide + "1901\"", Tap, "wait 3", "screen",
+			"click " + BattleGuide + "1501\"", Tap, "wait 3", Tap, "wait 3", "screen",
 			"click " + BattleGuide + "1201\"", "wait 1", "screen",
 		};
 		lines.AddRange(home);
@@ -225,28 +225,27 @@ public class GuideTests
 		});
 		string output = GameRun.FromMainScreenAs(player, lines.ToArray());
 
-		const string Words = "UIBattle(Clone)/theTutorialManager/theTutorialDialog  ";
 		string first = GameRun.Screen(output, 1);
 		Assert.Contains("UIBattle(Clone)/theAccountInfoHUD/areaNameLabel  \"【普通】试炼6\"", first);
-		Assert.Contains(Words + "\"转生石足够，可以转生了\"", first);
-		Assert.Contains(Words + "\"集齐碎片可以招募新的随从\"", GameRun.Screen(output, 2));
+		Assert.Contains(BattleDialog + "\"转生石足够，可以转生了\"", first);
+		Assert.Contains(BattleDialog + "\"集齐碎片可以招募新的随从\"", GameRun.Screen(output, 2));
 		string elite = GameRun.Screen(output, 3);
-		Assert.Contains(Words + "\"带词缀的精英怪更加强大\"", elite);
+		Assert.Contains(BattleDialog + "\"带词缀的精英怪更加强大\"", elite);
 		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"[FFFF96]精英", elite);
-		Assert.Contains(Words + "\"获得了装备碎片，集齐可合成装备\"", GameRun.Screen(output, 4));
+		Assert.Contains(BattleDialog + "\"获得了装备碎片，集齐可合成装备\"", GameRun.Screen(output, 4));
 		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 5));
 		string boss6 = GameRun.Screen(output, 6);
 		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"试炼首领6", boss6);
-		Assert.Contains(Words + "\"技能已就绪，点击释放技能\"", boss6);
+		Assert.Contains(BattleDialog + "\"技能已就绪，点击释放技能\"", boss6);
 		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 7));
 		// Guide 5 during boss 1's fight (screens 8 to 15), then over; guide 9 during boss 2's.
-		Assert.Contains(Enumerable.Range(8, 8), n => GameRun.Screen(output, n).Contains(Words + "\"首领要放出大招了，挺住！\""));
+		Assert.Contains(Enumerable.Range(8, 8), n => GameRun.Screen(output, n).Contains(BattleDialog + "\"首领要放出大招了，挺住！\""));
 		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 16));
-		Assert.Contains(Enumerable.Range(17, 8), n => GameRun.Screen(output, n).Contains(Words + "\"装备能大幅提升伤害\""));
+		Assert.Contains(Enumerable.Range(17, 8), n => GameRun.Screen(output, n).Contains(BattleDialog + "\"装备能大幅提升伤害\""));
 		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 25));
 		string dead = GameRun.Screen(output, 26);
 		Assert.Contains("UIBattle(Clone)/thePlayerHUD/playerHPLabel  \"0/", dead);
-		Assert.Contains(Words + "\"战败了，提升实力再来挑战\"", dead);
+		Assert.Contains(BattleDialog + "\"战败了，提升实力再来挑战\"", dead);
 		Assert.DoesNotContain("theTutorialDialog", GameRun.Screen(output, 27));
 		Assert.DoesNotContain("Exception", output);
 	}
