@@ -245,12 +245,6 @@ static class Scenes
 		Engine.RegisterPrefabPart(typeof(RulePanelUpgradeRulePopUp), c => ((RulePanelUpgradeRulePopUp)c).needRealmStars = Objects(c.gameObject, "needRealmStar", 3));
 	}
 
-	// The rows the activity pages and the cave's prefabs hold: a log-in day's or spending tier's two
-	// reward slots, the cube's seven digits, the wheel's six slots, the hero draw's reward screen
-	// (a slot for a single draw and ten for a ten-draw, each with its showing animation, and
-	// their effects), the cave's four tools (types 1 to 4), the level select's three star chests
-	// (reward numbers 1 to 3); the hang-up bag's grid of item cells (100 square) in a clipped scroll
-	// view.
 	// The soul contract page: the partner's labels inside the contracted view; the search field,
 	// the looked-up player's labels (in their root) and the applicant's (in theirs) inside the other.
 	static void RegisterActivityPagesParts()
@@ -274,6 +268,12 @@ static class Scenes
 		});
 	}
 
+	// The rows the activity pages and the cave's prefabs hold: a log-in day's or spending tier's two
+	// reward slots, the cube's seven digits, the wheel's six slots, the hero draw's reward screen
+	// (a slot for a single draw and ten for a ten-draw, each with its showing animation, and
+	// their effects), the cave's four tools (types 1 to 4), the level select's three star chests
+	// (reward numbers 1 to 3); the hang-up bag's grid of item cells (100 square) in a clipped scroll
+	// view.
 	static void RegisterPlainBParts()
 	{
 		Engine.RegisterPrefabPart(typeof(AccumulatedLogInItemProp), c =>

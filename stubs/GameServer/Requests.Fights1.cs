@@ -11,7 +11,7 @@ namespace GameServer
 		// The challenge ids (ChallengeInfoProto.id) of the secret place and the goblins' treasure.
 		const int SECRET_PLACE = 3;
 		const int GOBLIN = 5;
-		// The secret place's gem essence, and what each floor pays of it (SecretPlaceInfoConfig's energy).
+		// The secret place's gem essence, which each floor pays (FloorEnergy).
 		const int GEM_ESSENCE = 13;
 		// The floor the secret place's run is on (0: none), the highest beaten.
 		private static int sSecretFloor;

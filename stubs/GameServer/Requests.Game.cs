@@ -261,10 +261,14 @@ namespace GameServer
 			{
 				// The weapon takes the place of the one of its type (EquipmentConfig's ItemType).
 				List<m.EquipmentConfig> types = Configs.Rows<m.EquipmentConfig>("EquipmentConfig");
-				int type = types.Find(t => t.ID == weaponId)?.ItemType ?? 0;
+				m.EquipmentConfig row = types.Find(t => t.ID == weaponId);
+				int type = row == null ? 0 : row.ItemType;
 				foreach (Player.Weapon other in s.Player.Weapons)
 				{
-					if (equipped && other != weapon && type > 0 && types.Find(t => t.ID == other.Id)?.ItemType == type) other.Equipped = false;
+					if (equipped && other != weapon && type > 0 && types.Exists(t => t.ID == other.Id && t.ItemType == type))
+					{
+						other.Equipped = false;
+					}
 				}
 				weapon.Equipped = equipped;
 				s.Send(s2c, Int(weaponId));

@@ -28,9 +28,9 @@ namespace GameServer
 		private static readonly int[] sFormulaSteps = { 100, 10, 10, 5, 5, 5, 5 };
 		private static readonly List<int> sFormulas = new List<int> { 1, 2, 3 };
 		private static int sNextFormula = 4;
+		// The next free batch of formulas (the first is free from the start).
 		private static long sAlchemyFreeTime = Player.Now();
-		// The next free batch of formulas (the first is free from the start); each weapon's
-		// alchemy attributes, by weapon id.
+		// Each weapon's alchemy attributes, by weapon id.
 		private static readonly Dictionary<int, AlchemyAttributeProto> sAlchemy = new Dictionary<int, AlchemyAttributeProto>();
 
 		private static void Smithy()

@@ -285,10 +285,6 @@ namespace GameServer
 			return new BriefPlayerProto { id = o.Id, name = o.Name, isMale = o.IsMale, level = o.Level, inGame = o.OfflineDays == 0, isFriend = friend };
 		}
 
-		/// <summary>
-		/// Gives a finished task's reward once; FAILED (and nothing) for a task unknown, unfinished
-		/// or claimed.
-		/// </summary>
 		private static VitalityProto BuildVitality(Player p)
 		{
 			VitalityProto r = Proto.New<VitalityProto>();
@@ -305,6 +301,10 @@ namespace GameServer
 			return r;
 		}
 
+		/// <summary>
+		/// Gives a finished task's reward once; FAILED (and nothing) for a task unknown, unfinished
+		/// or claimed.
+		/// </summary>
 		private static RewardProto Claim(Session s, Player.Task task, out int result)
 		{
 			RewardProto reward = new RewardProto();

@@ -1,7 +1,8 @@
 // Stand-in for the game's server: the stage bosses by the client's configs. A boss's rank and stage
 // give its DifficultyConfig row (StageRankConfig's DifficultyBase plus BigStageConfig's
 // Difficulty) and drops (that row's DropGroupID of SmallStageConfig's RelatedDropGroupID, what
-// the detail screen shows) and SmallStageConfig's boss and level; its tries a day are SmallStageConfig's ChallengeTimes, a bought batch
+// the detail screen shows) and SmallStageConfig's boss and level; its tries a day are
+// SmallStageConfig's ChallengeTimes, a bought batch
 // costs ConsumeConfig's BuySingleBossTimesConsume; the stages open in the order of
 // StageRankConfig's ContainingBigStageID and BigStageConfig's ContainingSmallStage, the next rank
 // after the last. As the client does: a fight or a sweep costs 5 stamina (the detail screen's
