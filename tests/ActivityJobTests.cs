@@ -154,24 +154,38 @@ public class ActivityJobTests
 	}
 
 	[Fact]
-	public void MineResetIsBoughtAndTheDigsStartAgain()
+	public void MineResetIsBoughtBeforeATicketIsTakenAndTheDigsStartAgain()
 	{
-		string output = GameRun.FromMainScreen(
+		const string Mining = "UIMain/theMiningPanel";
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p => p["items"]["200002"] = 1),
 			"click UIMain/mineBtn",
-			"click UIMain/theMiningPanel OnMineOnceBtn",
+			"click " + Mining + " OnMineOnceBtn",
 			"wait 2",
 			"screen",
-			"click UIMain/theMiningPanel OnResetBtnClick",
+			"click " + Mining + " OnResetBtnClick",
+			"wait 2",
+			"screen",
+			"click " + Mining + " OnMineOnceBtn",
+			"wait 2",
+			"click " + Mining + " OnResetBtnClick",
 			"wait 2",
 			"screen");
-		// The first dig cost JewelCostConfig's 100 gold, the day's second would cost 200; the
-		// reset, the day's first and free (VIP 0's one buy), brings back the first dig's 100.
-		Assert.Contains("UIMain/theMiningPanel/mineOnceLabel  \"[FFFFFF]200\"", output);
-		string after = GameRun.Screen(output, -1);
-		Assert.Contains("UIMain/theMiningPanel/mineOnceLabel  \"[FFFFFF]100\"", after);
-		Assert.Contains("UIMain/theMiningPanel/mineRestTimesLabel  \"[ffd995]提升VIP等级[-]\"", after);
-		Assert.Contains("UIMain/crystalLabel  \"300\"", after);
-		Assert.Contains("UIMain/coinLabel  \"4,900\"", after);
+		// The first dig cost JewelCostConfig's 100 gold (no diamonds), the day's second would cost
+		// 200; the day's first reset is offered free.
+		string dug = GameRun.Screen(output, 1);
+		Assert.Contains("UIMain/coinLabel  \"4,900\"", dug);
+		Assert.Contains(Mining + "/mineOnceLabel  \"[FFFFFF]200\"", dug);
+		Assert.Contains(Mining + "/mineRestTimesLabel  \"本次免费\"", dug);
+		// The free reset is a bought one (VIP 0's one buy): the ticket stays, and is offered next;
+		// the digs start again at 100.
+		string reset = GameRun.Screen(output, 2);
+		Assert.Contains(Mining + "/mineRestTimesLabel  \"挖矿重置卷1张\"", reset);
+		Assert.Contains(Mining + "/mineOnceLabel  \"[FFFFFF]100\"", reset);
+		Assert.Contains("UIMain/crystalLabel  \"300\"", reset);
+		// The second reset takes the ticket; the buy is used.
+		string ticket = GameRun.Screen(output, 3);
+		Assert.Contains(Mining + "/mineRestTimesLabel  \"[ffd995]提升VIP等级[-]\"", ticket);
+		Assert.Contains("UIMain/coinLabel  \"4,800\"", ticket);
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Text.Json.Nodes;
 using Xunit;
 
@@ -7,11 +5,9 @@ using Xunit;
 // program: the grand secret place's countdown after a lost fight, the retinues' star mark and
 // resonance levels (on the retinue screen and in their pop-ups), the stamina potion and mine reset
 // ticket by name, a weapon ranked up with gems of all four colours from the bag and one changed for
-// another, the secret place's floors 1 to 4.
+// another.
 public class DataRowTests
 {
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
-
 	[Fact]
 	public void GrandSecretCountdownRetinueLevelsItemNamesRankUpAndWeaponChange()
 	{
@@ -124,54 +120,5 @@ public class DataRowTests
 		// The iron sword now in the sword's slot.
 		Assert.Contains("UIMain/theLeadingPanel/equipmentSlot1/equipmentIcon  sprite 105", GameRun.Screen(output, 7));
 		Assert.DoesNotContain("Exception", output);
-	}
-
-	[Fact]
-	public void SecretPlaceFloorsOneToFourAreFoughtForTheirEssence()
-	{
-		List<string> lines = new List<string>
-		{
-			"click UIMain/challengeBtn",
-			"click UIMain/theChallengePanel/secretPlaceItem ChallengeItemBtnClick",
-			"wait 1",
-			"click UIMain/theSecretPlacePanel OnChallengeBtnClicked",
-			"wait 3",
-		};
-		for (int floor = 1; floor <= 4; floor++)
-		{
-			lines.Add("screen");
-			lines.AddRange(Enumerable.Repeat(Tap, 25));
-			lines.Add("wait 6");
-			lines.Add("screen");
-			// The drops' panel, then "next floor?": yes.
-			lines.Add("click \"UIBattle(Clone)/theGetItemPanelItemListVersion\" OnConfirmBtnClicked");
-			lines.Add("wait 1");
-			lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked");
-			lines.Add("wait 4");
-		}
-
-		string output = GameRun.FromMainScreen(lines.ToArray());
-
-		string[] enemies = { "哥布林", "野狼", "骷髅兵", "哥布林" };
-		double[] hp = { 160, 200, 250, 250 };
-		double[] essence = { 100, 120, 150, 180 };
-		for (int floor = 1; floor <= 4; floor++)
-		{
-			// The floor's enemy stands with its newbie level's HP before the taps.
-			string fight = GameRun.Screen(output, 2 * floor - 1);
-			Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"[FFFFFF]" + enemies[floor - 1] + "\"", fight);
-			Assert.Contains("/" + hp[floor - 1].ToString("#,0") + "\"", Line(fight, "UIBattle(Clone)/theBossHUD/bossHPLabel"));
-			Assert.True(GameRun.Number(fight, "UIBattle(Clone)/theBossHUD/bossHPLabel") > 0);
-			// Beaten: its gem essence.
-			string drops = GameRun.Screen(output, 2 * floor);
-			Assert.Contains("UIBattle(Clone)/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", drops);
-			Assert.Equal(essence[floor - 1], GameRun.Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
-		}
-		Assert.DoesNotContain("Exception", output);
-	}
-
-	static string Line(string screen, string path)
-	{
-		return screen.Split('\n').First(l => l.StartsWith(path + "  "));
 	}
 }

@@ -135,7 +135,7 @@ public class FightTests
 	}
 
 	[Fact]
-	public void SecretPlaceFloorIsBeatenPaysItsEssenceAndLeadsToTheNextFloor()
+	public void SecretPlaceFloorsOneToFourAreBeatenForTheirEssenceAndLeadToTheNextFloor()
 	{
 		List<string> lines = new List<string>
 		{
@@ -146,14 +146,19 @@ public class FightTests
 			"click UIMain/theSecretPlacePanel OnChallengeBtnClicked",
 			"wait 3",
 		};
-		lines.AddRange(Enumerable.Repeat(Tap, 25));
-		lines.Add("wait 6");
-		lines.Add("screen");
-		// The drops' panel, then "next floor?": no, home (the end request goes first).
-		lines.Add("click \"UIBattle(Clone)/theGetItemPanelItemListVersion\" OnConfirmBtnClicked");
-		lines.Add("wait 1");
-		lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnCancelBtnClicked");
-		lines.Add("wait 5");
+		for (int floor = 1; floor <= 4; floor++)
+		{
+			lines.Add("screen");
+			lines.AddRange(Enumerable.Repeat(Tap, 25));
+			lines.Add("wait 6");
+			lines.Add("screen");
+			// The drops' panel, then "next floor?": yes, after the fourth no, home (the end request
+			// goes first).
+			lines.Add("click \"UIBattle(Clone)/theGetItemPanelItemListVersion\" OnConfirmBtnClicked");
+			lines.Add("wait 1");
+			lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" " + (floor < 4 ? "OnConfirmBtnClicked" : "OnCancelBtnClicked"));
+			lines.Add("wait 5");
+		}
 		lines.Add("screen");
 
 		string output = GameRun.FromMainScreen(lines.ToArray());
@@ -162,15 +167,25 @@ public class FightTests
 		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第1层\"", before);
 		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"0\"", before);
 		Assert.Contains("UIMain/theSecretPlacePanel/restTimesLabel  \"5/5\"", before);
-		// Floor 1 beaten: its gem essence is among the drops.
-		string drops = GameRun.Screen(output, 2);
-		Assert.Contains("UIBattle(Clone)/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", drops);
-		Assert.Equal(100, GameRun.Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
-		// Back on the secret place, floor 2 next, floor 1 the highest; the run took a try.
-		string back = GameRun.Screen(output, 3);
-		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第2层\"", back);
+		string[] enemies = { "哥布林", "野狼", "骷髅兵", "哥布林" };
+		int[] hp = { 160, 200, 250, 250 };
+		int[] essence = { 100, 120, 150, 180 };
+		for (int floor = 1; floor <= 4; floor++)
+		{
+			// The floor's enemy stands with its newbie level's HP (above 0) before the taps.
+			string fight = GameRun.Screen(output, 2 * floor);
+			Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"[FFFFFF]" + enemies[floor - 1] + "\"", fight);
+			Assert.Matches("UIBattle\\(Clone\\)/theBossHUD/bossHPLabel  \"[1-9][^/]*/" + hp[floor - 1] + "\"", fight);
+			// Beaten: its gem essence is among the drops.
+			string drops = GameRun.Screen(output, 2 * floor + 1);
+			Assert.Contains("UIBattle(Clone)/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", drops);
+			Assert.Equal(essence[floor - 1], GameRun.Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
+		}
+		// Back on the secret place, floor 5 next, floor 4 the highest; the run took one try.
+		string back = GameRun.Screen(output, -1);
+		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第5层\"", back);
 		Assert.Contains("UIMain/theSecretPlacePanel/restTimesLabel  \"4/5\"", back);
-		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"1\"", back);
+		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"4\"", back);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.DoesNotContain("Exception", output);
 	}

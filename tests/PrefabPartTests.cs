@@ -83,36 +83,21 @@ public class PrefabPartTests
 	}
 
 	[Fact]
-	public void SkillsHitTheBossTheResultShowsItsStarsAndTheBeatenBossIsSwept()
+	public void SkillsHitTheBossAndTheResultShowsItsStars()
 	{
 		const string Battle = "\"UIBattle(Clone)";
-		const string StageDetail = "UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel";
 		string output = GameRun.FromMainScreen(
 			"click UIMain/theTutorialManager/theGuidePrefabRoot/Guide_1",
 			"wait 1",
 			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
 			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem2",
-			"click " + StageDetail + " OnChallengeBtnClicked",
+			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked",
 			"wait 4",
 			"screen",
 			"click " + Battle + "/thePlayerHUD/playerSkillHUD1\" HomeMadeClick",
 			"wait 2",
 			"click " + Battle + "/thePlayerHUD/playerSkillHUD2\" HomeMadeClick",
 			"wait 3",
-			"screen",
-			"click " + Battle + "/theBattleResultPanel\" OnMaskClicked",
-			"wait 4",
-			"click " + Battle + "\" OnHomeBtnClicked",
-			"wait 3",
-			"click UIMain FadeToLevelSelectState",
-			"wait 1",
-			"click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2",
-			"wait 1",
-			"click UIMain/Panels/SmallLevelSelectPanel/levelGridRoot/LevelItem3",
-			"wait 1",
-			"screen",
-			"click " + StageDetail + " OnPillageBtnClicked",
-			"wait 2",
 			"screen");
 		// The two skills (the hero's and a retinue's) beat the boss: all three stars and the
 		// third rank.
@@ -122,15 +107,6 @@ public class PrefabPartTests
 		Assert.Contains("UIBattle(Clone)/theBattleResultPanel/star3  sprite ResultStar3", result);
 		Assert.Contains("UIBattle(Clone)/theBattleResultPanel/resultRank3  sprite ResultRank3", result);
 		Assert.DoesNotContain("resultRank2", result);
-		// The beaten boss (the third stage listed once the second is open): the fight took one of
-		// the five tries, the sweep another, giving the boss's drops (DifficultyConfig row 1's
-		// group 1: 100 gold).
-		string before = GameRun.Screen(output, 3);
-		Assert.Contains(StageDetail + "/restChallengeTimesLabel  \"(4/5)\"", before);
-		string swept = GameRun.Screen(output, 4);
-		Assert.Contains(StageDetail + "/restChallengeTimesLabel  \"(3/5)\"", swept);
-		Assert.Contains("UIMain/theGetItemPanelItemListVersion/item1/generalItemNumLabel  \"100\"", swept);
-		Assert.Equal(GameRun.Number(before, "UIMain/coinLabel") + 100, GameRun.Number(swept, "UIMain/coinLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
 

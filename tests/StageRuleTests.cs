@@ -10,7 +10,6 @@ public class StageRuleTests
 {
 	const string Select = "UIMain/Panels/SmallLevelSelectPanel";
 	const string Detail = Select + "/theSmallLevelDetailPanel";
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 
 	// Back on the main screen: the forest's stage select, and the forest entrance's detail (the
 	// third stage listed once the second is open).
@@ -30,7 +29,7 @@ public class StageRuleTests
 	{
 		yield return "click " + Detail + " OnChallengeBtnClicked";
 		yield return "wait " + (4 + waitBeforeTaps);
-		foreach (string tap in Enumerable.Repeat(Tap, 20)) yield return tap;
+		foreach (string tap in Enumerable.Repeat(GuideTests.Tap, 20)) yield return tap;
 		yield return "wait 5";
 		yield return "click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked";
 		yield return "wait 4";
@@ -129,7 +128,7 @@ public class StageRuleTests
 			"click " + Detail + " OnChallengeBtnClicked",
 			"wait 4",
 		};
-		lines.AddRange(Enumerable.Repeat(Tap, 40));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 40));
 		lines.Add("wait 12");
 		lines.Add("screen");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
