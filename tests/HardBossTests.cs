@@ -32,6 +32,9 @@ public class HardBossTests
 		lines.Add("click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2");
 		lines.Add("wait 1");
 		lines.Add("screen");
+		lines.Add("click " + Detail + " OnPillageBtnClicked");
+		lines.Add("wait 1");
+		lines.Add("screen");
 		lines.Add("click UIMain/theLevelSelectPanel/levelGridRoot/LevelItem1");
 		lines.Add("wait 1");
 		lines.Add("screen");
@@ -56,7 +59,7 @@ public class HardBossTests
 		double gold = GameRun.Number(before, "UIMain/coinLabel");
 		Assert.Contains("UIBattle(Clone)/theBossHUD/enemyNameLabel  \"树精\"", GameRun.Screen(output, 2));
 		// Back on the hard-mode screen: the boss beaten unhurt (three stars), one fight used, the
-		// drop and the boss's gold paid.
+		// drop and the boss's gold paid, 5 stamina spent.
 		string after = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", after);
 		Assert.Contains("UIMain/theLevelSelectPanel/levelGridRoot/LevelItem2/starNumLabel  \"3/3\"", after);
@@ -64,8 +67,13 @@ public class HardBossTests
 		Assert.Contains(Detail + "/restChallengeTimesLabel  \"(4/5)\"", after);
 		Assert.Equal(stones + 2, GameRun.Number(after, "UIMain/rebornStoneProgressBarLabel"));
 		Assert.Equal(gold + (double)player["bossGold"], GameRun.Number(after, "UIMain/coinLabel"));
+		Assert.Contains("UIMain/bossChallengeTimesLabel  \"195 / 200\"", after);
+		// The sweep: another fight and 5 more stamina.
+		string swept = GameRun.Screen(output, 4);
+		Assert.Contains(Detail + "/restChallengeTimesLabel  \"(3/5)\"", swept);
+		Assert.Contains("UIMain/bossChallengeTimesLabel  \"190 / 200\"", swept);
 		// The second big stage is open: its boss pop-up shows.
-		Assert.Contains(Detail + "/bossNameLabel  \"石像鬼\"", GameRun.Screen(output, 4));
+		Assert.Contains(Detail + "/bossNameLabel  \"石像鬼\"", GameRun.Screen(output, 5));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

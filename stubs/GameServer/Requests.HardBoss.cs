@@ -1,6 +1,7 @@
 // Stand-in for the game's server: the hard-mode (death mode) bosses of the level select screen,
 // asked for by rank and big stage: the fight's begin and end, and the sweep of a boss beaten with
-// three stars.
+// three stars. Each fight and each sweep costs 5 stamina, as the normal stage's boss does (the
+// detail screen checks for it before both).
 using System;
 using System.Collections.Generic;
 using lanmetia;
@@ -18,11 +19,13 @@ namespace GameServer
 				Player.HardBoss boss = p.GetHardBoss(q.intValue2, q.intValue1);
 				r.stageId = q.intValue1;
 				r.rankId = q.intValue2;
-				if (boss == null || !boss.Open || boss.Times >= boss.ChallengeTimes + boss.BuyTimes)
+				if (boss == null || !boss.Open || boss.Times >= boss.ChallengeTimes + boss.BuyTimes || p.Stamina < STAGE_STAMINA)
 				{
 					r.result = FAILED;
 					return;
 				}
+				p.Stamina -= STAGE_STAMINA;
+				SendStamina(s);
 				r.difficulty = boss.Difficulty;
 				r.enemyId = boss.BossId;
 				r.enemyLevel = 100;
@@ -85,18 +88,22 @@ namespace GameServer
 				r.lastChallengeFailTime = p.HardFailTime;
 				r.hardStageFailTimesToday = p.HardFailsToday;
 			});
-			// Sweeping a boss beaten with three stars: its drops as many times as asked, each a fight.
+			// Sweeping a boss beaten with three stars: its drops as many times as asked, each a fight
+			// and 5 stamina.
 			Answer<IntIntIntProto, StageBossClearResultProto>(MsgType.C2S_HARDSTAGE_BOSS_CLEAR, MsgType.S2C_HARDSTAGE_BOSS_CLEAR, (s, q, r) =>
 			{
-				Player.HardBoss boss = s.Player.GetHardBoss(q.intValue2, q.intValue1);
+				Player p = s.Player;
+				Player.HardBoss boss = p.GetHardBoss(q.intValue2, q.intValue1);
 				int times = Math.Max(1, q.intValue3);
 				r.stageId = q.intValue1;
 				r.rankId = q.intValue2;
-				if (boss == null || boss.Star < 3 || boss.Times + times > boss.ChallengeTimes + boss.BuyTimes)
+				if (boss == null || boss.Star < 3 || boss.Times + times > boss.ChallengeTimes + boss.BuyTimes || p.Stamina < STAGE_STAMINA * times)
 				{
 					r.result = FAILED;
 					return;
 				}
+				p.Stamina -= STAGE_STAMINA * times;
+				SendStamina(s);
 				boss.Times += times;
 				r.bossId = boss.BossId;
 				r.bossLevel = 100;
