@@ -52,11 +52,13 @@ public class FightTests2
 		Assert.Contains("UIBattle(Clone)/thePopUpPanel/contentLabel  \"恭喜您在此次伤害天梯战斗中打出了", result);
 		Assert.Contains("UIBattle(Clone)/ladderBattleStopWatch/timeLabel  \"0.0\"", result);
 
-		// Back on the main scene's ladder panel: one try spent, the damage kept as the best.
+		// Back on the main scene's ladder panel: one try spent, the damage kept as the best and
 		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数4/5\"", back);
 		Assert.DoesNotContain("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", back);
+		// Its place in the ladder's ranking, below player.json's 铁壁 (80,000) and 疾风 (1,000).
+		Assert.Contains("UIMain/theDamageLadderPanel/rankLabel  \"3\"", back);
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -20,10 +20,14 @@ namespace GameServer
 		private static void Fights2()
 		{
 			// The damage ladder: entering shows the best damage, a start counts a try, the end keeps
-			// the best.
+			// the best and sends the player's place in the ladder's ranking (rank type 1).
 			Answer<Nothing, EventDamageEnterResponseProto>(MsgType.C2S_ENTER_DAMAGE, MsgType.S2C_ENTER_DAMAGE, (s, q, r) => r.highestDamage = sLadderHighest);
 			Answer<Nothing, EventDamageStartResponseProto>(MsgType.C2S_START_DAMAGE, MsgType.S2C_START_DAMAGE, (s, q, r) => r.battleTimes = ++sLadderTimes);
-			Answer<EventDamageEndRequestProto, EventDamageEndResponseProto>(MsgType.C2S_END_DAMAGE, MsgType.S2C_END_DAMAGE, (s, q, r) => sLadderHighest = Math.Max(sLadderHighest, q.damage));
+			Answer<EventDamageEndRequestProto, EventDamageEndResponseProto>(MsgType.C2S_END_DAMAGE, MsgType.S2C_END_DAMAGE, (s, q, r) =>
+			{
+				sLadderHighest = Math.Max(sLadderHighest, q.damage);
+				s.Send(MsgType.S2C_RANK_CHANGE, new RankPersonProto { type = 1, rank = OwnRank(s.Player, "ladder") });
+			});
 
 			// The survivor trial: a start spends a try and sends the first wave, each wave won sends
 			// the next (the bosses of the waves in turn, the altar between them), the failure keeps
