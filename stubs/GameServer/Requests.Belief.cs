@@ -43,12 +43,15 @@ namespace GameServer
 			{ 2, 0, 0, EventWingedDice, -1 },
 		};
 
-		// What the events give: the belief, the bonuses (percent), the boss and his difficulty.
+		// What the events give: the belief, the bonuses (percent), the boss and his difficulty. The
+		// client fights a preaching boss at level 0 (BattleManager), so his HP comes from the
+		// difficulty's MonsterLevelBonous, or at a difficulty without one from his NewbieBossConfig
+		// row, which only 1001 has: the event's boss is fought at difficulty 2.
 		private const int EventBeliefGain = 100;
 		private const int EventBattleBonusPct = 20;
 		private const int EventBeliefBonusPct = 50;
 		private const int EventBossId = 1002;
-		private const int EventBossDifficulty = 1;
+		private const int EventBossDifficulty = 2;
 
 		// A boss beaten pays gold and belief by his difficulty; sending him off costs diamonds.
 		private const int BossGoldPerDifficulty = 200;
