@@ -91,6 +91,8 @@ public class SecretPlaceTests
 		Assert.Contains("UIMain/theGrandSecretPanel/MaxFloor  \"0\"", before);
 		Assert.Contains("UIMain/theGrandSecretPanel/RewardStone  \"10\"", before);
 		Assert.Contains("UIMain/theGrandSecretPanel/BossName  \"秘境守卫\"", before);
+		// The replay carries the formation's two retinues on the player's side (the client's log).
+		Assert.Contains("myArenaRetiueInfoList = 2", output);
 		// Won (its guard is the weaker): floor 2 next, floor 1 the highest, its 10 ore owned.
 		string won = GameRun.Screen(output, 2);
 		Assert.Contains("UIMain/theGrandSecretPanel/CurFloor  \"第2层\"", won);

@@ -99,8 +99,13 @@ namespace GameServer
 		/// </summary>
 		private static List<Player.Retinue> ArenaSlots(Player p)
 		{
+			return Slots(p, p.ArenaFormation ?? p.Formation);
+		}
+
+		private static List<Player.Retinue> Slots(Player p, List<int> formation)
+		{
 			List<Player.Retinue> slots = new List<Player.Retinue>();
-			foreach (int id in p.ArenaFormation ?? p.Formation)
+			foreach (int id in formation)
 			{
 				slots.Add(id == 0 ? null : p.GetRetinue(id));
 			}

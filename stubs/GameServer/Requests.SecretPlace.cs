@@ -66,8 +66,9 @@ namespace GameServer
 			});
 
 			// The grand secret place: a fight with the floor's guard is won when the player's
-			// battle power is not the lower; a win pays the floor's rewards and opens the next, a
-			// loss closes the floor for a while.
+			// battle power is not the lower (the arena's replay, the formation's retinues on the
+			// player's side); a win pays the floor's rewards and opens the next, a loss closes the
+			// floor for a while.
 			Answer<Nothing, BattleSecretPlaceResponseProto>(MsgType.C2S_BATTLE_GREATESP, MsgType.S2C_BATTLE_GREATESP, (s, q, r) =>
 			{
 				if (Player.Now() < sGrandChallengeTime)
@@ -78,7 +79,7 @@ namespace GameServer
 				OpponentProto guard = GrandGuard(sGrandLevel);
 				r.opponentInfo = guard;
 				r.isWin = s.Player.BattlePower >= guard.battlePower;
-				r.battleInfo = ArenaBattle(s.Player.BattlePower, guard.battlePower);
+				r.battleInfo = ArenaReplay(Slots(s.Player, GrandFormation(s.Player).ConvertAll(x => x.retinueId)), s.Player.BattlePower, new List<Player.Retinue>(), guard.battlePower, r.isWin);
 				if (r.isWin)
 				{
 					r.rewardItems.AddRange(PayGrandFloor(s, sGrandLevel));
