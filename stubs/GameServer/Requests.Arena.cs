@@ -1,7 +1,8 @@
 // Stand-in for the game's server: the arena's fights, ranks, power and opponents, the rankings
 // (C2S_RANKLIST) and the hero draw's ranking. Rules of its own, where the client's code and configs
 // name none: a side's arena power (below), who wins and the replay, the place of a player not yet
-// ranked, and the other players' results (player.json's opponents, with their arena formations).
+// ranked, the 10 arena tokens a win, and the other players' results (player.json's opponents,
+// with their arena formations).
 using System;
 using System.Collections.Generic;
 using lanmetia;

@@ -2,11 +2,12 @@
 // notice, log, altar, shop, dissolve and quit) and the guild boss. Guild levels, altar stages and
 // rewards, boss ids, fight gold and rewards follow GuildRankConfig; donations GuildContributionConfig;
 // boss points GuildBossMarkConfig; the boss box GuildBossRankConfig. Rules of its own, where the
-// client names none: a guild's master accepts an application at once; the other players in no
-// guild apply to the guild the player creates; a donation is paid in gold and gives its
-// Contribution as altar progress, guild experience and guild gold alike; the guild shop's goods
-// (GuildShopGoods); a boss target needs 100 points; the guild boss's rewards go to a member who has
-// fought it today (the box of the first place: the other players don't fight); a master a week
+// client names none: a guild costs 100 diamonds to create; a guild's master accepts an
+// application at once; the other players in no guild apply to the guild the player creates; a
+// donation is paid in gold and gives its Contribution as altar progress, guild experience and
+// guild gold alike; the guild shop's goods (GuildShopGoods); the guild boss is of level 10 and
+// fought 3 times a day; a boss target needs 100 points; the guild boss's rewards go to a member who
+// has fought it today (the box of the first place: the other players don't fight); a master a week
 // away may be impeached; the log's lines.
 using System;
 using System.Collections.Generic;

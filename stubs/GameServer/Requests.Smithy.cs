@@ -3,9 +3,9 @@
 // server's own: a piece smelted gives 10 rune mana and 100 gold for each step of its rarity
 // (ItemConfig's Rarity); an alchemy costs 1000 gold and raises one of the weapon's seven alchemy
 // attributes by its formula's step, up to ten steps for each break rank the weapon has (plus one);
-// a break costs 200 diamonds, up to rank 5. The client's own rules: only a weapon of rank 22 (red)
-// takes alchemy (EquipmentListPanel), and a new batch of formulas costs 100 diamonds unless its
-// free time has come (AlchemyPanel's confirmation).
+// a break costs 200 diamonds, up to rank 5; a free batch of formulas comes every 8 hours. The
+// client's own rules: only a weapon of rank 22 (red) takes alchemy (EquipmentListPanel), and a new
+// batch of formulas costs 100 diamonds unless its free time has come (AlchemyPanel's confirmation).
 using System;
 using System.Collections.Generic;
 using lanmetia;
