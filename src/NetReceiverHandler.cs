@@ -271,16 +271,15 @@ public partial class NetReceiverHandler {
     /// level.
     /// </summary>
     public void Handle_HUMAN_LEVEL_EXPERIENCE_CHANGE(int level, double exp, double increaseEXP) {
-        if (UIMain.Instance != null) {
-            UIMain.Instance.SetAccountInfo();
-        }
-
         int oldLevel = GameData.Instance.playerInfo.Lv;
         int newLevel = level;
         // Any difference counts as a level change, including a lower level.
         bool levelIncreased = !(GameData.Instance.playerInfo.Lv == level);
 
         GameData.Instance.Handle_Human_Level_Experience_Change(level, exp, increaseEXP);
+        if (UIMain.Instance != null) {
+            UIMain.Instance.SetAccountInfo();
+        }
 
         if (levelIncreased) {
             GameData.Instance.playerInfo.CalculateBattleInfo();

@@ -7,11 +7,12 @@ public abstract class VellaVexProp : MonoBehaviour {
 
     /// <summary>
     /// A null entry means there is no data for this slot, so the widget is hidden instead of
-    /// filled.
+    /// filled; a slot given data again is shown again.
     /// </summary>
     public void SetData(VellaVexPropData data) {
         this.data = data;
         if (data != null) {
+            gameObject.SetActive(true);
             ApplyInfo(data); 
         }
         else {

@@ -179,6 +179,7 @@ public class PrefabPartTests
 		string taken = GameRun.Screen(output, 3);
 		int gold = (int)GameRun.Number(taken, "UIMain/coinLabel");
 		Assert.True(gold >= 5000 + 10 * kills && gold % 10 == 0, "gold " + gold);
+		Assert.Equal(2 * (gold - 5000), GameRun.Number(taken, "UIMain/xpBarLabel"));
 		Assert.DoesNotContain("UIMain/theOnHookPanel", taken);
 		// The achievements' rewards: 30 diamonds, 2,000 gold (their screen loaded again after the
 		// battle released it).
