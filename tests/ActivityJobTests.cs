@@ -284,7 +284,7 @@ public class ActivityJobTests
 			"click UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/box1 OnClick",
 			"wait 1",
 			"screen",
-			"click UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai OnClaimRewardBtnClicked",
+			"click UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai/claimRewardBtn",
 			"wait 1",
 			"screen",
 		});
@@ -292,6 +292,7 @@ public class ActivityJobTests
 		// The boss's three stars reach the first chest: its 500 and 300 gold.
 		Assert.Contains("UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/recentStarProgressLabel  \"3/9\"", output);
 		Assert.Contains("UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai/titleLabel  \"3星奖励\"", output);
+		Assert.Contains("theStarNumRewardPanelKai/claimRewardBtn  sprite ClaimRewardBtn  [click]", GameRun.Screen(output, 1));
 		int before = (int)GameRun.Number(output, "UIMain/coinLabel");
 		Assert.Equal(before + 800, GameRun.Number(GameRun.Screen(output, -1), "UIMain/coinLabel"));
 		Assert.DoesNotContain("Exception", output);

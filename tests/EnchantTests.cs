@@ -41,6 +41,8 @@ public class EnchantTests
 		Assert.Contains(Panel + "slotLabel1  \"攻击+20.0%\"", picked);
 		Assert.Contains(Panel + "slotLabel2  \"攻击+20.0%\"", picked);
 		Assert.Contains(Panel + "slotLabel3  \"未解锁\"", picked);
+		// The button is no guide: the first tutorial (not done) goes on.
+		Assert.Contains("theTutorialDialog  \"点击开始战斗\"", picked);
 		string one = GameRun.Screen(output, 2);
 		Assert.Contains(Panel + "slotLabel1  \"攻击+20.0%\"", one);
 		AssertRolled(one, 2);

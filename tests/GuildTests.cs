@@ -161,6 +161,7 @@ public class GuildTests
 		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"已解散公会\"", dissolved);
 		Assert.Contains("UIMain/theGuildPanel/notInGuildRoot/Prop0/nameLabel  \"晨星公会\"", dissolved);
 		Assert.DoesNotContain("UIMain/theGuildPanel/notInGuildRoot/Prop1", dissolved);
+		Assert.DoesNotContain("被请出了公会", dissolved);
 		Assert.DoesNotContain("Exception", output);
 	}
 }

@@ -30,6 +30,7 @@ public class ItemRuleTests
 		// ItemConfig's GemAttributeBonus "0:50": the potion gives 50 stamina.
 		Assert.Equal(250, GameRun.Number(GameRun.Screen(output, 2), "UIMain/bossChallengeTimesLabel"));
 		Assert.Contains("UIMain/theTipsPanel/theDetailInfoPanel/itemNumLabel  \"现有1\"", GameRun.Screen(output, 2));
+		Assert.Equal(1, GameRun.Number(GameRun.Screen(output, 2), "Prop0-1/theGeneralItem/generalItemNumLabel"));
 		// GiftConfig "2:40301:2;5:50004:5": two of 艾琳's cracks (4 to 6) and five experience books.
 		string opened = GameRun.Screen(output, 3);
 		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"艾琳碎片 x2\"", opened);

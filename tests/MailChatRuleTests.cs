@@ -1,3 +1,4 @@
+using System.Text.Json.Nodes;
 using Xunit;
 
 // Issue 20: the mail count, claiming all mails, the world chat's cost, the daily tasks' vitality
@@ -7,11 +8,19 @@ public class MailChatRuleTests
 	[Fact]
 	public void MailCountChatCostVitalityAndVipExperienceReachTheirScreens()
 	{
-		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p => p["items"]["50012"] = 1),
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
+			{
+				p["items"]["50012"] = 1;
+				p["mails"].AsArray().Add(JsonNode.Parse("{ \"title\": \"公告\", \"content\": \"维护\" }"));
+			}),
 			"screen",
 			"click UIMain/mailBtn",
 			"click UIMain/theMailBoxPanel/thePropRoot/Prop0",
 			"wait 1",
+			"click UIMain/theMailDetailPanel OnReturnBtnClicked",
+			"click UIMain/theMailBoxPanel/thePropRoot/Prop1",
+			"wait 1",
+			"screen",
 			"click UIMain/theMailDetailPanel OnReturnBtnClicked",
 			"click UIMain/theMailBoxPanel OnOneBtnClaimRewardBtnClicked",
 			"wait 1",
@@ -35,20 +44,24 @@ public class MailChatRuleTests
 			"click UIMain/rechargeBtn",
 			"wait 0.5",
 			"screen");
-		Assert.Contains("UIMain/singleAlertMark_Mail/alertNumLabel  \"1\"", GameRun.Screen(output, 1));
-		// The mail read, its count is gone; claiming all shows its 1,000 gold and 50 diamonds.
-		string mailbox = GameRun.Screen(output, 2);
+		Assert.Contains("UIMain/singleAlertMark_Mail/alertNumLabel  \"2\"", GameRun.Screen(output, 1));
+		// The text-only mail shows no rewards (not the first mail's).
+		Assert.Contains("UIMain/theMailDetailPanel/contentLabel  \"维护\"", GameRun.Screen(output, 2));
+		Assert.DoesNotContain("rewardPropRoot", GameRun.Screen(output, 2));
+		// The mails read, their count is gone; claiming all shows the first's 1,000 gold and 50
+		// diamonds.
+		string mailbox = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("singleAlertMark_Mail", mailbox);
 		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"金币 x1,000\"", mailbox);
 		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"钻石 x50\"", mailbox);
 		Assert.Equal(350, GameRun.Number(mailbox, "UIMain/crystalLabel"));
-		string chat = GameRun.Screen(output, 3);
+		string chat = GameRun.Screen(output, 4);
 		Assert.Contains("UIMain/theChatPanel/HaveNumLabel  \"0\"", chat);
 		Assert.Contains("Hero1[-]：again\"", chat);
 		Assert.Equal(330, GameRun.Number(chat, "UIMain/crystalLabel"));
 		// The login task's 10 vitality and 10 VIP experience (of VIP 1's 60).
-		Assert.Contains("UIMain/theDailyTaskListPanel/vitalityLabel  \"10\"", GameRun.Screen(output, 4));
-		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"10/60\"", GameRun.Screen(output, 5));
+		Assert.Contains("UIMain/theDailyTaskListPanel/vitalityLabel  \"10\"", GameRun.Screen(output, 5));
+		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"10/60\"", GameRun.Screen(output, 6));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

@@ -3,7 +3,8 @@ using Xunit;
 
 // Issue 17: the main screen's later entries, played through the program: the seven-day targets
 // and their store, the first charge, the smelt screen and the package (a new player, day 1); the
-// age targets, the alchemy and the enchant button's plain click (a player past the seven days).
+// age targets, the alchemy and the enchant button's plain click (a player past the seven days;
+// locked, a new player's click only tells so).
 public class MainScreenEntryTests
 {
 	const string Seven = "UIMain/theSevenDayTargetPanel/";
@@ -60,9 +61,12 @@ public class MainScreenEntryTests
 			"wait 0.5",
 			"click " + Cells + "Prop0-2",
 			"wait 0.3",
+			"type UIMain/thePackagePanel/theItemDetailPopUp/theNumInputRoot/theInput 3",
 			"click UIMain/thePackagePanel/theItemDetailPopUp OnConfirmBtnClicked",
 			"click UIMain/thePackagePanel/theCheckedItemRecord OnConfirmBtnClicked",
 			"wait 0.5",
+			"screen",
+			"click UIMain/enchantBtn",
 			"screen");
 		string targets = GameRun.Screen(output, 1);
 		Assert.Contains(Seven + "recentDayLabel  \"第1天\"", targets);
@@ -104,11 +108,15 @@ public class MainScreenEntryTests
 		Assert.Contains("/theGeneralItem/nameLabel  \"刷新石\"", package);
 		Assert.Contains(Cells + "Prop0-2/theGeneralItem/nameLabel  \"铁肩甲碎片\"", package);
 		Assert.Equal(8, GameRun.Number(package, Cells + "Prop0-2/theGeneralItem/generalItemNumLabel"));
+		Assert.Contains(Cells + "Prop2-3/theGeneralItem/nameLabel  \"力量符文\"", package);
 		Assert.DoesNotContain("UIMain/thePackagePanel/theCheckedItemRecord", package);
 		string tipsPick = GameRun.Screen(output, 8);
 		Assert.Contains(Smelt + "selectedItemSlot1/nameLabel  \"艾琳碎片\"", tipsPick);
+		Assert.Equal(3, GameRun.Number(tipsPick, Smelt + "selectedItemSlot1/generalItemNumLabel"));
 		Assert.DoesNotContain("UIMain/thePackagePanel", tipsPick);
 		Assert.DoesNotContain("UIMain/theLeadingPanel", tipsPick);
+		Assert.Contains("UIMain/thePopUpPanel/titleLabel  \"功能未解锁\"", GameRun.Screen(output, 9));
+		Assert.DoesNotContain("UIMain/theEnchantPanel", GameRun.Screen(output, 9));
 		Assert.DoesNotContain("Exception", output);
 	}
 
@@ -116,7 +124,7 @@ public class MainScreenEntryTests
 	public void AgeTargetsAlchemyAndEnchantOpenFromTheMainScreen()
 	{
 		// Day 9 (the seven days over), function version 5 (the alchemy), a red (rank 22) sword, the
-		// first tutorial done (no guide on the enchant button).
+		// first tutorial done, enchanting unlocked.
 		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
 			{
 				p["day"] = 9;

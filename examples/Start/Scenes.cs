@@ -488,11 +488,12 @@ static class Scenes
 		// belief: the preaching board opens as it is (its board came with the player); UIMain shows
 		// the button from the server's function version 5.
 		ui.preachingBtn = Button(ui.gameObject, "preachingBtn", () => ui.FadeToUIState(UIState.PreachingState));
-		// enchant: the button carries the guide script that opens the enchant screen while its guide
-		// shows, and opens it itself otherwise.
-		GameObject enchantBtn = Child(ui.gameObject, "enchantBtn");
-		enchantBtn.AddComponent<Guide_109>();
-		EventDelegate.Add(enchantBtn.AddComponent<UIButton>().onClick, () => ui.FadeToUIState(UIState.EnchantState));
+		// enchant: the screen opens once enchanting is unlocked, as the enchant guide (Guide_109)
+		// opens it; locked, the unlock pop-up shows.
+		Button(ui.gameObject, "enchantBtn", () =>
+		{
+			if (HelperTools.CheckFunctionUnlocked((int)UnlockFunction.Enchant)) ui.FadeToUIState(UIState.EnchantState);
+		});
 		// The seven-day and age targets and the alchemy ask for their screens' info (UIMain shows
 		// the one of the two target buttons that fits the day, the age's with the age's icon, and
 		// the alchemy's from function version 5); the first charge's two looks open its pop-up; the
@@ -695,7 +696,14 @@ static class Scenes
 		// The list's type buttons: all, then types 1 to 4.
 		Engine.RegisterPrefabPart(typeof(EquipmentListPanelEquipmentTypeSelectRootKai), c => ((EquipmentListPanelEquipmentTypeSelectRootKai)c).propKais = Row<EquipmentListPanelEquipmentTypeSelectPropKai>(c.gameObject, "typeSelect", 5));
 		// The package's six tabs and its grid of item cells (100 square) in a clipped scroll view;
-		// a cell shows the package's smelting pick.
+		// a cell shows the package's smelting pick, its count in its GeneralItem's count label. The
+		// count field of the pick pop-up reads a typed count.
+		Engine.RegisterPrefabPart(typeof(NumInputRoot), c =>
+		{
+			NumInputRoot count = (NumInputRoot)c;
+			count.theInput = Child(c.gameObject, "theInput").AddComponent<UIInput>();
+			EventDelegate.Add(count.theInput.onChange, count.OnUIInputChange);
+		});
 		Engine.RegisterPrefabPart(typeof(PackagePanelTypeSelectRootKai), c => ((PackagePanelTypeSelectRootKai)c).selectProps = Row<PackagePanelTypeSelectPropKai>(c.gameObject, "typeSelect", 6));
 		Engine.RegisterPrefabPart(typeof(PackagePanel), c =>
 		{
@@ -710,6 +718,8 @@ static class Scenes
 			PackageItem cell = Resources.Load<GameObject>("SmallPanel/PackageItem").AddComponent<PackageItem>();
 			Object.DestroyImmediate(cell.theCheckedItemRecord.gameObject);
 			cell.theCheckedItemRecord = package.theCheckedItemRecord;
+			Object.DestroyImmediate(cell.itemNumLabel.gameObject);
+			cell.itemNumLabel = cell.theGeneralItem.generalItemNumLabel;
 			package.huskaPropRoot.propPrefab = cell;
 		});
 		// The result screen's opening animation ends by telling it so (its confirm waits for that).
@@ -1009,6 +1019,16 @@ static class Scenes
 			panel.theRewardProps = Row<LevelSelectPanelStarNumRewardProp>(c.gameObject, "reward", 3);
 			for (int i = 0; i < 3; i++) panel.theRewardProps[i].rewardNo = i + 1;
 		});
+		// A star chest's pop-up: its claim button (bound to its claim), the button's grey look and
+		// the claimed mark.
+		Engine.RegisterPrefabPart(typeof(LevelSelectPanelStarNumRewardPanelKai), c =>
+		{
+			LevelSelectPanelStarNumRewardPanelKai chest = (LevelSelectPanelStarNumRewardPanelKai)c;
+			chest.claimRewardBtn = Mark(c.gameObject, "claimRewardBtn", "ClaimRewardBtn");
+			EventDelegate.Add(chest.claimRewardBtn.AddComponent<UIButton>().onClick, chest.OnClaimRewardBtnClicked);
+			chest.claimRewardBtn_Gray = Mark(c.gameObject, "claimRewardBtn_Gray", "NotAchievedBtn");
+			chest.claimedMark = Mark(c.gameObject, "claimedMark", "ClaimedMark");
+		});
 		Engine.RegisterPrefabPart(typeof(BattleResultPanel), c =>
 		{
 			BattleResultPanel panel = (BattleResultPanel)c;
@@ -1028,7 +1048,8 @@ static class Scenes
 	// telling the script; the retinue detail's star mark and resonance pop-ups list the ten
 	// formation slots; a goal row (achievements, daily tasks, seven-day targets) has three reward
 	// slots and its claim button (bound to the row's claim), not-reached look and claimed mark; a
-	// mail row's marks (unread, read, attachment) are sprites; the got-a-whole-card box closes on a
+	// mail row's marks (unread, read, attachment) are sprites; the mail detail's rewards sit in its
+	// reward root, the guild's log label in its message root; the got-a-whole-card box closes on a
 	// tap on its background (HideThePropPanel, which hides the box and lets a paused draw reveal go
 	// on).
 	static void RegisterPrefabGapParts()
@@ -1056,6 +1077,18 @@ static class Scenes
 			mail.unreadMark = Mark(c.gameObject, "unreadMark", "MailUnread");
 			mail.readMark = Mark(c.gameObject, "readMark", "MailRead");
 			mail.attachmentMark = Mark(c.gameObject, "attachmentMark", "MailAttachment");
+		});
+		Engine.RegisterPrefabPart(typeof(MailDetailPanel), c =>
+		{
+			MailDetailPanel detail = (MailDetailPanel)c;
+			detail.rewardRoot = Child(c.gameObject, "rewardRoot");
+			detail.rewardPropRoot = Child(detail.rewardRoot, "rewardPropRoot").AddComponent<GeneralItemPropRoot>();
+		});
+		Engine.RegisterPrefabPart(typeof(GuildPanel), c =>
+		{
+			GuildPanel guild = (GuildPanel)c;
+			guild.messageRoot = Child(c.gameObject, "messageRoot");
+			guild.messageLabel = Child(guild.messageRoot, "messageLabel").AddComponent<UILabel>();
 		});
 		Engine.RegisterPrefabPart(typeof(GetEntireEquipOrRetinuePanel), c =>
 		{
