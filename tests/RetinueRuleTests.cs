@@ -26,10 +26,11 @@ public class RetinueRuleTests
 	[Fact]
 	public void OneKeyRaiseStopsAtTheRebirthTheConfigAsksAndAPlacedRetinueLeavesTheOtherSlot()
 	{
-		// 40 of 艾琳's cracks, 20 raise stones, and 希尔薇 owned outside the formation.
+		// 40 of 艾琳's cracks, 20 raise stones, 希尔薇 owned outside the formation, 莉莉丝's 10 cracks.
 		string file = GameRun.PlayerFile(p =>
 			{
 				p["items"]["40301"] = 40;
+				p["items"]["40314"] = 10;
 				p["items"]["50003"] = 20;
 				p["retinues"].AsArray().Add(JsonNode.Parse("{ \"id\": 311 }"));
 			});
@@ -37,6 +38,7 @@ public class RetinueRuleTests
 			"click " + Raise + " OnReturnBtnClicked",
 			"click " + Top + "retinueSlot2 OnClick",
 			"click UIMain/theRetinueDetailPanel OnChangeEntourageBtnClicked",
+			"screen",
 			"click UIMain/theRetinueListPanel/itemPropParent/itemPropTemplateRetinueVersion2",
 			"wait 2",
 			"screen" }).ToArray());
@@ -50,8 +52,11 @@ public class RetinueRuleTests
 		Assert.Contains(Raise + "secondIngrediantNumLabel  \"30/20\"", raised);
 		Assert.Contains(Raise + "limitOfRebornLabel  \"[FF0000]需要1转\"", raised);
 
+		// 莉莉丝's cracks are listed, enough to compose her.
+		Assert.Contains("itemPropTemplate0/retinueNameLabel  \"[FFFFFF]莉莉丝\"", GameRun.Screen(output, 3));
+		Assert.Contains("itemPropTemplate0/crackNumLabel  \"10/10\"", GameRun.Screen(output, 3));
 		// 希尔薇 into the second slot: 艾琳 stays in the first.
-		string placed = GameRun.Screen(output, 3);
+		string placed = GameRun.Screen(output, 4);
 		Assert.Contains(Top + "retinueSlot1/retinueIcon  sprite Char_Irene_Portrait", placed);
 		Assert.Contains(Top + "retinueSlot2/retinueIcon  sprite Char_Sylvie_Portrait", placed);
 		Assert.DoesNotContain("Exception", output);

@@ -71,6 +71,14 @@ public class ShopRuleTests
 			"screen",
 			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
 			"wait 1.5",
+			"screen",
+			// The luxury and life-long cards' orders (MonthCardConfig rows 2 and 4), unpaid.
+			"click UIMain/rechargeBtn",
+			"click UIMain/theRechargePanel/theRechargeVIPItemRoot/theLuxuryMonthCardInfo BuyLuxuryMonthCardClick",
+			"send Global ReceiveChannelPayOrder 1",
+			"click UIMain/theRechargePanel/theRechargeVIPItemRoot/theLifeLongMonthCardInfo BuyLifeLongMonthCardClick",
+			"send Global ReceiveChannelPayOrder 2",
+			"wait 1",
 			"screen");
 		string arenaStore = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theSecretShopPanel/theSecretShopItemRoot/Prop0/theGeneralItemOnSale/nameLabel  \"经验书\"", arenaStore);
@@ -89,6 +97,7 @@ public class ShopRuleTests
 		Assert.Contains("是否要花费10钻石补足", GameRun.Screen(output, 6));
 		Assert.Equal(298, GameRun.Number(GameRun.Screen(output, 6), "UIMain/crystalLabel"));
 		Assert.Equal(288, GameRun.Number(GameRun.Screen(output, 7), "UIMain/crystalLabel"));
+		Assert.Contains("\"充值未开放：订单未支付\"", GameRun.Screen(output, 8));
 		Assert.DoesNotContain("Exception", output);
 	}
 }
