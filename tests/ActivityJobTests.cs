@@ -281,6 +281,9 @@ public class ActivityJobTests
 		List<string> lines = FirstBossBeaten();
 		lines.AddRange(new[]
 		{
+			"click UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/box2 OnClick",
+			"click UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai OnClaimRewardBtnClicked",
+			"wait 1",
 			"click UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/box1 OnClick",
 			"wait 1",
 			"screen",
@@ -289,8 +292,9 @@ public class ActivityJobTests
 			"screen",
 		});
 		string output = GameRun.FromMainScreen(lines.ToArray());
-		// The boss's three stars reach the first chest: its 500 and 300 gold.
+		// The boss's three stars reach the first chest (its 500 and 300 gold), not the second (6).
 		Assert.Contains("UIMain/Panels/SmallLevelSelectPanel/theStarRewardPanel/recentStarProgressLabel  \"3/9\"", output);
+		Assert.Contains("UIMain/crystalLabel  \"300\"", GameRun.Screen(output, -1));
 		Assert.Contains("UIMain/Panels/SmallLevelSelectPanel/theStarNumRewardPanelKai/titleLabel  \"3星奖励\"", output);
 		int before = (int)GameRun.Number(output, "UIMain/coinLabel");
 		Assert.Equal(before + 800, GameRun.Number(GameRun.Screen(output, -1), "UIMain/coinLabel"));

@@ -4,6 +4,7 @@
 // reset, the cliff mountain's refresh and robbing, the cave's tools and Cain's summoning.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using lanmetia;
 
 namespace GameServer
@@ -323,12 +324,8 @@ namespace GameServer
 		// the time counted so far.
 		private static int sHangUpKills;
 		private static long sHangUpCounted;
-		// The star rewards claimed (rank, big stage, reward number) and what each number gives:
-		// the StageRankConfig row's bonus and the DifficultyConfig row's reward.
+		// The star rewards claimed (rank, big stage, reward number).
 		private static readonly HashSet<string> sStarRewardsSent = new HashSet<string>();
-		private static readonly int[] sStarRewardIds = { 1, 2, 50002 };
-		private static readonly int[][] sStarRankBonus = { new[] { 500, 20, 5 }, new[] { 1000, 40, 10 } };
-		private static readonly int[] sStarDifficultyReward = { 300, 10, 3 };
 
 		/// <summary>
 		/// Counts the enemies fallen while hung up, up to now, into the bag, and sends the bag's
@@ -429,25 +426,34 @@ namespace GameServer
 					s.GiveExp(r.exp);
 				}
 			});
-			// A big stage's star reward (1 to 3) once its stars reach the BigStageConfig row's
-			// threshold, once (the stars the stage bosses were beaten with).
+			// A big stage's star reward (1 to 3) of a rank holding it, once its stars reach the
+			// BigStageConfig row's StarNumThreshold (above 0), once (the stars the stage bosses were
+			// beaten with): the StageRankConfig row's BonusStarNumRewardItem and the StarNumReward of
+			// the DifficultyConfig row at the rank's DifficultyBase plus the big stage's Difficulty.
 			Answer<IntIntIntProto, BossAchievementGetRewardResponseProto>(MsgType.C2S_ACHIEVEMENT_BOSS_GET_REWARD, MsgType.S2C_Achivement_Boss_Get_Reward, (s, q, r) =>
 			{
 				int rank = q.intValue1;
 				int big = q.intValue2;
 				int no = q.intValue3;
-				int[] thresholds = big == 1 ? new[] { 3, 6, 9 } : big == 2 ? new[] { 2, 4, 6 } : null;
+				m.StageRankConfig rankRow = StageRank(rank);
+				m.BigStageConfig bigRow = Configs.Rows<m.BigStageConfig>("BigStageConfig").Find(c => c.ID == big);
+				PropertyInfo threshold = typeof(m.BigStageConfig).GetProperty("StarNumThreshold" + no);
+				int need = bigRow == null || threshold == null ? 0 : (int)threshold.GetValue(bigRow);
 				string key = rank + ":" + big + ":" + no;
 				r.rankID = rank;
 				r.bigStageID = big;
 				r.level = no;
-				if (thresholds == null || rank < 1 || rank > sStarRankBonus.Length || no < 1 || no > 3 || sStarRewardsSent.Contains(key) || StarsWon(rank, big) < thresholds[no - 1])
+				if (rankRow == null || need <= 0 || !Ids(rankRow.ContainingBigStageID).Contains(big) || sStarRewardsSent.Contains(key) || StarsWon(rank, big) < need)
 				{
 					r.result = FAILED;
 					return;
 				}
+				m.DifficultyConfig difficulty = Configs.Rows<m.DifficultyConfig>("DifficultyConfig").Find(c => c.ID == rankRow.DifficultyBase + bigRow.Difficulty) ?? new m.DifficultyConfig();
 				sStarRewardsSent.Add(key);
-				s.Give(sStarRewardIds[no - 1], sStarRankBonus[rank - 1][no - 1] + sStarDifficultyReward[no - 1]);
+				foreach (KeyValuePair<int, double> item in Rewards(typeof(m.StageRankConfig).GetProperty("BonusStarNumRewardItem" + no).GetValue(rankRow) + ";" + typeof(m.DifficultyConfig).GetProperty("StarNumReward" + no).GetValue(difficulty)))
+				{
+					s.Give(item.Key, item.Value);
+				}
 			});
 		}
 
