@@ -84,10 +84,13 @@ public class PlayerTests
 			"click UIMain/theShopPanel/cardBag2",
 			"click UIMain/theShopPanel/cardBag2/face2/drawCard1",
 			"wait 2",
+			"click UIMain/theShopPanel/cardBag2/face2/drawCard1",
+			"wait 2",
 			"screen");
+		// The bag's free draw, then one for 100 diamonds: the second retinue's crack.
 		Assert.Contains("UIMain/crystalLabel  \"200\"", output);
 		Assert.Contains("UIMain/theShopPanel/diamondNumLabel  \"200\"", output);
-		Assert.Contains("UIMain/theShopPanel/shopRewardRoot/shopRewardItem1/theGeneralItem/nameLabel  \"艾琳碎片\"", output);
+		Assert.Contains("UIMain/theShopPanel/shopRewardRoot/shopRewardItem1/theGeneralItem/nameLabel  \"露娜碎片\"", output);
 	}
 
 	[Fact]

@@ -91,8 +91,11 @@ public class RetinueTests
 			"click UIMain/theShopPanel/cardBag1",
 			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
 			"wait 3",
+			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
+			"wait 3",
 			"screen");
-		Assert.Contains("UIMain/theShopPanel/shopRewardRoot/shopRewardItem1/theGeneralItem/nameLabel  \"艾琳碎片\"", output);
+		// The bag's free draw, then one for a ticket.
+		Assert.Contains("UIMain/theShopPanel/shopRewardRoot/shopRewardItem1/theGeneralItem/nameLabel  \"露娜碎片\"", output);
 		Assert.Contains("UIMain/theShopPanel/boxNumLabel  \"1\"", output);
 	}
 

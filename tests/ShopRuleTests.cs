@@ -29,9 +29,14 @@ public class ShopRuleTests
 			"click UIMain/theSecretShopPanel/theSecretShopItemRoot/Prop0 OnBuyButtonClicked",
 			"wait 1",
 			"screen",
-			// A ticket draw without tickets.
+			// The ticket and diamond bags' free draws, then a ticket draw without tickets.
 			"click UIMain FadeToShopPanel",
 			"click UIMain/theShopPanel/cardBag1",
+			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
+			"wait 1",
+			"click UIMain/theShopPanel/cardBag2",
+			"click UIMain/theShopPanel/cardBag2/face2/drawCard1",
+			"wait 1",
 			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
 			"wait 1",
 			"screen",
@@ -78,7 +83,12 @@ public class ShopRuleTests
 		Assert.Contains("UIMain/theSecretShopPanel/theArenaTokenNumLabel  \"10\"", arenaStore);
 		Assert.Contains("UIMain/theSecretShopPanel/theArenaTokenNumLabel  \"0\"", GameRun.Screen(output, 2));
 		Assert.Contains("\"购买成功\"", GameRun.Screen(output, 2));
-		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"招募券不足\"", GameRun.Screen(output, 3));
+		// Each bag's next free draw (600 s, 172,800 s); the second draw's crack is the second retinue's.
+		string drawn = GameRun.Screen(output, 3);
+		Assert.Contains("cardBag1/face2/nextFreeTimeLabel  \"下次免费 00:09:", drawn);
+		Assert.Contains("cardBag2/face2/nextFreeTimeLabel  \"下次免费 47:59:", drawn);
+		Assert.Contains("shopRewardItem1/theGeneralItem/nameLabel  \"露娜碎片\"", drawn);
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"招募券不足\"", drawn);
 		// 20 + 40 + 80 gold to level 5; the fourth is refused.
 		string strengthened = GameRun.Screen(output, 4);
 		Assert.Contains("UIMain/theEquipmentStrengthenPanel/equipmentLevelBeforeChangeNumLabel  \"5/5\"", strengthened);

@@ -326,6 +326,9 @@ namespace GameServer
 		public double DiamondsSpent;
 		public int MineResets;
 		public long LastHangUpTake = Now();
+		// Each card bag's last free draw and the draws made (their retinues go in turn).
+		public Dictionary<int, long> LastFreeDraws = new Dictionary<int, long>();
+		public int Draws;
 		// The talent page in use (1 or 2; TalentPoints and Talents are its own) and the other
 		// page's talents: both pages share the points earned.
 		public int TalentTab = 1;

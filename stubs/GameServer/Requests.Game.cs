@@ -457,23 +457,41 @@ namespace GameServer
 			Answer<IntValueProto, RetinueMyWeaponOnResponse>(MsgType.C2S_RETINUE_MYWEAPON_ON, MsgType.S2C_RETINUE_MYWEAPON_ON, (s, q, r) => r.id = q.value);
 			Answer<IntValueProto, RetinueMyWeaponOffResponse>(MsgType.C2S_RETINUE_MYWEAPON_OFF, MsgType.S2C_RETINUE_MYWEAPON_OFF, (s, q, r) => r.id = q.value);
 			// Recruiting: a recruit ticket (50005) a draw from the ticket bag (card type 1), 100
-			// diamonds a draw from the others (STORE_ENTER's prices), each giving one crack
-			// of a retinue, in turn.
+			// diamonds a draw from the others (STORE_ENTER's prices), a single draw free while the
+			// bag has its free draw, each giving one crack of a retinue, in turn across the draws.
 			Answer<IntIntProto, DrawCardResponseProto>(MsgType.C2S_DRAWCARD, MsgType.S2C_DRAWCARD, (s, q, r) =>
 			{
 				int times = Math.Max(1, q.intValue2);
-				if (q.intValue1 == 1 ? !s.Spend(50005, times) : !s.Spend(2, 100 * times))
+				long last;
+				bool free = times == 1 && FreeDraws(s.Player, q.intValue1, out last) > 0;
+				if (!free && (q.intValue1 == 1 ? !s.Spend(50005, times) : !s.Spend(2, 100 * times)))
 				{
 					r.result = q.intValue1 == 1 ? NO_TICKETS : NO_DIAMONDS;
 					return;
 				}
+				if (free)
+				{
+					s.Player.LastFreeDraws[q.intValue1] = Player.Now();
+				}
+				r.freeRecruitTimes = FreeDraws(s.Player, q.intValue1, out last);
+				r.lastRecruitTime = last;
 				for (int i = 0; i < times; i++)
 				{
-					Player.Retinue retinue = s.Player.Retinues[i % s.Player.Retinues.Count];
+					Player.Retinue retinue = s.Player.Retinues[s.Player.Draws++ % s.Player.Retinues.Count];
 					s.Give(40000 + retinue.Id, 1);
 					r.drawCardRewardList.Add(new DrawCardRewardProto { type = s.Player.ItemType(40000 + retinue.Id), id = 40000 + retinue.Id, num = 1, isFragMent = true });
 				}
 			});
+		}
+
+		/// <summary>
+		/// A card bag's free draws: one once its interval (RetinueRecruitHUD's: 600 s for the ticket
+		/// bag, 172,800 s for the diamond bags) has passed since its last free draw (given back).
+		/// </summary>
+		private static int FreeDraws(Player p, int bag, out long last)
+		{
+			p.LastFreeDraws.TryGetValue(bag, out last);
+			return Player.Now() - last >= (bag == 1 ? 600000L : 172800000L) ? 1 : 0;
 		}
 
 		private static int RaiseRetinue(Session s, int retinueId, int times, Func<Player.Retinue, int> get, Action<Player.Retinue, int> set, int price, out Player.Retinue retinue)
@@ -518,6 +536,9 @@ namespace GameServer
 					bag.consumeOneTime = type == 1 ? 1 : 100;
 					bag.consumeTenTimes = type == 1 ? 10 : 1000;
 					bag.vipLevel = type <= 2 ? 0 : type - 2;
+					long last;
+					bag.freeRecruitTimes = FreeDraws(s.Player, type, out last);
+					bag.lastRecruitTime = last;
 					r.cardBagDetailList.Add(bag);
 				}
 			});
