@@ -27,6 +27,10 @@ public class TalentRuleTests
 			"click UIMain/theRulePanel/thePopUp OnDiamondBuyBtnClicked",
 			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
 			"wait 1",
+			"click UIMain/theRulePanel/rule2 OnSingleRulePropClicked",
+			"click UIMain/theRulePanel/thePopUp OnDiamondBuyBtnClicked",
+			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
+			"wait 1",
 			"screen",
 			"click UIMain ReturnToLastUIState",
 			"click UIMain/gambleStoneBtn",
@@ -38,8 +42,10 @@ public class TalentRuleTests
 		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"操作失败\"", talents);
 		Assert.Contains("UIMain/theTalentPanel/talentInfoRoot/TalentItem1/talentLevelLabel  \"1\"", talents);
 		Assert.Contains("UIMain/theTalentPanel/talentPtCountLabel  \"0\"", talents);
-		// Rule 2 lacks both its talents: ConsumeConfig's FruitPrice 5 each, 10 diamonds.
+		// Rule 2 lacks both its talents: ConsumeConfig's FruitPrice 5 each, 10 diamonds; Lv3 is
+		// refused at realm 0 (RuleLevelConfig's UpgradeNeedRealmLevel 1).
 		string rules = GameRun.Screen(output, 2);
+		Assert.Contains("UIMain/theRulePanel/thePopUp/needRealmNameLabel  \"入门\"", rules);
 		Assert.Contains("UIMain/theRulePanel/rule2/ruleNameAndLevelLabel  \"力量法则Lv2\"", rules);
 		Assert.Equal(290, GameRun.Number(rules, "UIMain/crystalLabel"));
 		// Ten gambles of 1,000 gold, 10 ore each.

@@ -25,13 +25,15 @@ namespace GameServer
 			// A rule rises a level: plainly (manner 0) when the player has learnt its talents, forced
 			// (1) for 10 of its fruit a talent missing, or (2) for ConsumeConfig's FruitPrice
 			// diamonds a talent missing (the row of the reborn stone buys + 1, as the rule screen
-			// prices it), as often a day as VipConfig's RuleForceUpgradeTimes (buy times 12).
+			// prices it), as often a day as VipConfig's RuleForceUpgradeTimes (buy times 12); to a
+			// level whose RuleLevelConfig row the player's realm reaches (UpgradeNeedRealmLevel).
 			Answer<IntIntProto, RuleUpLevelResponseProto>(MsgType.C2S_RULE_UP, MsgType.S2C_RULE_UP, (s, q, r) =>
 			{
 				int index = Array.IndexOf(sRuleIds, q.intValue1);
+				m.RuleLevelConfig next = Configs.Rows<m.RuleLevelConfig>("RuleLevelConfig").Find(c => c.Level == RuleLevel(q.intValue1) + 1);
 				r.rule = q.intValue1;
 				r.manner = q.intValue2;
-				if (index < 0)
+				if (index < 0 || next == null || next.UpgradeNeedRealmLevel > sRealmLevel)
 				{
 					r.result = FAILED;
 					return;
