@@ -104,15 +104,15 @@ public class ActivityPageTests
 		Assert.Contains(Activities + "/theNewCubeActivity/remainTimesLabel  \"2\"", cube);
 		Assert.Contains("UIMain/crystalLabel  \"270\"", cube);
 		Assert.Contains("singleLinePrefab(Clone)  \"经验书 x3\"", cube);
-		// The VIP 0 gift of each kind: 1,000 gold each.
-		Assert.Contains("UIMain/coinLabel  \"8,000\"", GameRun.Screen(output, 8));
+		// The gifts start at VIP 1 (VIP 0's VipConfig row grants nothing): none for VIP 0.
+		Assert.Contains("UIMain/coinLabel  \"5,000\"", GameRun.Screen(output, 8));
 		Assert.Contains("UIMain/crystalLabel  \"370\"", GameRun.Screen(output, 9));
 		// The lottery: the 30 + 20 diamonds spent are its 50 points, a draw took 10 for the
 		// refreshed pool's first goods.
 		string lottery = GameRun.Screen(output, 10);
 		Assert.Contains(Activities + "/theTimeLimitLotteryActivity/specialItemTotalNumLabel  \"50\"", lottery);
 		Assert.Contains(Activities + "/theTimeLimitLotteryActivity/specialItemNumLabel  \"40\"", lottery);
-		Assert.Contains("UIMain/coinLabel  \"10,000\"", lottery);
+		Assert.Contains("UIMain/coinLabel  \"7,000\"", lottery);
 		Assert.DoesNotContain("积分不足", output);
 		Assert.DoesNotContain("Exception", output);
 	}

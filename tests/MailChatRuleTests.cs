@@ -1,7 +1,7 @@
 using Xunit;
 
 // Issue 20: the mail count, claiming all mails, the world chat's cost, the daily tasks' vitality
-// and VIP experience, as the client reads them.
+// and VIP experience (none: it comes from recharge alone), as the client reads them.
 public class MailChatRuleTests
 {
 	[Fact]
@@ -46,9 +46,9 @@ public class MailChatRuleTests
 		Assert.Contains("UIMain/theChatPanel/HaveNumLabel  \"0\"", chat);
 		Assert.Contains("Hero1[-]：again\"", chat);
 		Assert.Equal(330, GameRun.Number(chat, "UIMain/crystalLabel"));
-		// The login task's 10 vitality and 10 VIP experience (of VIP 1's 60).
+		// The login task's 10 vitality and no VIP experience (of VIP 1's 60).
 		Assert.Contains("UIMain/theDailyTaskListPanel/vitalityLabel  \"10\"", GameRun.Screen(output, 4));
-		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"10/60\"", GameRun.Screen(output, 5));
+		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"0/60\"", GameRun.Screen(output, 5));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

@@ -132,9 +132,8 @@ namespace GameServer
 			public double Need { get; set; } = 1;
 			public Dictionary<int, double> Rewards { get; set; } = new Dictionary<int, double>();
 			public bool Gotten { get; set; }
-			// A daily task's vitality and VIP experience, given with its reward.
+			// A daily task's vitality, given with its reward.
 			public int Vitality { get; set; }
-			public double VipExp { get; set; }
 		}
 
 		public int Id { get; set; } = 10001;

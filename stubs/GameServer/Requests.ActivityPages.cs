@@ -26,8 +26,8 @@ namespace GameServer
 		private const int CouponMainId = 1901;
 		// Own rules (no table names them): the reborn target's reborn counts and rewards; the
 		// recharge pages' rewards (their tiers are RechargeConfig's prices and diamonds); the VIP
-		// gifts' rewards (one gift a VipConfig level); the new cube's price, draws and pool, given
-		// in turn.
+		// gifts' rewards (one gift a VipConfig level from 1); the new cube's price, draws and pool,
+		// given in turn.
 		private static readonly int[] sRebornTargets = { 1, 2 };
 		private static readonly int[][] sRebornRewards = { new[] { 2, 100 }, new[] { 50002, 10 } };
 		private static readonly HashSet<int> sRebornClaimed = new HashSet<int>();
@@ -160,11 +160,11 @@ namespace GameServer
 			return claimedIn.TryGetValue(id, out last) && last == period;
 		}
 
-		// One gift a VipConfig level (its id the level + 1).
+		// One gift a VipConfig level from VIP 1, VIP 0's row granting nothing (its id the level + 1).
 		private static List<VipGiftItemProto> VipGifts(Player p, Func<int, bool> claimed)
 		{
 			List<VipGiftItemProto> gifts = new List<VipGiftItemProto>();
-			foreach (m.VipConfig row in Configs.Rows<m.VipConfig>("VipConfig"))
+			foreach (m.VipConfig row in Configs.Rows<m.VipConfig>("VipConfig").FindAll(v => v.VipLevel > 0))
 			{
 				VipGiftItemProto gift = new VipGiftItemProto { id = row.VipLevel + 1, vipLevel = row.VipLevel, claimed = claimed(row.VipLevel + 1) };
 				gift.reward.Add(Item(sVipGiftReward[0], sVipGiftReward[1] * (row.VipLevel + 1)));

@@ -1,8 +1,8 @@
 // Stand-in for the game's server: the answers that follow the client's config tables (Configs):
 // using an item (gift boxes as GiftConfig fills them, stamina potions as ItemConfig's
-// GemAttributeBonus says), the rule levels bought with diamonds (ConsumeConfig, VipConfig), VIP
-// experience (VipConfig), and the unread mail count after a mail is read, claimed or deleted; the
-// recruit draw's ticket shortage (ErrorCodeConfig) and the one-key gamble's count.
+// GemAttributeBonus says), the rule levels bought with diamonds (ConsumeConfig, VipConfig), and
+// the unread mail count after a mail is read, claimed or deleted; the recruit draw's ticket
+// shortage (ErrorCodeConfig) and the one-key gamble's count.
 using System;
 using System.Collections.Generic;
 using lanmetia;
@@ -105,28 +105,6 @@ namespace GameServer
 			p.BuyTimes[12] = bought + 1;
 			s.Send(MsgType.S2C_BUY_TIMES, new BuyTimesResponseProto { type = 12, buyTimes = bought + 1, battleTimes = TimesUsed(12) });
 			return 0;
-		}
-
-		/// <summary>
-		/// Adds VIP experience; the VIP level rises to the highest VipConfig row whose VipExp it
-		/// reaches. Sent as the VIP screen reads it (S2C_VIP_CHANGE).
-		/// </summary>
-		private static void GiveVipExp(Session s, double exp)
-		{
-			Player p = s.Player;
-			if (exp <= 0)
-			{
-				return;
-			}
-			p.VipExp += exp;
-			foreach (m.VipConfig row in Configs.Rows<m.VipConfig>("VipConfig"))
-			{
-				if (p.VipExp >= row.VipExp && row.VipLevel > p.VipLevel)
-				{
-					p.VipLevel = row.VipLevel;
-				}
-			}
-			s.Send(MsgType.S2C_VIP_CHANGE, new VipExpChangeProto { vipLevel = p.VipLevel, vipExp = p.VipExp, increaseExp = exp });
 		}
 
 		private static m.VipConfig VipRow(Player p)

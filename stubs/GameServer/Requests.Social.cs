@@ -61,8 +61,8 @@ namespace GameServer
 			});
 
 			// Daily tasks and achievements: each counts what the player has done; a finished one gives
-			// its reward once (a daily task also its vitality and VIP experience, the open task list
-			// then shown again with the new vitality).
+			// its reward once (a daily task also its vitality, the open task list then shown again
+			// with the new vitality).
 			On(MsgType.C2S_VITALITY_GET_INFO, s => s.Send(MsgType.S2C_VITALITY_GET_INFO, BuildVitality(s.Player)));
 			On<IntValueProto>(MsgType.C2S_VITALITY_GET_REWARD, (s, q) =>
 			{
@@ -75,7 +75,6 @@ namespace GameServer
 				if (result == 0)
 				{
 					s.Player.Vitality += task.Vitality;
-					GiveVipExp(s, task.VipExp);
 					s.Send(MsgType.S2C_VITALITY_GET_INFO, BuildVitality(s.Player));
 				}
 			});
