@@ -2,7 +2,7 @@ using System.Text.Json.Nodes;
 using Xunit;
 
 // Issue 20: the mail count, claiming all mails, the world chat's cost, the daily tasks' vitality
-// and VIP experience, as the client reads them.
+// and VIP experience (none: it comes from recharge alone), as the client reads them.
 public class MailChatRuleTests
 {
 	[Fact]
@@ -59,9 +59,9 @@ public class MailChatRuleTests
 		Assert.Contains("UIMain/theChatPanel/HaveNumLabel  \"0\"", chat);
 		Assert.Contains("Hero1[-]：again\"", chat);
 		Assert.Equal(330, GameRun.Number(chat, "UIMain/crystalLabel"));
-		// The login task's 10 vitality and 10 VIP experience (of VIP 1's 60).
+		// The login task's 10 vitality and no VIP experience (of VIP 1's 60).
 		Assert.Contains("UIMain/theDailyTaskListPanel/vitalityLabel  \"10\"", GameRun.Screen(output, 5));
-		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"10/60\"", GameRun.Screen(output, 6));
+		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"0/60\"", GameRun.Screen(output, 6));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

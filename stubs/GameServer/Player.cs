@@ -132,9 +132,8 @@ namespace GameServer
 			public double Need { get; set; } = 1;
 			public Dictionary<int, double> Rewards { get; set; } = new Dictionary<int, double>();
 			public bool Gotten { get; set; }
-			// A daily task's vitality and VIP experience, given with its reward.
+			// A daily task's vitality, given with its reward.
 			public int Vitality { get; set; }
-			public double VipExp { get; set; }
 		}
 
 		public int Id { get; set; } = 10001;
@@ -326,6 +325,9 @@ namespace GameServer
 		public double DiamondsSpent;
 		public int MineResets;
 		public long LastHangUpTake = Now();
+		// Each card bag's last free draw and the draws made (their retinues go in turn).
+		public Dictionary<int, long> LastFreeDraws = new Dictionary<int, long>();
+		public int Draws;
 		// The talent page in use (1 or 2; TalentPoints and Talents are its own) and the other
 		// page's talents: both pages share the points earned.
 		public int TalentTab = 1;
