@@ -273,7 +273,7 @@ public class ActivityJobTests
 			"click UIMain/Panels/SmallLevelSelectPanel/theSmallLevelDetailPanel OnChallengeBtnClicked",
 			"wait 4",
 		};
-		for (int i = 0; i < 20; i++) lines.Add("click \"UIBattle(Clone)/theBattleAreaManager\"");
+		for (int i = 0; i < 20; i++) lines.Add(GuideTests.Tap);
 		lines.AddRange(new[]
 		{
 			"wait 5",

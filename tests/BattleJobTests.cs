@@ -8,8 +8,6 @@ using Xunit;
 public class BattleJobTests
 {
 	const string Battle = "\"UIBattle(Clone)\"";
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
-
 	[Fact]
 	public void StageEnemiesAndItsBossAreBeatenByTapsAndPayTheirRewards()
 	{
@@ -34,13 +32,13 @@ public class BattleJobTests
 			"screen",
 		};
 		// The first enemy falls; its step (stage continue) pays it.
-		lines.AddRange(Enumerable.Repeat(Tap, 5));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 5));
 		lines.Add("wait 3");
 		lines.Add("screen");
 		// The boss (battle begin), tapped down; the result panel's mask closes it (battle end).
 		lines.Add("click " + Battle + " OnFightBossBtnClicked");
 		lines.Add("wait 4");
-		lines.AddRange(Enumerable.Repeat(Tap, 25));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 25));
 		lines.Add("wait 5");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
 		lines.Add("wait 4");

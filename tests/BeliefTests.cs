@@ -6,7 +6,6 @@ using Xunit;
 // ground he stood on built.
 public class BeliefTests
 {
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 	const string Panel = "UIMain/thePreachingPanel";
 
 	[Fact]
@@ -25,7 +24,7 @@ public class BeliefTests
 			"click " + Panel + "/theBattleMonsterPopUp OnFightBtnClicked",
 			"wait 4",
 		};
-		for (int i = 0; i < 20; i++) lines.Add(Tap);
+		for (int i = 0; i < 20; i++) lines.Add(GuideTests.Tap);
 		lines.Add("wait 6");
 		lines.Add("screen");
 		lines.Add("click " + Panel + "/theBuildBigStructurePopUp OnUpgradeBtnClicked");

@@ -10,8 +10,6 @@ using Xunit;
 // the timed ones rest on).
 public class FightTests
 {
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
-
 	[Fact]
 	public void LevelSelectBossIsChallengedTappedDownAndPaysOnTheMainScreen()
 	{
@@ -26,7 +24,7 @@ public class FightTests
 			"wait 4",
 			"screen",
 		};
-		lines.AddRange(Enumerable.Repeat(Tap, 20));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 20));
 		lines.Add("wait 5");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
 		lines.Add("wait 4");
@@ -64,7 +62,7 @@ public class FightTests
 			"click UIMain/theGoblinsTreasuresPanel BeganFightingClick",
 			"wait 3",
 		};
-		lines.AddRange(Enumerable.Repeat(Tap, 20));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 20));
 		lines.Add("wait 30");
 		lines.Add("screen");
 		lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked");
@@ -135,7 +133,7 @@ public class FightTests
 	}
 
 	[Fact]
-	public void SecretPlaceFloorsOneToFourAreBeatenForTheirEssenceAndLeadToTheNextFloor()
+	public void SecretPlaceFloorsOneToFourAreBeatenForTheirEssenceTheResetStartsAgainAndAutoClimbPaysThem()
 	{
 		List<string> lines = new List<string>
 		{
@@ -149,7 +147,7 @@ public class FightTests
 		for (int floor = 1; floor <= 4; floor++)
 		{
 			lines.Add("screen");
-			lines.AddRange(Enumerable.Repeat(Tap, 25));
+			lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 25));
 			lines.Add("wait 6");
 			lines.Add("screen");
 			// The drops' panel, then "next floor?": yes, after the fourth no, home (the end request
@@ -159,7 +157,8 @@ public class FightTests
 			lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" " + (floor < 4 ? "OnConfirmBtnClicked" : "OnCancelBtnClicked"));
 			lines.Add("wait 5");
 		}
-		lines.Add("screen");
+		lines.AddRange(new[] { "screen", "click UIMain/theSecretPlacePanel OnResetBtnClicked", "wait 1", "screen" });
+		lines.AddRange(new[] { "click UIMain/theSecretPlacePanel OnAutoChallengeBtnClciked", "wait 1", "screen" });
 
 		string output = GameRun.FromMainScreen(lines.ToArray());
 
@@ -182,11 +181,21 @@ public class FightTests
 			Assert.Equal(essence[floor - 1], GameRun.Number(drops, "UIBattle(Clone)/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
 		}
 		// Back on the secret place, floor 5 next, floor 4 the highest; the run took one try.
-		string back = GameRun.Screen(output, -1);
+		string back = GameRun.Screen(output, 10);
 		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第5层\"", back);
 		Assert.Contains("UIMain/theSecretPlacePanel/restTimesLabel  \"4/5\"", back);
 		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"4\"", back);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
+		// The reset: floor 1 again, the highest kept, a second try taken.
+		string reset = GameRun.Screen(output, 11);
+		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第1层\"", reset);
+		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"4\"", reset);
+		Assert.Contains("UIMain/theSecretPlacePanel/restTimesLabel  \"3/5\"", reset);
+		// The auto climb passes the beaten floors again for their essence: floor 5 next.
+		string climbed = GameRun.Screen(output, 12);
+		Assert.Contains("UIMain/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", climbed);
+		Assert.Contains("UIMain/theGetItemPanelItemListVersion/item1/generalItemNumLabel  \"550\"", climbed);
+		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第5层\"", climbed);
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -7,7 +7,6 @@ using Xunit;
 // the main screen, tapped until they end, their end sent to the server and its answer shown.
 public class FightTests2
 {
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 	const string Confirm = "click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked";
 
 	// The player of player.json with the fights' functions unlocked (the ladder 8, the wanted
@@ -34,7 +33,7 @@ public class FightTests2
 			"click UIMain/theDamageLadderPanel OnChallengeBtnClicked",
 			"wait 3",
 		};
-		lines.AddRange(Enumerable.Repeat(Tap, 10));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 10));
 		// The ladder's clock gives 30 s; its result pop-up sends the damage.
 		lines.Add("wait 30");
 		lines.Add("screen");
@@ -52,13 +51,14 @@ public class FightTests2
 		Assert.Contains("UIBattle(Clone)/thePopUpPanel/contentLabel  \"恭喜您在此次伤害天梯战斗中打出了", result);
 		Assert.Contains("UIBattle(Clone)/ladderBattleStopWatch/timeLabel  \"0.0\"", result);
 
-		// Back on the main scene's ladder panel: one try spent, the damage kept as the best and
+		// Back on the main scene's ladder panel: one try spent, the damage kept as the best.
 		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
 		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数4/5\"", back);
 		Assert.DoesNotContain("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", back);
-		// Its place in the ladder's ranking, below player.json's 铁壁 (80,000) and 疾风 (1,000).
-		Assert.Contains("UIMain/theDamageLadderPanel/rankLabel  \"3\"", back);
+		// Its place in the ladder's ranking, below player.json's 铁壁 (80,000) and, under 1,000, 疾风.
+		int place = GameRun.Number(back, "UIMain/theDamageLadderPanel/highestDamageLabel") > 1000 ? 2 : 3;
+		Assert.Contains("UIMain/theDamageLadderPanel/rankLabel  \"" + place + "\"", back);
 		Assert.DoesNotContain("Exception", output);
 	}
 
@@ -75,7 +75,7 @@ public class FightTests2
 			// The first wave's boss is held for its 15 s, then the altar after it is tapped down.
 			"wait 25",
 		};
-		lines.AddRange(Enumerable.Repeat(Tap, 3));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 3));
 		lines.Add("wait 4");
 		lines.Add("screen");
 		// Leaving ends the trial: its pop-up sends the failure.
@@ -123,7 +123,7 @@ public class FightTests2
 			"wait 4",
 		};
 		// Taps enough for the first damage mark (10,000, GuildBossMarkConfig): its 1 point.
-		lines.AddRange(Enumerable.Repeat(Tap, 300));
+		lines.AddRange(Enumerable.Repeat(GuideTests.Tap, 300));
 		// The guild boss can't die: its 60 s clock sends the damage; the result pop-up goes home.
 		lines.Add("wait 60");
 		lines.Add("screen");

@@ -7,7 +7,6 @@ using Xunit;
 // stand-in: the level select's hard-mode screen, its boss pop-up, the fight and its end.
 public class HardBossTests
 {
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 	const string Detail = "UIMain/theLevelSelectPanel/theBigLevelDetailPanel";
 
 	[Fact]
@@ -25,7 +24,7 @@ public class HardBossTests
 			"wait 4",
 			"screen",
 		};
-		for (int i = 0; i < 20; i++) lines.Add(Tap);
+		for (int i = 0; i < 20; i++) lines.Add(GuideTests.Tap);
 		lines.Add("wait 5");
 		lines.Add("click \"UIBattle(Clone)/theBattleResultPanel\" OnMaskClicked");
 		lines.Add("wait 4");

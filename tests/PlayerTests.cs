@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Issue 13: the player's own jobs from the main screen (talents, reborn, buying stamina, the shop,
-// the secret store, recharge), played through the program, and the rules they rest on.
+// Issue 13: the player's own jobs from the main screen (talents, reborn, buying stamina, the secret
+// store, recharge), played through the program, and the rules they rest on.
 public class PlayerTests
 {
 	// ---- the jobs, played ----
@@ -74,23 +74,6 @@ public class PlayerTests
 		// VIP 0 buys twice a day; VIP 1 buys more.
 		Assert.Contains("UIMain/theVIPHoneyTrapPanel/titleLabel  \"VIP等级不够\"", output);
 		Assert.DoesNotContain("Exception", output);
-	}
-
-	[Fact]
-	public void ShopDrawIsPaidWithDiamonds()
-	{
-		string output = GameRun.FromMainScreen(
-			"click UIMain FadeToShopPanel",
-			"click UIMain/theShopPanel/cardBag2",
-			"click UIMain/theShopPanel/cardBag2/face2/drawCard1",
-			"wait 2",
-			"click UIMain/theShopPanel/cardBag2/face2/drawCard1",
-			"wait 2",
-			"screen");
-		// The bag's free draw, then one for 100 diamonds: the second retinue's crack.
-		Assert.Contains("UIMain/crystalLabel  \"200\"", output);
-		Assert.Contains("UIMain/theShopPanel/diamondNumLabel  \"200\"", output);
-		Assert.Contains("UIMain/theShopPanel/shopRewardRoot/shopRewardItem1/theGeneralItem/nameLabel  \"露娜碎片\"", output);
 	}
 
 	[Fact]

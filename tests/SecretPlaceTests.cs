@@ -1,14 +1,10 @@
 using System.Collections.Generic;
-using System.Linq;
 using Xunit;
 
-// Issue 11: the secret place's other jobs (its reset and auto climb) and the grand secret place
-// (its fight, formation, reset and auto climb), played through the start program and the server
-// stand-in.
+// Issue 11: the grand secret place (its fight, formation, reset and auto climb), played through the
+// start program and the server stand-in (the secret place's reset and auto climb: FightTests).
 public class SecretPlaceTests
 {
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
-
 	// The grand secret place opened from the challenge screen, and its first floor's fight opened.
 	static readonly string[] GrandSecretFloorOne =
 	{
@@ -27,47 +23,6 @@ public class SecretPlaceTests
 		"wait 1",
 		"click UIMain/theBattleSimulationPanel OnGetItemRootConfirmBtnClicked",
 	};
-
-	[Fact]
-	public void SecretPlaceResetStartsAgainOnFloorOneAndAutoClimbPaysTheBeatenFloors()
-	{
-		List<string> lines = new List<string>
-		{
-			"click UIMain/challengeBtn",
-			"click UIMain/theChallengePanel/secretPlaceItem ChallengeItemBtnClick",
-			"wait 1",
-			"click UIMain/theSecretPlacePanel OnChallengeBtnClicked",
-			"wait 3",
-		};
-		lines.AddRange(Enumerable.Repeat(Tap, 25));
-		lines.Add("wait 6");
-		lines.Add("click \"UIBattle(Clone)/theGetItemPanelItemListVersion\" OnConfirmBtnClicked");
-		lines.Add("wait 1");
-		lines.Add("click \"UIBattle(Clone)/thePopUpPanel\" OnCancelBtnClicked");
-		lines.Add("wait 5");
-		lines.Add("click UIMain/theSecretPlacePanel OnResetBtnClicked");
-		lines.Add("wait 1");
-		lines.Add("screen");
-		lines.Add("click UIMain/theSecretPlacePanel OnAutoChallengeBtnClciked");
-		lines.Add("wait 1");
-		lines.Add("screen");
-
-		string output = GameRun.FromMainScreen(lines.ToArray());
-
-		// Floor 1 beaten, then the reset: floor 1 again, the highest kept, two of five tries
-		// taken (the run's start and the reset).
-		string reset = GameRun.Screen(output, 1);
-		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第1层\"", reset);
-		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"1\"", reset);
-		Assert.Contains("UIMain/theSecretPlacePanel/restTimesLabel  \"3/5\"", reset);
-		// The auto climb passes floor 1 again: its 100 gem essence, and floor 2 next.
-		string climbed = GameRun.Screen(output, 2);
-		Assert.Contains("UIMain/theGetItemPanelItemListVersion/item1/nameLabel  \"宝石精华\"", climbed);
-		Assert.Contains("UIMain/theGetItemPanelItemListVersion/item1/generalItemNumLabel  \"100\"", climbed);
-		Assert.Contains("UIMain/theSecretPlacePanel/recentFloorNumLabel  \"第2层\"", climbed);
-		Assert.Contains("UIMain/theSecretPlacePanel/topFloorLabel  \"1\"", climbed);
-		Assert.DoesNotContain("Exception", output);
-	}
 
 	[Fact]
 	public void GrandSecretFloorIsWonWithTheFormationChangedAndTheFormationKept()

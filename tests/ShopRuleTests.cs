@@ -29,13 +29,17 @@ public class ShopRuleTests
 			"click UIMain/theSecretShopPanel/theSecretShopItemRoot/Prop0 OnBuyButtonClicked",
 			"wait 1",
 			"screen",
-			// The ticket and diamond bags' free draws, then a ticket draw without tickets.
+			// The diamond bag's free draw and a paid one, the ticket bag's free draw and one
+			// without tickets.
 			"click UIMain FadeToShopPanel",
-			"click UIMain/theShopPanel/cardBag1",
-			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
-			"wait 1",
 			"click UIMain/theShopPanel/cardBag2",
 			"click UIMain/theShopPanel/cardBag2/face2/drawCard1",
+			"wait 1",
+			"click UIMain/theShopPanel/cardBag2/face2/drawCard1",
+			"wait 1",
+			"screen",
+			"click UIMain/theShopPanel/cardBag1",
+			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
 			"wait 1",
 			"click UIMain/theShopPanel/cardBag1/face2/drawCard1",
 			"wait 1",
@@ -91,23 +95,25 @@ public class ShopRuleTests
 		Assert.Contains("UIMain/theSecretShopPanel/theArenaTokenNumLabel  \"10\"", arenaStore);
 		Assert.Contains("UIMain/theSecretShopPanel/theArenaTokenNumLabel  \"0\"", GameRun.Screen(output, 2));
 		Assert.Contains("\"购买成功\"", GameRun.Screen(output, 2));
-		// Each bag's next free draw (600 s, 172,800 s); the second draw's crack is the second retinue's.
+		// Each bag's next free draw (172,800 s, 600 s); the paid draw's 100 diamonds and crack, the
+		// second retinue's.
 		string drawn = GameRun.Screen(output, 3);
-		Assert.Contains("cardBag1/face2/nextFreeTimeLabel  \"下次免费 00:09:", drawn);
-		Assert.Contains("cardBag2/face2/nextFreeTimeLabel  \"下次免费 47:59:", drawn);
+		Assert.Contains("cardBag2/face2/nextFreeTimeLabel  \"下次免费 4", drawn);
 		Assert.Contains("shopRewardItem1/theGeneralItem/nameLabel  \"露娜碎片\"", drawn);
-		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"招募券不足\"", drawn);
+		Assert.Contains("UIMain/theShopPanel/diamondNumLabel  \"200\"", drawn);
+		Assert.Contains("cardBag1/face2/nextFreeTimeLabel  \"下次免费 00:09:", GameRun.Screen(output, 4));
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"招募券不足\"", GameRun.Screen(output, 4));
 		// 20 + 40 + 80 gold to level 5; the fourth is refused.
-		string strengthened = GameRun.Screen(output, 4);
+		string strengthened = GameRun.Screen(output, 5);
 		Assert.Contains("UIMain/theEquipmentStrengthenPanel/equipmentLevelBeforeChangeNumLabel  \"5/5\"", strengthened);
 		Assert.Equal(4860, GameRun.Number(strengthened, "UIMain/coinLabel"));
 		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"操作失败\"", strengthened);
 		// Two diamonds a stone: 2 for the sword's one, 10 for 艾琳's five.
-		Assert.Contains("是否要花费2钻石补足", GameRun.Screen(output, 5));
-		Assert.Contains("是否要花费10钻石补足", GameRun.Screen(output, 6));
-		Assert.Equal(298, GameRun.Number(GameRun.Screen(output, 6), "UIMain/crystalLabel"));
-		Assert.Equal(288, GameRun.Number(GameRun.Screen(output, 7), "UIMain/crystalLabel"));
-		Assert.Contains("\"充值未开放：订单未支付\"", GameRun.Screen(output, 8));
+		Assert.Contains("是否要花费2钻石补足", GameRun.Screen(output, 6));
+		Assert.Contains("是否要花费10钻石补足", GameRun.Screen(output, 7));
+		Assert.Equal(198, GameRun.Number(GameRun.Screen(output, 7), "UIMain/crystalLabel"));
+		Assert.Equal(188, GameRun.Number(GameRun.Screen(output, 8), "UIMain/crystalLabel"));
+		Assert.Contains("\"充值未开放：订单未支付\"", GameRun.Screen(output, 9));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

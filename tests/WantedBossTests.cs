@@ -6,7 +6,6 @@ using Xunit;
 // paid, and the kill counted towards the kill rewards.
 public class WantedBossTests
 {
-	const string Tap = "click \"UIBattle(Clone)/theBattleAreaManager\"";
 	const string Panel = "UIMain/theWantedBossPanel/";
 
 	[Fact]
@@ -24,7 +23,7 @@ public class WantedBossTests
 			"wait 4",
 		};
 		// The goblin chief's 500 hp, 50 a tap, before its 15 s clock runs out.
-		for (int i = 0; i < 11; i++) lines.Add(Tap);
+		for (int i = 0; i < 11; i++) lines.Add(GuideTests.Tap);
 		lines.Add("wait 4");
 		lines.Add("screen");
 		lines.Add("click \"UIBattle(Clone)/theWantedBossBattlePanel\" OnWinPanelClick");
