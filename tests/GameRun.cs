@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -41,7 +42,6 @@ static class GameRun
 		{
 			try
 			{
-				WaitForPort(httpPort);
 				using (Process game = Run(dir, "Start.dll", httpPort, socketPort, null))
 				{
 					Task<string> output = game.StandardOutput.ReadToEndAsync();
@@ -113,10 +113,16 @@ static class GameRun
 		Process process = Process.Start(info);
 		if (dll == "GameServer.dll")
 		{
-			process.OutputDataReceived += delegate { };
+			// Its line once both ports listen (a connection during HttpListener.Start can end it).
+			ManualResetEventSlim listening = new ManualResetEventSlim();
+			process.OutputDataReceived += (sender, e) =>
+			{
+				if (e.Data != null && e.Data.StartsWith("GameServer:")) listening.Set();
+			};
 			process.ErrorDataReceived += delegate { };
 			process.BeginOutputReadLine();
 			process.BeginErrorReadLine();
+			listening.Wait(10000);
 		}
 		return process;
 	}
@@ -128,24 +134,5 @@ static class GameRun
 		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 		listener.Stop();
 		return port;
-	}
-
-	static void WaitForPort(int port)
-	{
-		for (int i = 0; i < 100; i++)
-		{
-			try
-			{
-				using (TcpClient client = new TcpClient())
-				{
-					client.Connect(IPAddress.Loopback, port);
-					return;
-				}
-			}
-			catch (SocketException)
-			{
-				System.Threading.Thread.Sleep(100);
-			}
-		}
 	}
 }
