@@ -13,8 +13,10 @@ public class ArenaRuleTests
 		{
 			"click " + Arena + opponent,
 			"wait 0.5",
+			"screen",
 			"click UIMain/theBattleSimulationPanel ChallengeBtnClick",
 			"wait 1",
+			"screen",
 			"click UIMain/theBattleSimulationPanel OnSkipBtnClicked",
 			"wait 1",
 			"click UIMain/theBattleSimulationPanel OnGetItemRootConfirmBtnClicked",
@@ -46,15 +48,25 @@ public class ArenaRuleTests
 		Assert.Contains(Arena + "opponent2/battlePowerLabel  \"327\"", opened);
 		Assert.Contains(Arena + "rankLabel  \"未上榜\"", opened);
 
+		// 铁壁's 希尔薇 (rank 2) faces the player's formation, then the replay shows both sides'
+		// retinues at full health.
+		string sim = "UIMain/theBattleSimulationPanel/";
+		Assert.Contains(sim + "rightSide/retinue1/rarityBack  sprite ItemBack_Green", GameRun.Screen(output, 2));
+		string replay = GameRun.Screen(output, 3);
+		Assert.Contains(sim + "leftSide/retinue1/retinueIcon  sprite Char_Irene_Portrait", replay);
+		Assert.Contains(sim + "leftSide/retinue2/hpSlider  bar 100%", replay);
+		Assert.Contains(sim + "rightSide/retinue1/retinueIcon  sprite Char_Sylvie_Portrait", replay);
+		Assert.Contains(sim + "rightSide/retinue1/hpSlider  bar 100%", replay);
+
 		// 铁壁's master is the weaker, its formation makes it the stronger: lost, still unranked.
-		string lost = GameRun.Screen(output, 2);
+		string lost = GameRun.Screen(output, 4);
 		Assert.Contains(Arena + "rankLabel  \"未上榜\"", lost);
 		Assert.Contains(Arena + "battleTimesLabel  \"还剩次数4/5\"", lost);
 		Assert.Contains(Arena + "arenaTokenLabel  \"0\"", lost);
 
 		// The player's formation beats 疾风 (328 to 327): its rank 2 is the player's, and it takes
 		// the player's old place, one past the three others; the list is redrawn by rank.
-		string won = GameRun.Screen(output, 3);
+		string won = GameRun.Screen(output, 7);
 		Assert.Contains(Arena + "rankLabel  \"2\"", won);
 		Assert.Contains(Arena + "arenaTokenLabel  \"10\"", won);
 		Assert.Contains(Arena + "opponent2/nameLabel  \"新手\"", won);
@@ -63,7 +75,7 @@ public class ArenaRuleTests
 
 		// The refresh is answered with the same others, by rank.
 		Assert.Contains("S2C_REFRESH_OPPONENT", output);
-		string refreshed = GameRun.Screen(output, 4);
+		string refreshed = GameRun.Screen(output, 8);
 		Assert.Contains(Arena + "opponent3/nameLabel  \"疾风\"", refreshed);
 		Assert.DoesNotContain("Exception", output);
 	}

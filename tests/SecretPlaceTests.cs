@@ -34,7 +34,9 @@ public class SecretPlaceTests
 		lines.Add("click UIMain/theRetinueListPanel/itemPropParent/itemPropTemplateRetinueVersion1");
 		lines.Add("click UIMain/theBattleSimulationPanel/retinueSlot2");
 		lines.Add("click UIMain/theRetinueListPanel/itemPropParent/itemPropTemplateRetinueVersion0");
+		lines.Add("screen");
 		lines.AddRange(FightAndClose);
+		lines.Insert(lines.Count - 3, "screen");
 		lines.Add("screen");
 		lines.Add("click UIMain/theGrandSecretPanel OnChallengeBtnClicked");
 		lines.Add("screen");
@@ -46,16 +48,22 @@ public class SecretPlaceTests
 		Assert.Contains("UIMain/theGrandSecretPanel/MaxFloor  \"0\"", before);
 		Assert.Contains("UIMain/theGrandSecretPanel/RewardStone  \"10\"", before);
 		Assert.Contains("UIMain/theGrandSecretPanel/BossName  \"秘境守卫\"", before);
-		// The replay carries the formation's two retinues on the player's side (the client's log).
-		Assert.Contains("myArenaRetiueInfoList = 2", output);
+		// The guard's 希尔薇 faces the formation; the replay shows it and the formation's two
+		// retinues at full health.
+		string side = "UIMain/theBattleSimulationPanel/rightSide/retinue1/";
+		Assert.Contains(side + "retinueIcon  sprite Char_Sylvie_Portrait", GameRun.Screen(output, 2));
+		string replay = GameRun.Screen(output, 3);
+		Assert.Contains(side + "hpSlider  bar 100%", replay);
+		Assert.Contains("leftSide/retinue1/retinueIcon  sprite Char_Luna_Portrait", replay);
+		Assert.Contains("leftSide/retinue2/hpSlider  bar 100%", replay);
 		// Won (its guard is the weaker): floor 2 next, floor 1 the highest, its 10 ore owned.
-		string won = GameRun.Screen(output, 2);
+		string won = GameRun.Screen(output, 4);
 		Assert.Contains("UIMain/theGrandSecretPanel/CurFloor  \"第2层\"", won);
 		Assert.Contains("UIMain/theGrandSecretPanel/MaxFloor  \"1\"", won);
 		Assert.Contains("UIMain/theGrandSecretPanel/MyStone  \"10\"", won);
 		Assert.Contains("UIMain/theGrandSecretPanel/RewardStone  \"20\"", won);
 		// The next fight opens with the formation the server kept.
-		string again = GameRun.Screen(output, 3);
+		string again = GameRun.Screen(output, 5);
 		Assert.Contains("UIMain/theBattleSimulationPanel/retinueSlot1/nameLabel  \"露娜\"", again);
 		Assert.Contains("UIMain/theBattleSimulationPanel/retinueSlot2/nameLabel  \"艾琳\"", again);
 		Assert.DoesNotContain("Exception", output);

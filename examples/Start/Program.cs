@@ -9,7 +9,7 @@
 //   send <object path> <method> [<text>]  the platform's message to a script (UnitySendMessage),
 //                                    as the login SDK sends "CX_LoginEvent" to Global
 //   screen                           prints what is shown: each active object with a text, sprite,
-//                                    text field or click target, and the handlers on it
+//                                    text field, bar's fill or click target, and the handlers on it
 //   wait <seconds>                   lets frames run before the next line
 //   quit
 // An object path is "Root/child/child" as GameObject.Find takes it (active objects only); put it in
@@ -263,9 +263,9 @@ static class Program
 		return null;
 	}
 
-	// The display's stand-in: each shown object with a text, sprite, text field or click target,
-	// and the click handlers its scripts have. A panel faded out, an empty text or sprite show
-	// nothing.
+	// The display's stand-in: each shown object with a text, sprite, text field, bar (its fill, as
+	// a health bar shows it) or click target, and the click handlers its scripts have. A panel faded
+	// out, an empty text or sprite show nothing.
 	static void PrintScreen()
 	{
 		foreach (GameObject root in Engine.AllObjects) PrintObject(root, root.name);
@@ -286,6 +286,7 @@ static class Program
 			if (c is UILabel && !string.IsNullOrEmpty(((UILabel)c).text)) shown.Add("\"" + ((UILabel)c).text + "\"");
 			else if (c is UISprite && !string.IsNullOrEmpty(((UISprite)c).spriteName)) shown.Add("sprite " + ((UISprite)c).spriteName);
 			else if (c is UIInput) shown.Add("input \"" + ((UIInput)c).value + "\"");
+			if (c is UIProgressBar) shown.Add("bar " + Math.Round(((UIProgressBar)c).value * 100f) + "%");
 			if (c is UIToggle) shown.Add(((UIToggle)c).value ? "on" : "off");
 			if (c is UIButton || c is UIToggle || c is Collider || c.GetType().Name == "UIEventListener") target = true;
 			if (c is MonoBehaviour && c.GetType().Assembly != typeof(MonoBehaviour).Assembly) AddHandlers(c.GetType(), handlers);

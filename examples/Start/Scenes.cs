@@ -618,7 +618,10 @@ static class Scenes
 
 	// The rows the social screens' prefabs hold: the arena's three opponents, the chat's channel
 	// tabs with their unread marks, the two reward slots of a sign-in day; the got-items pop-up's
-	// ten slots; the formation screen's ten retinue slots (five main, five auxiliary).
+	// ten slots; the formation screen's ten retinue slots (five main, five auxiliary); the replay's
+	// two sides, each the other's opposite, and each side's ten retinues (formation ids 0 to 9, five
+	// in front, five behind), each carrying the attack and hit animation (its changePositionAnimation
+	// the child that moves it up).
 	static void RegisterSocialParts()
 	{
 		Engine.RegisterPrefabPart(typeof(ArenaPanel), c => ((ArenaPanel)c).opponentProps = Row<ArenaOpponentProp>(c.gameObject, "opponent", 3));
@@ -633,12 +636,27 @@ static class Scenes
 		{
 			BattleSimulationPanel formation = (BattleSimulationPanel)c;
 			formation.retinueSlots = Row<ChangingFormationRetinueSlot>(c.gameObject, "retinueSlot", 10);
+			formation.leftSide = Child(c.gameObject, "leftSide").AddComponent<BattleSimulationSingleSide>();
+			formation.rightSide = Child(c.gameObject, "rightSide").AddComponent<BattleSimulationSingleSide>();
+			formation.leftSide.oppositeSide = formation.rightSide;
+			formation.rightSide.oppositeSide = formation.leftSide;
 			for (int i = 0; i < 10; i++)
 			{
 				formation.retinueSlots[i].slotNum = i;
 				formation.retinueSlots[i].gameObject.AddComponent<BoxCollider>();
 			}
 		});
+		Engine.RegisterPrefabPart(typeof(BattleSimulationSingleSide), c =>
+		{
+			BattleSimulationSingleSide side = (BattleSimulationSingleSide)c;
+			side.retinues = Row<BattleSimulationSingleRetinue>(c.gameObject, "retinue", 10);
+			for (int i = 0; i < 10; i++)
+			{
+				side.retinues[i].thisRetinuePositionID = i;
+				side.retinues[i].gameObject.AddComponent<Animation>();
+			}
+		});
+		Engine.LeaveEmpty(typeof(BattleSimulationSingleRetinue), "transformInOperatingArea");
 		Engine.RegisterPrefabPart(typeof(GeneralGetItemPanel), c => ((GeneralGetItemPanel)c).theGeneralItems = Row<GeneralItem>(c.gameObject, "item", 10));
 		Engine.RegisterPrefabPart(typeof(SignInItemProp), c =>
 		{

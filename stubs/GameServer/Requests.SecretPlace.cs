@@ -79,7 +79,11 @@ namespace GameServer
 				OpponentProto guard = GrandGuard(sGrandLevel);
 				r.opponentInfo = guard;
 				r.isWin = s.Player.BattlePower >= guard.battlePower;
-				r.battleInfo = ArenaReplay(Slots(s.Player, GrandFormation(s.Player).ConvertAll(x => x.retinueId)), s.Player.BattlePower, new List<Player.Retinue>(), guard.battlePower, r.isWin);
+				// The guard's retinues stand in the replay's enemy formation (slot by slot, as listed);
+				// their infos the client adds from opponentInfo itself.
+				List<Player.Retinue> guardSlots = guard.retinueInfo.ConvertAll(x => new Player.Retinue { Id = x.retinueId, Level = x.lv, Rank = x.rank, Star = x.raise });
+				r.battleInfo = ArenaReplay(Slots(s.Player, GrandFormation(s.Player).ConvertAll(x => x.retinueId)), s.Player.BattlePower, guardSlots, guard.battlePower, r.isWin);
+				r.battleInfo.enemyArenaRetinueInfoList.Clear();
 				if (r.isWin)
 				{
 					r.rewardItems.AddRange(PayGrandFloor(s, sGrandLevel));
