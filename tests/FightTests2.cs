@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -10,13 +11,14 @@ public class FightTests2
 	const string Confirm = "click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked";
 
 	// The player of player.json with the fights' functions unlocked (the ladder 8, the wanted
-	// bosses 42, the survivor trial 45) and the server's function version at 5 (the survivor trial
-	// shows from 2, the preaching from 5).
+	// bosses 42, the survivor trial 45), the server's function version at 5 (the survivor trial
+	// shows from 2, the preaching from 5) and a ladder try bought today (no screen buys one).
 	static string FighterFile()
 	{
 		return GameRun.PlayerFile(p =>
 			{
 				p["functionVersion"] = 5;
+				p["buyTimes"] = new JsonObject { ["4"] = 1 };
 				foreach (int function in new[] { 8, 42, 45 }) p["functions"].AsArray().Add(function);
 			});
 	}
@@ -40,12 +42,18 @@ public class FightTests2
 		lines.Add(Confirm);
 		lines.Add("wait 4");
 		lines.Add("screen");
+		// Five more fights left at once, a new login (the options' back to title), a seventh start.
+		for (int i = 0; i < 5; i++) lines.AddRange(new[] { "click UIMain/theDamageLadderPanel OnChallengeBtnClicked", "click \"UIBattle(Clone)\" OnHomeBtnClicked", Confirm });
+		lines.AddRange(new[] { "click UIMain/optionBtn", "click UIMain/theOptionPanel OnBackToTitleBtnClicked", "wait 3", GameRun.NewAccount[0], GameRun.NewAccount[1], "wait 3" });
+		lines.AddRange(lines.GetRange(0, 3));
+		lines.AddRange(new[] { "click UIMain/theDamageLadderPanel OnChallengeBtnClicked", "wait 1", "screen" });
 
 		string output = GameRun.FromMainScreenAs(FighterFile(), lines.ToArray());
 
+		// The day's 5 tries and the one bought.
 		string entered = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", entered);
-		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数5/5\"", entered);
+		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数6/5\"", entered);
 
 		string result = GameRun.Screen(output, 2);
 		Assert.Contains("UIBattle(Clone)/thePopUpPanel/contentLabel  \"恭喜您在此次伤害天梯战斗中打出了", result);
@@ -54,11 +62,17 @@ public class FightTests2
 		// Back on the main scene's ladder panel: one try spent, the damage kept as the best.
 		string back = GameRun.Screen(output, 3);
 		Assert.DoesNotContain("UIBattle(Clone)", back);
-		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数4/5\"", back);
+		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数5/5\"", back);
 		Assert.DoesNotContain("UIMain/theDamageLadderPanel/highestDamageLabel  \"0\"", back);
 		// Its place in the ladder's ranking, below player.json's 铁壁 (80,000) and, under 1,000, 疾风.
 		int place = GameRun.Number(back, "UIMain/theDamageLadderPanel/highestDamageLabel") > 1000 ? 2 : 3;
 		Assert.Contains("UIMain/theDamageLadderPanel/rankLabel  \"" + place + "\"", back);
+
+		// After the new login: no tries left, the place held, the start refused.
+		string relogged = GameRun.Screen(output, 4);
+		Assert.Contains("UIMain/theDamageLadderPanel/battleTimesLabel  \"还剩次数0/5\"", relogged);
+		Assert.Contains("UIMain/theDamageLadderPanel/rankLabel  \"" + place + "\"", relogged);
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"挑战次数不足\"", relogged);
 		Assert.DoesNotContain("Exception", output);
 	}
 

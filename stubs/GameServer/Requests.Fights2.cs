@@ -10,7 +10,6 @@ namespace GameServer
 	{
 		// The damage ladder's best damage so far.
 		private static double sLadderHighest;
-		private static int sLadderTimes;
 		// The survivor trial: the best wave and the seconds held in it, tries left, the wave fought.
 		private static int sSurvivorBestWave;
 		private static int sSurvivorBestTime;
@@ -19,10 +18,25 @@ namespace GameServer
 
 		private static void Fights2()
 		{
-			// The damage ladder: entering shows the best damage, a start counts a try, the end keeps
-			// the best and sends the player's place in the ladder's ranking (rank type 1).
-			Answer<Nothing, EventDamageEnterResponseProto>(MsgType.C2S_ENTER_DAMAGE, MsgType.S2C_ENTER_DAMAGE, (s, q, r) => r.highestDamage = sLadderHighest);
-			Answer<Nothing, EventDamageStartResponseProto>(MsgType.C2S_START_DAMAGE, MsgType.S2C_START_DAMAGE, (s, q, r) => r.battleTimes = ++sLadderTimes);
+			// The damage ladder (challenge 4): entering shows the best damage and the player's place in
+			// the ladder's ranking (rank type 1, 0 before a result); a start takes a try (of 5 and those
+			// bought); the end keeps the best and sends the place.
+			Answer<Nothing, EventDamageEnterResponseProto>(MsgType.C2S_ENTER_DAMAGE, MsgType.S2C_ENTER_DAMAGE, (s, q, r) =>
+			{
+				s.Send(MsgType.S2C_RANK_CHANGE, new RankPersonProto { type = 1, rank = OwnRank(s.Player, "ladder") });
+				r.highestDamage = sLadderHighest;
+			});
+			Answer<Nothing, EventDamageStartResponseProto>(MsgType.C2S_START_DAMAGE, MsgType.S2C_START_DAMAGE, (s, q, r) =>
+			{
+				int times = TimesUsed(4);
+				if (times >= TimesAllowed(s.Player, 4))
+				{
+					r.result = FAILED;
+					return;
+				}
+				sFightTimes[4] = times + 1;
+				r.battleTimes = TriesShown(s.Player, 4);
+			});
 			Answer<EventDamageEndRequestProto, EventDamageEndResponseProto>(MsgType.C2S_END_DAMAGE, MsgType.S2C_END_DAMAGE, (s, q, r) =>
 			{
 				sLadderHighest = Math.Max(sLadderHighest, q.damage);
