@@ -115,6 +115,9 @@ public class EquipmentTests
 			"wait 1",
 			"screen");
 		Assert.Contains("UIMain/theGetEntireEquipOrRetinuePanel/theEquipmentEntireCardInfo/equipmentNameLabel  \"铁肩甲\"", output);
+		// Its one star (EquipmentConfig's startRaise) of the card's five.
+		Assert.Contains("theEquipmentEntireCardInfo/starRootUIGrid/equipmentStar1  sprite", output);
+		Assert.DoesNotContain("equipmentStar2", output);
 		Assert.Contains("/theEquipmentPropRoot/Prop3/equipmentNameLabel_InGotRoot  \"[FFFFFF]铁肩甲\"", output);
 	}
 

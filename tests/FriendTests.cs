@@ -25,8 +25,10 @@ public class FriendTests
 			"wait 1",
 			"screen");
 
-		// player.json's two requests; 铁壁 has been away ten days.
+		// player.json's two requests (the second tab's mark on); 铁壁 has been away ten days.
 		string requests = GameRun.Screen(output, 1);
+		Assert.Contains("UIMain/theFriendPanel/tabSelectedMark2  sprite", requests);
+		Assert.DoesNotContain("tabSelectedMark1", requests);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop0/nameLabel  \"铁壁\"", requests);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop0/onlineLabel  \"离线\"", requests);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop1/nameLabel  \"新手\"", requests);
@@ -36,6 +38,8 @@ public class FriendTests
 		Assert.Contains("UIMain/theFriendPanel/friendNumLabel  \"1/20\"", answered);
 
 		string viewed = GameRun.Screen(output, 3);
+		Assert.Contains("UIMain/theFriendPanel/tabSelectedMark1  sprite", viewed);
+		Assert.DoesNotContain("tabSelectedMark2", viewed);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop0/nameLabel  \"铁壁\"", viewed);
 		Assert.Contains("UIMain/theFriendPanel/detailNameLabel  \"铁壁\"", viewed);
 		Assert.Contains("UIMain/theFriendPanel/detailBattlePowerLabel  \"5,000\"", viewed);

@@ -10,6 +10,7 @@ public class GuildTests
 	const string Guild = "UIMain/theGuildPanel/alreadyInGuildRoot";
 	const string Affair = Guild + "/guildAffairRoot";
 	const string Members = Affair + "/unionMemberRoot";
+	const string Altar = Guild + "/guildAltarRoot";
 	const string Confirm = "click UIMain/thePopUpPanel OnConfirmBtnClicked";
 
 	[Fact]
@@ -31,9 +32,11 @@ public class GuildTests
 			"wait 1",
 			"click " + Guild + " OnAltarBtnClicked",
 			"wait 1",
-			"click " + Guild + "/guildAltarRoot OnDonate1BtnClicked",
+			"screen",
+			"click " + Altar + "/donateBtn1",
 			"wait 1",
-			"click " + Guild + "/guildAltarRoot OnClaimReward1BtnClicked",
+			"screen",
+			"click " + Altar + " OnClaimReward1BtnClicked",
 			"wait 1",
 			"screen",
 			"click " + Guild + " OnShopBtnClicked",
@@ -61,34 +64,41 @@ public class GuildTests
 		Assert.Contains("UIMain/theGuildPanel/notInGuildRoot/Prop0/nameLabel  \"晨星公会\"", found);
 		Assert.Contains("UIMain/theGuildPanel/notInGuildRoot/Prop0/masterNameLabel  \"铁壁\"", found);
 
-		// The altar stood at 95: the donation's 10 (and 10,000 gold) reaches the level 2 guild's
-		// first stage (100), whose reward is 20 diamonds; the donation gave 10 guild gold and
-		// experience.
-		string altar = GameRun.Screen(output, 2);
-		Assert.Contains(Guild + "/guildAltarRoot/processLabel  \"获得捐献进度105\"", altar);
+		// The altar stood at 95, no box reached: the donation's 10 (and 10,000 gold) reaches the
+		// level 2 guild's first stage (100) and takes the donate buttons; that box (reward 1) is
+		// claimed for 20 diamonds. The donation gave 10 guild gold and experience.
+		string before = GameRun.Screen(output, 2), donated = GameRun.Screen(output, 3), altar = GameRun.Screen(output, 4);
+		Assert.Contains(Altar + "/donateBtn3  [click]", before);
+		Assert.DoesNotContain(Altar + "/rewardBox", before);
+		Assert.Contains(Altar + "/rewardBox1/reachedMark", donated);
+		Assert.DoesNotContain(Altar + "/rewardBox2", donated);
+		Assert.DoesNotContain("donateBtn", donated);
+		Assert.Contains(Altar + "/rewardBox1/claimedMark", altar);
+		Assert.DoesNotContain("reachedMark", altar);
+		Assert.Contains(Altar + "/processLabel  \"获得捐献进度105\"", altar);
 		Assert.Contains(Guild + "/unionExpLabel  \"10\"", altar);
 		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"10\"", altar);
 		Assert.Contains("UIMain/coinLabel  \"10,000\"", altar);
 		Assert.Contains("UIMain/crystalLabel  \"320\"", altar);
 
 		// Five exp books for the 10 guild gold; two of the day's three left.
-		string shop = GameRun.Screen(output, 3);
+		string shop = GameRun.Screen(output, 5);
 		Assert.Contains(Guild + "/guildShopRoot/Prop0/remainNumLabel  \"军团剩余2件\"", shop);
 		Assert.Contains("UIMain/theGetItemPanelSingleVersion/theSingleGeneralItem/nameLabel  \"经验书\"", shop);
 		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"0\"", shop);
 		Assert.Contains(" Hero1 加入了公会", shop);
 		Assert.Contains(" Hero1 向祭坛捐献了10", shop);
 
-		string impeached = GameRun.Screen(output, 4);
+		string impeached = GameRun.Screen(output, 6);
 		Assert.Contains(Members + "/Prop0/nameLabel  \"铁壁\"", impeached);
 		Assert.Contains(Members + "/Prop0/positionLabel  \"会员\"", impeached);
 		Assert.Contains(Members + "/Prop1/positionLabel  \"会长\"", impeached);
 
-		string handedBack = GameRun.Screen(output, 5);
+		string handedBack = GameRun.Screen(output, 7);
 		Assert.Contains(Members + "/Prop0/positionLabel  \"会长\"", handedBack);
 		Assert.Contains(Members + "/Prop1/positionLabel  \"会员\"", handedBack);
 
-		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"已退出公会，24小时内不能加入新的公会\"", GameRun.Screen(output, 6));
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"已退出公会，24小时内不能加入新的公会\"", GameRun.Screen(output, 8));
 		Assert.DoesNotContain("Exception", output);
 	}
 

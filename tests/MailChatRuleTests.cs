@@ -17,6 +17,7 @@ public class MailChatRuleTests
 			"click UIMain/mailBtn",
 			"click UIMain/theMailBoxPanel/thePropRoot/Prop0",
 			"wait 1",
+			"screen",
 			"click UIMain/theMailDetailPanel OnReturnBtnClicked",
 			"click UIMain/theMailBoxPanel/thePropRoot/Prop1",
 			"wait 1",
@@ -45,23 +46,25 @@ public class MailChatRuleTests
 			"wait 0.5",
 			"screen");
 		Assert.Contains("UIMain/singleAlertMark_Mail/alertNumLabel  \"2\"", GameRun.Screen(output, 1));
-		// The text-only mail shows no rewards (not the first mail's).
-		Assert.Contains("UIMain/theMailDetailPanel/contentLabel  \"维护\"", GameRun.Screen(output, 2));
-		Assert.DoesNotContain("rewardPropRoot", GameRun.Screen(output, 2));
+		// The first mail's rewards show no exchange count; the text-only mail shows no rewards.
+		Assert.Contains("rewardPropRoot/Prop0/theGeneralItem/generalItemNumLabel  \"1,000\"", GameRun.Screen(output, 2));
+		Assert.DoesNotContain("exchangeItemCountLabel", GameRun.Screen(output, 2));
+		Assert.Contains("UIMain/theMailDetailPanel/contentLabel  \"维护\"", GameRun.Screen(output, 3));
+		Assert.DoesNotContain("rewardPropRoot", GameRun.Screen(output, 3));
 		// The mails read, their count is gone; claiming all shows the first's 1,000 gold and 50
 		// diamonds.
-		string mailbox = GameRun.Screen(output, 3);
+		string mailbox = GameRun.Screen(output, 4);
 		Assert.DoesNotContain("singleAlertMark_Mail", mailbox);
 		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"金币 x1,000\"", mailbox);
 		Assert.Contains("UIMain/theAttributeChangeManager/singleLinePrefab(Clone)  \"钻石 x50\"", mailbox);
 		Assert.Equal(350, GameRun.Number(mailbox, "UIMain/crystalLabel"));
-		string chat = GameRun.Screen(output, 4);
+		string chat = GameRun.Screen(output, 5);
 		Assert.Contains("UIMain/theChatPanel/HaveNumLabel  \"0\"", chat);
 		Assert.Contains("Hero1[-]：again\"", chat);
 		Assert.Equal(330, GameRun.Number(chat, "UIMain/crystalLabel"));
 		// The login task's 10 vitality and no VIP experience (of VIP 1's 60).
-		Assert.Contains("UIMain/theDailyTaskListPanel/vitalityLabel  \"10\"", GameRun.Screen(output, 5));
-		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"0/60\"", GameRun.Screen(output, 6));
+		Assert.Contains("UIMain/theDailyTaskListPanel/vitalityLabel  \"10\"", GameRun.Screen(output, 6));
+		Assert.Contains("UIMain/theRechargePanel/vipExpProgress  \"0/60\"", GameRun.Screen(output, 7));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

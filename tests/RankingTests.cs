@@ -6,6 +6,7 @@ using Xunit;
 public class RankingTests
 {
 	const string Hero = "UIMain/theActivityPanel/theTimeLimitAwesomeHeroActivity/";
+	const string Ladder = "UIMain/theDamageLadderPanel/rankRoot/rankPropRoot/";
 
 	[Fact]
 	public void RankingsListTheOthersResultsAndThePlayersOwnPlace()
@@ -33,6 +34,8 @@ public class RankingTests
 			"click UIMain/theDamageLadderPanel OnRankBtnClicked",
 			"wait 1",
 			"screen",
+			"click UIMain/theDamageLadderPanel OnCloseRankBtnClicked",
+			"screen",
 			"click UIMain ReturnToLastUIState",
 			"click UIMain/challengeBtn",
 			"click UIMain/theChallengePanel/wantedItem ChallengeItemBtnClick",
@@ -57,16 +60,18 @@ public class RankingTests
 		Assert.Contains(Hero + "thePropRoot/Prop2/nameLabel  \"疾风\"", drawn);
 		Assert.Contains(Hero + "recentRankLabel  \"2\"", drawn);
 
-		// The ladder: the others' best damage, the player not listed before a fight.
+		// The ladder: the others' best damage, the player not listed before a fight; the rows go
+		// with the ranking's root when it is closed.
 		string ladder = GameRun.Screen(output, 3);
-		Assert.Contains("UIMain/theDamageLadderPanel/rankPropRoot/Prop0/nameLabel  \"铁壁\"", ladder);
-		Assert.Contains("UIMain/theDamageLadderPanel/rankPropRoot/Prop0/scoreLabel  \"80,000\"", ladder);
-		Assert.Contains("UIMain/theDamageLadderPanel/rankPropRoot/Prop1/scoreLabel  \"1,000\"", ladder);
-		Assert.DoesNotContain("UIMain/theDamageLadderPanel/rankPropRoot/Prop2/", ladder);
+		Assert.Contains(Ladder + "Prop0/nameLabel  \"铁壁\"", ladder);
+		Assert.Contains(Ladder + "Prop0/scoreLabel  \"80,000\"", ladder);
+		Assert.Contains(Ladder + "Prop1/scoreLabel  \"1,000\"", ladder);
+		Assert.DoesNotContain(Ladder + "Prop2/", ladder);
 		Assert.Contains("UIMain/theDamageLadderPanel/rankLabel  \"未上榜\"", ladder);
+		Assert.DoesNotContain("rankPropRoot", GameRun.Screen(output, 4));
 
 		// The wanted bosses: the player's own row first (not listed), then 铁壁's damage.
-		string wanted = GameRun.Screen(output, 4);
+		string wanted = GameRun.Screen(output, 5);
 		Assert.Contains("UIMain/theWantedBossPanel/MyRankNum  \"未上榜\"", wanted);
 		Assert.Contains("UIMain/theWantedBossPanel/ListPanel/listPanelChild/parent/1/Name  \"铁壁\"", wanted);
 		Assert.Contains("UIMain/theWantedBossPanel/ListPanel/listPanelChild/parent/1/Hurt  \"50,000\"", wanted);

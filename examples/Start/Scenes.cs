@@ -32,6 +32,7 @@ static class Scenes
 		RegisterMainEntryParts();
 		RegisterActivityPagesParts();
 		RegisterPrefabGapParts();
+		RegisterRowParts();
 	}
 
 	// The wanted bosses' screen: its four tabs (item1 the wanted list, item2 the shared bosses,
@@ -240,8 +241,15 @@ static class Scenes
 			field.mineProps = Row<CliffMountainMineProp>(field.openedRoot, "mine", 3);
 			foreach (CliffMountainMineProp mine in field.mineProps) mine.gameObject.AddComponent<BoxCollider>();
 		});
-		// An exchange offer's two reward slots.
-		Engine.RegisterPrefabPart(typeof(TimeLimitExchangeItemProp), c => ((TimeLimitExchangeItemProp)c).rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 2));
+		// An exchange offer's cost rows, each showing the count held against the count needed, and
+		// its two reward slots.
+		Engine.RegisterPrefabPart(typeof(TimeLimitExchangeItemProp), c =>
+		{
+			TimeLimitExchangeItemProp offer = (TimeLimitExchangeItemProp)c;
+			offer.costItemPropRoot = Child(c.gameObject, "costItemPropRoot").AddComponent<GeneralItemPropRoot>();
+			offer.costItemPropRoot.propPrefab.AddComponent<TimeLimitExchangeActivityExchangeItemCount>();
+			offer.rewardGeneralItems = Row<GeneralItem>(c.gameObject, "reward", 2);
+		});
 		Engine.RegisterPrefabPart(typeof(RulePanelUpgradeRulePopUp), c => ((RulePanelUpgradeRulePopUp)c).needRealmStars = Objects(c.gameObject, "needRealmStar", 3));
 	}
 
@@ -1096,6 +1104,67 @@ static class Scenes
 			background.AddComponent<BoxCollider>();
 			background.AddComponent<HideThePropPanel>().theEntireCardInfoObj = c.gameObject;
 		});
+	}
+
+	// The rows the scripts loop over that the prefabs above left out. A reward list's row
+	// (GeneralItemPropRoot's) is an item slot and no more: only the exchange page's cost rows carry
+	// the count held (RegisterPanelsBParts). The guild altar's three donate buttons (bound to their
+	// donations) and its five reward boxes (box n: reward id n + 1), each with its reached and its
+	// claimed mark; the friend screen's selected marks of its tabs (one a FriendPanelState); the
+	// whole-equipment card's five stars in its star grid. The rankings' rows sit inside their root,
+	// which their close button hides.
+	static void RegisterRowParts()
+	{
+		Engine.RegisterPrefabPart(typeof(GeneralItemPropRoot), c =>
+		{
+			GameObject row = Child(c.gameObject, "propPrefab");
+			row.SetActive(false);
+			row.AddComponent<GeneralItemProp>();
+			((GeneralItemPropRoot)c).propPrefab = row;
+		});
+		Engine.RegisterPrefabPart(typeof(GuildPanelAltarRoot), c =>
+		{
+			GuildPanelAltarRoot altar = (GuildPanelAltarRoot)c;
+			EventDelegate.Callback[] donations = { altar.OnDonate1BtnClicked, altar.OnDonate2BtnClicked, altar.OnDonate3BtnClicked };
+			altar.donateBtns = new GameObject[3];
+			for (int i = 0; i < 3; i++) altar.donateBtns[i] = Button(c.gameObject, "donateBtn" + (i + 1), donations[i]);
+			GameObject[] boxes = Objects(c.gameObject, "rewardBox", 5);
+			altar.rewardBoxReachedMarks = new GameObject[5];
+			altar.rewardBoxClaimedMarks = new GameObject[5];
+			for (int i = 0; i < 5; i++)
+			{
+				altar.rewardBoxReachedMarks[i] = Mark(boxes[i], "reachedMark", "AltarBoxReached");
+				altar.rewardBoxClaimedMarks[i] = Mark(boxes[i], "claimedMark", "AltarBoxClaimed");
+			}
+		});
+		Engine.RegisterPrefabPart(typeof(FriendPanel), c => ((FriendPanel)c).tabSelectedMarks = Sprites(c.gameObject, "tabSelectedMark", System.Enum.GetValues(typeof(FriendPanel.FriendPanelState)).Length, "FriendTabSelected"));
+		Engine.RegisterPrefabPart(typeof(EquipmentEntireCardInfo), c =>
+		{
+			EquipmentEntireCardInfo card = (EquipmentEntireCardInfo)c;
+			card.starRootUIGrid = Child(c.gameObject, "starRootUIGrid").AddComponent<UIGrid>();
+			card.equipmentStar = Sprites(card.starRootUIGrid.gameObject, "equipmentStar", 5, "EquipmentStar");
+		});
+		Engine.RegisterPrefabPart(typeof(DamageLadderPanel), c =>
+		{
+			DamageLadderPanel ladder = (DamageLadderPanel)c;
+			ladder.rankPropRoot = RankRows(c, out ladder.rankRoot);
+		});
+		Engine.RegisterPrefabPart(typeof(SurvivorTrialPanel), c =>
+		{
+			SurvivorTrialPanel trial = (SurvivorTrialPanel)c;
+			trial.rankPropRoot = RankRows(c, out trial.rankRoot);
+		});
+		Engine.RegisterPrefabPart(typeof(GuildPanelBossRoot), c =>
+		{
+			GuildPanelBossRoot boss = (GuildPanelBossRoot)c;
+			boss.rankPropRoot = RankRows(c, out boss.rankRoot);
+		});
+	}
+
+	static UICustomPropRoot RankRows(Component c, out GameObject rankRoot)
+	{
+		rankRoot = Child(c.gameObject, "rankRoot");
+		return Child(rankRoot, "rankPropRoot").AddComponent<UICustomPropRoot>();
 	}
 
 	// A draw's reward slots, each with its showing animation; a ten-draw's slots (all but the first,
