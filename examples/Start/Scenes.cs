@@ -1126,9 +1126,9 @@ static class Scenes
 
 	// The rows the scripts loop over that the prefabs above left out. A reward list's row
 	// (GeneralItemPropRoot's, copied from a hidden row in the list) is an item slot and no more:
-	// only the exchange page's cost rows carry the count held (RegisterPanelsBParts). The guild altar's three donate buttons (bound to their
-	// donations) and its five reward boxes (box n: reward id n + 1), each with its reached and its
-	// claimed mark; the friend screen's selected marks of its tabs (one a FriendPanelState); the
+	// only the exchange page's cost rows carry the count held (RegisterPanelsBParts). The guild
+	// altar's three donate buttons (bound to their donations) and its five reward boxes (box n:
+	// reward id n + 1), each with its reached and its claimed mark; the friend screen's selected marks of its tabs (one a FriendPanelState); the
 	// whole-equipment card's five stars in its star grid. The rankings' rows sit inside their root,
 	// which their close button hides.
 	static void RegisterRowParts()
