@@ -1128,9 +1128,9 @@ static class Scenes
 	// (GeneralItemPropRoot's, copied from a hidden row in the list) is an item slot and no more:
 	// only the exchange page's cost rows carry the count held (RegisterPanelsBParts). The guild
 	// altar's three donate buttons (bound to their donations) and its five reward boxes (box n:
-	// reward id n + 1), each with its reached and its claimed mark; the friend screen's selected marks of its tabs (one a FriendPanelState); the
-	// whole-equipment card's five stars in its star grid. The rankings' rows sit inside their root,
-	// which their close button hides.
+	// reward id n + 1), each with its reached and its claimed mark; the friend screen's selected
+	// marks of its tabs (one a FriendPanelState); the whole-equipment card's five stars in its star
+	// grid. The rankings' rows sit inside their root, which their close button hides.
 	static void RegisterRowParts()
 	{
 		Engine.RegisterPrefabPart(typeof(GeneralItemPropRoot), c =>
