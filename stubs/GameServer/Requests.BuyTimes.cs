@@ -51,7 +51,7 @@ namespace GameServer
 			{
 				case ARENA:
 				case SECRET_PLACE:
-				case 4:
+				case LADDER:
 				case GOBLIN:
 				case GRAND_SECRET:
 					return Used(p, id) - Bought(p, id);
@@ -80,7 +80,7 @@ namespace GameServer
 				case SECRET_PLACE:
 					limit = vip == null ? 0 : vip.BuySecretPlaceTimes;
 					return price.SecretPlaceConsume;
-				case 4:
+				case LADDER:
 					return price.LadderConsume;
 				case GOBLIN:
 					limit = vip == null ? 0 : vip.BuyGoblinsTreasuresTimes;

@@ -66,14 +66,11 @@ namespace GameServer
 				int floor = q.value;
 				if (floor == 0)
 				{
-					int times;
-					sFightTimes.TryGetValue(SECRET_PLACE, out times);
-					if (times >= TimesAllowed(s.Player, SECRET_PLACE))
+					if (!TakeTry(s.Player, SECRET_PLACE))
 					{
 						r.result = FAILED;
 						return;
 					}
-					sFightTimes[SECRET_PLACE] = times + 1;
 					floor = 1;
 					s.Send(MsgType.S2C_RESET_SECRETPLACE, new ResetResponseProto { battleTimes = TriesShown(s.Player, SECRET_PLACE) });
 				}
@@ -99,14 +96,11 @@ namespace GameServer
 			// (the damage) is its reward.
 			Answer<Nothing, EventGBLStartResponseProto>(MsgType.C2S_START_GBL, MsgType.S2C_START_GBL, (s, q, r) =>
 			{
-				int times;
-				sFightTimes.TryGetValue(GOBLIN, out times);
-				if (times >= TimesAllowed(s.Player, GOBLIN))
+				if (!TakeTry(s.Player, GOBLIN))
 				{
 					r.result = FAILED;
 					return;
 				}
-				sFightTimes[GOBLIN] = ++times;
 				r.battleTimes = TriesShown(s.Player, GOBLIN);
 			});
 			Answer<EventGBLEndRequestProto, EventGBLEndResponseProto>(MsgType.C2S_END_GBL, MsgType.S2C_END_GBL, (s, q, r) =>

@@ -8,6 +8,8 @@ namespace GameServer
 {
 	public static partial class Requests
 	{
+		// The damage ladder's challenge id (ChallengeInfoProto.id).
+		const int LADDER = 4;
 		// The damage ladder's best damage so far.
 		private static double sLadderHighest;
 		// The survivor trial: the best wave and the seconds held in it, tries left, the wave fought.
@@ -18,9 +20,9 @@ namespace GameServer
 
 		private static void Fights2()
 		{
-			// The damage ladder (challenge 4): entering shows the best damage and the player's place in
-			// the ladder's ranking (rank type 1, 0 before a result); a start takes a try (of 5 and those
-			// bought); the end keeps the best and sends the place.
+			// The damage ladder: entering shows the best damage and the player's place in the ladder's
+			// ranking (rank type 1, 0 before a result); a start takes a try (of 5 and those bought);
+			// the end keeps the best and sends the place.
 			Answer<Nothing, EventDamageEnterResponseProto>(MsgType.C2S_ENTER_DAMAGE, MsgType.S2C_ENTER_DAMAGE, (s, q, r) =>
 			{
 				s.Send(MsgType.S2C_RANK_CHANGE, new RankPersonProto { type = 1, rank = OwnRank(s.Player, "ladder") });
@@ -28,14 +30,12 @@ namespace GameServer
 			});
 			Answer<Nothing, EventDamageStartResponseProto>(MsgType.C2S_START_DAMAGE, MsgType.S2C_START_DAMAGE, (s, q, r) =>
 			{
-				int times = TimesUsed(4);
-				if (times >= TimesAllowed(s.Player, 4))
+				if (!TakeTry(s.Player, LADDER))
 				{
 					r.result = FAILED;
 					return;
 				}
-				sFightTimes[4] = times + 1;
-				r.battleTimes = TriesShown(s.Player, 4);
+				r.battleTimes = TriesShown(s.Player, LADDER);
 			});
 			Answer<EventDamageEndRequestProto, EventDamageEndResponseProto>(MsgType.C2S_END_DAMAGE, MsgType.S2C_END_DAMAGE, (s, q, r) =>
 			{

@@ -34,14 +34,12 @@ namespace GameServer
 			// floor stays. A run must be going.
 			Answer<IntValueProto, ResetResponseProto>(MsgType.C2S_RESET_SECRETPLACE, MsgType.S2C_RESET_SECRETPLACE, (s, q, r) =>
 			{
-				int times = TimesUsed(SECRET_PLACE);
-				if (sSecretFloor == 0 || times >= TimesAllowed(s.Player, SECRET_PLACE))
+				if (sSecretFloor == 0 || !TakeTry(s.Player, SECRET_PLACE))
 				{
 					r.result = FAILED;
 					r.battleTimes = TriesShown(s.Player, SECRET_PLACE);
 					return;
 				}
-				sFightTimes[SECRET_PLACE] = ++times;
 				sSecretFloor = 1;
 				r.battleTimes = TriesShown(s.Player, SECRET_PLACE);
 			});
@@ -100,14 +98,12 @@ namespace GameServer
 			// The reset takes a try and sends the player back to floor 1, open to fights.
 			Answer<Nothing, ResetGreateSPResponseProto>(MsgType.C2S_RESET_GREATESP, MsgType.S2C_RESET_GREATESP, (s, q, r) =>
 			{
-				int times = TimesUsed(GRAND_SECRET);
 				r.battleTimes = TriesShown(s.Player, GRAND_SECRET);
-				if (times >= TimesAllowed(s.Player, GRAND_SECRET))
+				if (!TakeTry(s.Player, GRAND_SECRET))
 				{
 					r.result = FAILED;
 					return;
 				}
-				sFightTimes[GRAND_SECRET] = times + 1;
 				r.battleTimes = TriesShown(s.Player, GRAND_SECRET);
 				sGrandLevel = 1;
 				sGrandChallengeTime = 0;
@@ -184,6 +180,20 @@ namespace GameServer
 		private static int TimesAllowed(Player p, int challenge)
 		{
 			return DAILY_TIMES + Bought(p, challenge);
+		}
+
+		/// <summary>
+		/// Takes one of the challenge's tries (the day's and those bought); false when none is left.
+		/// </summary>
+		private static bool TakeTry(Player p, int challenge)
+		{
+			int times = TimesUsed(challenge);
+			if (times >= TimesAllowed(p, challenge))
+			{
+				return false;
+			}
+			sFightTimes[challenge] = times + 1;
+			return true;
 		}
 
 		/// <summary>
