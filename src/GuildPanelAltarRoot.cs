@@ -74,6 +74,8 @@ public class GuildPanelAltarRoot : MonoBehaviour
     public void OnClaimReward1BtnClicked() { ClaimReward(1); }
     public void OnClaimReward2BtnClicked() { ClaimReward(2); }
     public void OnClaimReward3BtnClicked() { ClaimReward(3); }
+    public void OnClaimReward4BtnClicked() { ClaimReward(4); }
+    public void OnClaimReward5BtnClicked() { ClaimReward(5); }
 
     void ClaimReward(int rewardID)
     {

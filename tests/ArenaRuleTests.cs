@@ -17,8 +17,8 @@ public class ArenaRuleTests
 			"click UIMain/theBattleSimulationPanel ChallengeBtnClick",
 			"wait 1",
 			"screen",
-			"click UIMain/theBattleSimulationPanel OnSkipBtnClicked",
-			"wait 1",
+			"wait 6",
+			"screen",
 			"click UIMain/theBattleSimulationPanel OnGetItemRootConfirmBtnClicked",
 			"screen",
 		};
@@ -58,15 +58,28 @@ public class ArenaRuleTests
 		Assert.Contains(sim + "rightSide/retinue1/retinueIcon  sprite Char_Sylvie_Portrait", replay);
 		Assert.Contains(sim + "rightSide/retinue1/hpSlider  bar 100%", replay);
 
+		// At the replay's end the loser's master and retinues lie dead and only the winner's side
+		// scores.
+		string ended = GameRun.Screen(output, 4);
+		Assert.Contains(sim + "leftSide/thePlayerProp/hpSlider  bar 0%", ended);
+		Assert.Contains(sim + "leftSide/retinue2/hpSlider  bar 0%", ended);
+		Assert.Contains(sim + "leftSide/retinue2/deadMark", ended);
+		Assert.DoesNotContain("leftSide/retinue2/retinueSkillNameLabel", ended);
+		Assert.DoesNotContain("leftSide/thePlayerProp/playerNameLabel", ended);
+		Assert.Contains(sim + "rightSide/retinue1/retinueSkillNameLabel  \"随从生存，1分\"", ended);
+		Assert.Contains(sim + "rightSide/thePlayerProp/playerNameLabel  \"玩家生存，3分\"", ended);
+
 		// 铁壁's master is the weaker, its formation makes it the stronger: lost, still unranked.
-		string lost = GameRun.Screen(output, 4);
+		string lost = GameRun.Screen(output, 5);
 		Assert.Contains(Arena + "rankLabel  \"未上榜\"", lost);
 		Assert.Contains(Arena + "battleTimesLabel  \"还剩次数4/5\"", lost);
 		Assert.Contains(Arena + "arenaTokenLabel  \"0\"", lost);
 
 		// The player's formation beats 疾风 (328 to 327): its rank 2 is the player's, and it takes
 		// the player's old place, one past the three others; the list is redrawn by rank.
-		string won = GameRun.Screen(output, 7);
+		string won = GameRun.Screen(output, 9);
+		Assert.Contains(sim + "rightSide/retinue1/deadMark", GameRun.Screen(output, 8));
+		Assert.Contains(sim + "leftSide/thePlayerProp/playerNameLabel  \"玩家生存，3分\"", GameRun.Screen(output, 8));
 		Assert.Contains(Arena + "rankLabel  \"2\"", won);
 		Assert.Contains(Arena + "arenaTokenLabel  \"10\"", won);
 		Assert.Contains(Arena + "opponent2/nameLabel  \"新手\"", won);
@@ -75,7 +88,7 @@ public class ArenaRuleTests
 
 		// The refresh is answered with the same others, by rank.
 		Assert.Contains("S2C_REFRESH_OPPONENT", output);
-		string refreshed = GameRun.Screen(output, 8);
+		string refreshed = GameRun.Screen(output, 10);
 		Assert.Contains(Arena + "opponent3/nameLabel  \"疾风\"", refreshed);
 		Assert.DoesNotContain("Exception", output);
 	}

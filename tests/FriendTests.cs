@@ -1,7 +1,8 @@
 using Xunit;
 
 // Issue 18's friend jobs, played through the program: the other players' friend requests accepted
-// or rejected, a friend's details viewed, a friend removed.
+// or rejected, a friend's details viewed, a friend removed; the search field on the add-friend tab
+// alone.
 public class FriendTests
 {
 	[Fact]
@@ -23,12 +24,16 @@ public class FriendTests
 			"click UIMain/theFriendPanel/thePropRoot/Prop0 OnRemoveBtnClicked",
 			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
 			"wait 1",
+			"screen",
+			"click UIMain/theFriendPanel OnAddFriendTabClicked",
+			"wait 1",
 			"screen");
 
 		// player.json's two requests (the second tab's mark on); 铁壁 has been away ten days.
 		string requests = GameRun.Screen(output, 1);
 		Assert.Contains("UIMain/theFriendPanel/tabSelectedMark2  sprite", requests);
 		Assert.DoesNotContain("tabSelectedMark1", requests);
+		Assert.DoesNotContain("searchInput", requests);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop0/nameLabel  \"铁壁\"", requests);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop0/onlineLabel  \"离线\"", requests);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop1/nameLabel  \"新手\"", requests);
@@ -40,6 +45,7 @@ public class FriendTests
 		string viewed = GameRun.Screen(output, 3);
 		Assert.Contains("UIMain/theFriendPanel/tabSelectedMark1  sprite", viewed);
 		Assert.DoesNotContain("tabSelectedMark2", viewed);
+		Assert.DoesNotContain("searchInput", viewed);
 		Assert.Contains("UIMain/theFriendPanel/thePropRoot/Prop0/nameLabel  \"铁壁\"", viewed);
 		Assert.Contains("UIMain/theFriendPanel/detailNameLabel  \"铁壁\"", viewed);
 		Assert.Contains("UIMain/theFriendPanel/detailBattlePowerLabel  \"5,000\"", viewed);
@@ -47,6 +53,7 @@ public class FriendTests
 		string removed = GameRun.Screen(output, 4);
 		Assert.DoesNotContain("UIMain/theFriendPanel/thePropRoot/Prop0", removed);
 		Assert.Contains("UIMain/theFriendPanel/friendNumLabel  \"0/20\"", removed);
+		Assert.Contains("UIMain/theFriendPanel/addFriendRoot/searchInput  input", GameRun.Screen(output, 5));
 		Assert.DoesNotContain("Exception", output);
 	}
 }

@@ -1,7 +1,7 @@
 using Xunit;
 
 // Issue 18's guild jobs, played through the program: a guild found and joined, its altar donated to
-// and a stage's reward claimed, its shop bought from, its log read, its away master impeached and
+// (the dearest donation refused without the gold) and stages' rewards claimed, its shop bought from, its log read, its away master impeached and
 // the post handed back, the guild left; a guild of the player's own with its applicants accepted,
 // a vice master appointed, a member kicked, the notice saved, the boss's target set and its rewards
 // shown, the guild dissolved.
@@ -16,8 +16,13 @@ public class GuildTests
 	[Fact]
 	public void GuildIsJoinedDonatedToBoughtFromItsMasterImpeachedAndLeft()
 	{
-		// Gold enough for a donation (GuildContributionConfig: 10,000).
-		string player = GameRun.PlayerFile(p => p["gold"] = 20000);
+		// Gold enough for the second donation, not the third (GuildContributionConfig: 20,000 and
+		// 50,000); the guild's altar near its last stage.
+		string player = GameRun.PlayerFile(p =>
+		{
+			p["gold"] = 20000;
+			p["unions"][0]["altar"] = 490;
+		});
 		string output = GameRun.FromMainScreenAs(player,
 			"click UIMain FadeToGuildPanel",
 			"wait 1",
@@ -33,10 +38,16 @@ public class GuildTests
 			"click " + Guild + " OnAltarBtnClicked",
 			"wait 1",
 			"screen",
-			"click " + Altar + "/donateBtn1",
+			"click " + Altar + "/donateBtn3",
+			"wait 1",
+			"click " + Altar + "/donateBtn2",
 			"wait 1",
 			"screen",
-			"click " + Altar + " OnClaimReward1BtnClicked",
+			"click " + Altar + "/rewardBox1",
+			"wait 1",
+			"click " + Altar + "/rewardBox4",
+			"wait 1",
+			"click " + Altar + "/rewardBox5",
 			"wait 1",
 			"screen",
 			"click " + Guild + " OnShopBtnClicked",
@@ -64,30 +75,34 @@ public class GuildTests
 		Assert.Contains("UIMain/theGuildPanel/notInGuildRoot/Prop0/nameLabel  \"晨星公会\"", found);
 		Assert.Contains("UIMain/theGuildPanel/notInGuildRoot/Prop0/masterNameLabel  \"铁壁\"", found);
 
-		// The altar stood at 95, no box reached: the donation's 10 (and 10,000 gold) reaches the
-		// level 2 guild's first stage (100) and takes the donate buttons; that box (reward 1) is
-		// claimed for 20 diamonds. The donation gave 10 guild gold and experience.
+		// The altar stood at 490, the level 2 guild's first four stages reached: the third donation
+		// is refused, the second's 20 (for 20,000 gold) reaches the fifth stage (500) and takes the
+		// donate buttons; boxes 1, 4 and 5 are claimed for 20, 80 and 100 diamonds. The donation
+		// gave 20 guild gold and experience.
 		string before = GameRun.Screen(output, 2), donated = GameRun.Screen(output, 3), altar = GameRun.Screen(output, 4);
 		Assert.Contains(Altar + "/donateBtn3  [click]", before);
-		Assert.DoesNotContain(Altar + "/rewardBox", before);
-		Assert.Contains(Altar + "/rewardBox1/reachedMark", donated);
-		Assert.DoesNotContain(Altar + "/rewardBox2", donated);
+		Assert.Contains(Altar + "/rewardBox4/reachedMark", before);
+		Assert.DoesNotContain(Altar + "/rewardBox5/reachedMark", before);
+		Assert.Contains("UIMain/thePopUpPanel/contentLabel  \"金币不足\"", donated);
+		Assert.Contains(Altar + "/rewardBox5/reachedMark", donated);
 		Assert.DoesNotContain("donateBtn", donated);
+		Assert.Contains("UIMain/coinLabel  \"0\"", donated);
 		Assert.Contains(Altar + "/rewardBox1/claimedMark", altar);
-		Assert.DoesNotContain("reachedMark", altar);
-		Assert.Contains(Altar + "/processLabel  \"获得捐献进度105\"", altar);
-		Assert.Contains(Guild + "/unionExpLabel  \"10\"", altar);
-		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"10\"", altar);
-		Assert.Contains("UIMain/coinLabel  \"10,000\"", altar);
-		Assert.Contains("UIMain/crystalLabel  \"320\"", altar);
+		Assert.Contains(Altar + "/rewardBox2/reachedMark", altar);
+		Assert.Contains(Altar + "/rewardBox4/claimedMark", altar);
+		Assert.Contains(Altar + "/rewardBox5/claimedMark", altar);
+		Assert.Contains(Altar + "/processLabel  \"获得捐献进度510\"", altar);
+		Assert.Contains(Guild + "/unionExpLabel  \"20\"", altar);
+		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"20\"", altar);
+		Assert.Contains("UIMain/crystalLabel  \"500\"", altar);
 
-		// Five exp books for the 10 guild gold; two of the day's three left.
+		// Five exp books for 10 of the guild gold; two of the day's three left.
 		string shop = GameRun.Screen(output, 5);
 		Assert.Contains(Guild + "/guildShopRoot/Prop0/remainNumLabel  \"军团剩余2件\"", shop);
 		Assert.Contains("UIMain/theGetItemPanelSingleVersion/theSingleGeneralItem/nameLabel  \"经验书\"", shop);
-		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"0\"", shop);
+		Assert.Contains("UIMain/theGuildPanel/unionGoldLabel  \"10\"", shop);
 		Assert.Contains(" Hero1 加入了公会", shop);
-		Assert.Contains(" Hero1 向祭坛捐献了10", shop);
+		Assert.Contains(" Hero1 向祭坛捐献了20", shop);
 
 		string impeached = GameRun.Screen(output, 6);
 		Assert.Contains(Members + "/Prop0/nameLabel  \"铁壁\"", impeached);

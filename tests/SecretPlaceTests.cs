@@ -37,6 +37,7 @@ public class SecretPlaceTests
 		lines.Add("screen");
 		lines.AddRange(FightAndClose);
 		lines.Insert(lines.Count - 3, "screen");
+		lines.InsertRange(lines.Count - 3, new[] { "wait 6", "screen" });
 		lines.Add("screen");
 		lines.Add("click UIMain/theGrandSecretPanel OnChallengeBtnClicked");
 		lines.Add("screen");
@@ -56,14 +57,18 @@ public class SecretPlaceTests
 		Assert.Contains(side + "hpSlider  bar 100%", replay);
 		Assert.Contains("leftSide/retinue1/retinueIcon  sprite Char_Luna_Portrait", replay);
 		Assert.Contains("leftSide/retinue2/hpSlider  bar 100%", replay);
-		// Won (its guard is the weaker): floor 2 next, floor 1 the highest, its 10 ore owned.
-		string won = GameRun.Screen(output, 4);
+		// Won (its guard is the weaker): at the replay's end the guard's retinue lies dead; floor 2
+		// next, floor 1 the highest, its 10 ore owned.
+		string ended = GameRun.Screen(output, 4);
+		Assert.Contains(side + "hpSlider  bar 0%", ended);
+		Assert.Contains(side + "deadMark", ended);
+		string won = GameRun.Screen(output, 5);
 		Assert.Contains("UIMain/theGrandSecretPanel/CurFloor  \"第2层\"", won);
 		Assert.Contains("UIMain/theGrandSecretPanel/MaxFloor  \"1\"", won);
 		Assert.Contains("UIMain/theGrandSecretPanel/MyStone  \"10\"", won);
 		Assert.Contains("UIMain/theGrandSecretPanel/RewardStone  \"20\"", won);
 		// The next fight opens with the formation the server kept.
-		string again = GameRun.Screen(output, 5);
+		string again = GameRun.Screen(output, 6);
 		Assert.Contains("UIMain/theBattleSimulationPanel/retinueSlot1/nameLabel  \"露娜\"", again);
 		Assert.Contains("UIMain/theBattleSimulationPanel/retinueSlot2/nameLabel  \"艾琳\"", again);
 		Assert.DoesNotContain("Exception", output);

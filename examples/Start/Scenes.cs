@@ -629,7 +629,7 @@ static class Scenes
 	// ten slots; the formation screen's ten retinue slots (five main, five auxiliary); the replay's
 	// two sides, each the other's opposite, and each side's ten retinues (formation ids 0 to 9, five
 	// in front, five behind), each carrying the attack and hit animation (its changePositionAnimation
-	// the child that moves it up).
+	// the child that moves it up) and its dead mark.
 	static void RegisterSocialParts()
 	{
 		Engine.RegisterPrefabPart(typeof(ArenaPanel), c => ((ArenaPanel)c).opponentProps = Row<ArenaOpponentProp>(c.gameObject, "opponent", 3));
@@ -664,6 +664,7 @@ static class Scenes
 				side.retinues[i].gameObject.AddComponent<Animation>();
 			}
 		});
+		Engine.RegisterPrefabPart(typeof(BattleSimulationSingleRetinue), c => ((BattleSimulationSingleRetinue)c).deadMark = Mark(c.gameObject, "deadMark", "RetinueDead"));
 		Engine.LeaveEmpty(typeof(BattleSimulationSingleRetinue), "transformInOperatingArea");
 		Engine.RegisterPrefabPart(typeof(GeneralGetItemPanel), c => ((GeneralGetItemPanel)c).theGeneralItems = Row<GeneralItem>(c.gameObject, "item", 10));
 		Engine.RegisterPrefabPart(typeof(SignInItemProp), c =>
@@ -1128,9 +1129,10 @@ static class Scenes
 	// (GeneralItemPropRoot's, copied from a hidden row in the list) is an item slot and no more:
 	// only the exchange page's cost rows carry the count held (RegisterPanelsBParts). The guild
 	// altar's three donate buttons (bound to their donations) and its five reward boxes (box n:
-	// reward id n + 1), each with its reached and its claimed mark; the friend screen's selected
-	// marks of its tabs (one a FriendPanelState); the whole-equipment card's five stars in its star
-	// grid. The rankings' rows sit inside their root, which their close button hides.
+	// reward id n + 1, bound to its claim), each with its reached and its claimed mark; the friend
+	// screen's selected marks of its tabs (one a FriendPanelState) and its add-friend part, which
+	// holds the search field; the whole-equipment card's five stars in its star grid. The
+	// rankings' rows sit inside their root, which their close button hides.
 	static void RegisterRowParts()
 	{
 		Engine.RegisterPrefabPart(typeof(GeneralItemPropRoot), c =>
@@ -1146,16 +1148,23 @@ static class Scenes
 			EventDelegate.Callback[] donations = { altar.OnDonate1BtnClicked, altar.OnDonate2BtnClicked, altar.OnDonate3BtnClicked };
 			altar.donateBtns = new GameObject[3];
 			for (int i = 0; i < 3; i++) altar.donateBtns[i] = Button(c.gameObject, "donateBtn" + (i + 1), donations[i]);
-			GameObject[] boxes = Objects(c.gameObject, "rewardBox", 5);
+			EventDelegate.Callback[] claims = { altar.OnClaimReward1BtnClicked, altar.OnClaimReward2BtnClicked, altar.OnClaimReward3BtnClicked, altar.OnClaimReward4BtnClicked, altar.OnClaimReward5BtnClicked };
 			altar.rewardBoxReachedMarks = new GameObject[5];
 			altar.rewardBoxClaimedMarks = new GameObject[5];
 			for (int i = 0; i < 5; i++)
 			{
-				altar.rewardBoxReachedMarks[i] = Mark(boxes[i], "reachedMark", "AltarBoxReached");
-				altar.rewardBoxClaimedMarks[i] = Mark(boxes[i], "claimedMark", "AltarBoxClaimed");
+				GameObject box = Button(c.gameObject, "rewardBox" + (i + 1), claims[i]);
+				altar.rewardBoxReachedMarks[i] = Mark(box, "reachedMark", "AltarBoxReached");
+				altar.rewardBoxClaimedMarks[i] = Mark(box, "claimedMark", "AltarBoxClaimed");
 			}
 		});
-		Engine.RegisterPrefabPart(typeof(FriendPanel), c => ((FriendPanel)c).tabSelectedMarks = Sprites(c.gameObject, "tabSelectedMark", System.Enum.GetValues(typeof(FriendPanel.FriendPanelState)).Length, "FriendTabSelected"));
+		Engine.RegisterPrefabPart(typeof(FriendPanel), c =>
+		{
+			FriendPanel friend = (FriendPanel)c;
+			friend.tabSelectedMarks = Sprites(c.gameObject, "tabSelectedMark", System.Enum.GetValues(typeof(FriendPanel.FriendPanelState)).Length, "FriendTabSelected");
+			friend.addFriendRoot = Child(c.gameObject, "addFriendRoot");
+			friend.searchInput = Child(friend.addFriendRoot, "searchInput").AddComponent<UIInput>();
+		});
 		Engine.RegisterPrefabPart(typeof(EquipmentEntireCardInfo), c =>
 		{
 			EquipmentEntireCardInfo card = (EquipmentEntireCardInfo)c;

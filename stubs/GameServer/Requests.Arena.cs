@@ -166,9 +166,10 @@ namespace GameServer
 
 		/// <summary>
 		/// The replay of an arena fight: three rounds; each master starts with ten times its side's
-		/// power in hit points; the winner's blows take a third of the loser's a round, the loser's
-		/// that much scaled by its share of both powers, so the loser falls in the third round and
-		/// its retinues with it.
+		/// power in hit points; the winner's blows take a third of the loser's a round (the third
+		/// what is left), the loser's that much scaled by its share of both powers, so the loser
+		/// falls in the third round and its retinues with it, each hit for its hit points in that
+		/// round's per-second damage.
 		/// </summary>
 		private static ArenaBattleInfoProto ArenaReplay(List<Player.Retinue> mySlots, double myPower, List<Player.Retinue> enemySlots, double enemyPower, bool isWin)
 		{
@@ -188,8 +189,18 @@ namespace GameServer
 				detail.enemyHP = enemyHP;
 				detail.myRetinueFormationList.AddRange(ArenaFormationOf(mySlots));
 				detail.enemyRetinueFormationList.AddRange(ArenaFormationOf(enemySlots));
-				detail.myMasterDamage = isWin ? winnerBlow : loserBlow;
-				detail.enemyMasterDamage = isWin ? loserBlow : winnerBlow;
+				double blow = round < 3 ? winnerBlow : isWin ? enemyHP : myHP;
+				detail.myMasterDamage = isWin ? blow : loserBlow;
+				detail.enemyMasterDamage = isWin ? loserBlow : blow;
+				if (round == 3)
+				{
+					// Positions 0 to 9 are the left side's hits on the right's slots, 10 to 19 the right's on the left's.
+					foreach (RetinueInfoProto fallen in isWin ? battle.enemyArenaRetinueInfoList : battle.myArenaRetinueInfoList)
+					{
+						detail.secondDamageList.Add(new ArenaBattleDamageProto { enemyPosition = isWin ? fallen.formationId : fallen.formationId + 10, damage = fallen.hp });
+						(isWin ? detail.enemySecondDmageDeadRetinueList : detail.mySecondDamageDeadRetinueList).Add(fallen.formationId);
+					}
+				}
 				battle.arenaBattleInfoDetailList.Add(detail);
 				myHP = Math.Max(0, myHP - detail.enemyMasterDamage);
 				enemyHP = Math.Max(0, enemyHP - detail.myMasterDamage);

@@ -226,7 +226,8 @@ namespace GameServer
 		private static readonly int[] GrandGuardRetinues = { 311, 314 };
 
 		/// <summary>
-		/// The floor's guard: of the floor's level, 40 battle power a floor.
+		/// The floor's guard: of the floor's level, 40 battle power a floor; its retinue's hit points
+		/// those of an arena retinue, as the replay's hits take them.
 		/// </summary>
 		private static OpponentProto GrandGuard(int level)
 		{
@@ -238,7 +239,7 @@ namespace GameServer
 			guard.battlePower = 40 * level;
 			guard.hp = guard.battlePower * 10;
 			guard.clickDamage = guard.battlePower;
-			guard.retinueInfo.Add(new RetinueInfoProto { formationId = 0, retinueId = GrandGuardRetinues[(level - 1) % GrandGuardRetinues.Length], lv = level, rank = 1, raise = 1, hp = guard.hp });
+			guard.retinueInfo.AddRange(ArenaRetinueInfos(new List<Player.Retinue> { new Player.Retinue { Id = GrandGuardRetinues[(level - 1) % GrandGuardRetinues.Length], Level = level, Rank = 1, Star = 1 } }));
 			return guard;
 		}
 
