@@ -78,8 +78,9 @@ public class ArenaRuleTests
 		// The player's formation beats 疾风 (328 to 327): its rank 2 is the player's, and it takes
 		// the player's old place, one past the three others; the list is redrawn by rank.
 		string won = GameRun.Screen(output, 9);
-		Assert.Contains(sim + "rightSide/retinue1/deadMark", GameRun.Screen(output, 8));
-		Assert.Contains(sim + "leftSide/thePlayerProp/playerNameLabel  \"玩家生存，3分\"", GameRun.Screen(output, 8));
+		string wonEnded = GameRun.Screen(output, 8);
+		Assert.Contains(sim + "rightSide/retinue1/deadMark", wonEnded);
+		Assert.Contains(sim + "leftSide/thePlayerProp/playerNameLabel  \"玩家生存，3分\"", wonEnded);
 		Assert.Contains(Arena + "rankLabel  \"2\"", won);
 		Assert.Contains(Arena + "arenaTokenLabel  \"10\"", won);
 		Assert.Contains(Arena + "opponent2/nameLabel  \"新手\"", won);
