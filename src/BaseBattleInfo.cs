@@ -289,6 +289,7 @@ public class PlayerSkillInfo
 
         this.skillID = inputInfo.skillId;
         this.retinueID = inputInfo.retinueId;
+        this.isAdvance = retinueHasAdvanced;
         this.chargeTimes = inputInfo.chargeTimes;
         this.maxChargeTimes = activeSkill.maxChargeTimes;
         // Stored progress comes in milliseconds and is kept in seconds.
