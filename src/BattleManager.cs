@@ -409,6 +409,11 @@ public class BattleManager : MonoBehaviour
                 {
                     playerBattleInfo.recentHP = playerBattleInfo.HP;
                 }
+
+                if (IsPause() == false)
+                {
+                    CheckPlayerDead();
+                }
             }
             thePlayerHUD.ApplyInfo(playerBattleInfo.recentHP);
 
