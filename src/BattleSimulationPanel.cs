@@ -274,13 +274,18 @@ public class BattleSimulationPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Always sends as the arena formation, whatever the battle type. The UI is refreshed from
-    /// mRetinueFormationList only after the server confirms.
+    /// Battle type 2 sends as the type 2 formation; other types send as the arena formation. The UI
+    /// is refreshed from mRetinueFormationList only after the server confirms.
     /// </summary>
     private void ApplyRetinueFormationToArenaFormation()
     {
         GameMain.instance.EnterWaitServerPanel();
-        NetSender.instance.SendArenaFormationChange(GameData.Instance.playerInfo.retinueFormationList);
+        if (mBattleType == 2) {
+            NetSender.instance.SendGSPFormationChange(GameData.Instance.playerInfo.retinueFormationList);
+        }
+        else {
+            NetSender.instance.SendArenaFormationChange(GameData.Instance.playerInfo.retinueFormationList);
+        }
         actionAfterReceiveServerConfirm = new Action(ApplyPlayerRetinueFormationListToUI);
     }
 
@@ -683,7 +688,7 @@ public class BattleSimulationPanel : MonoBehaviour
     public void OnGetItemRootConfirmBtnClicked()
     {
         if (simulationIsOver) {
-            gameObject.SetActive(false);
+            CloseBtnImpl();
         }
     }
 
