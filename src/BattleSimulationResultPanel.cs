@@ -92,8 +92,8 @@ public class BattleSimulationResultPanel : MonoBehaviour {
 		rightPlayerPortrait.spriteName = inputRightInfo.playerPortraitName;
 		rightPlayerNameLabel.text = inputRightInfo.playerName;
 		
-		// Only the case where both sides scored runs the count-up. When both totals are 0, no
-		// branch runs: nothing fades in and no end callback is hooked.
+		// Only the case where both sides scored runs the count-up. When both totals are 0, the
+		// epic-fail branch runs, as the left side has nothing left.
 		if (inputLeftInfo.totalPoint > 0 && inputRightInfo.totalPoint > 0) {
 			// Start almost transparent so the one-second tween to full alpha reads as a fade-in;
 			// its finish callback starts the next phase.
@@ -135,7 +135,7 @@ public class BattleSimulationResultPanel : MonoBehaviour {
 			vsMark.SetActive(true);
 			winMarkRoot.SetActive(false);
 			loseMarkRoot.SetActive(false);
-		} else if (inputLeftInfo.totalPoint == 0 && inputRightInfo.totalPoint > 0) {
+		} else if (inputLeftInfo.totalPoint == 0) {
 			this.GetComponent<UIPanel>().alpha = 0.05f;
 			TweenAlpha theTween = TweenAlpha.Begin(this.gameObject, 1f, 1.0f);
 			theTween.AddOnFinished(OnTweenAlphaFinishedForEpicFail);
