@@ -21,6 +21,8 @@ public class BattleSimulationResultPanelCountPointPropRoot : UICustomPropRoot {
 	
 	private int alreadyAppearPropNum = 0;
 	
+	private int pendingFinishNum = 0;
+	
 	public void Start() {
 		// Without this, Update would pull the list toward the default zero target before any
 		// scroll.
@@ -68,6 +70,7 @@ public class BattleSimulationResultPanelCountPointPropRoot : UICustomPropRoot {
 		if (animationQueue.Count > 0) {
 			inAnimation = true;
 			alreadyAppearPropNum = 0;
+			pendingFinishNum = animationQueue.Count;
 			Animation tempAnimation = animationQueue.Dequeue();
 			
 			if (isLeft) {
@@ -104,9 +107,10 @@ public class BattleSimulationResultPanelCountPointPropRoot : UICustomPropRoot {
 	}
 	
 	public void OnSinglePropAnimationFinished() {
-		// Only the finish event that arrives after the queue is empty reports to the panel, so
+		// Only the finish event of the last card still flying reports to the panel, so
 		// each side reports once per run.
-		if (animationQueue.Count == 0) {
+		pendingFinishNum --;
+		if (animationQueue.Count == 0 && pendingFinishNum == 0) {
 			inAnimation = false;
 			
 			theResultPanel.OnCountPointPropFlyingInAnimationFinished(isLeft);
