@@ -98,7 +98,7 @@ public class BindingPanel : UIBasePopUpPanel
 			yield return 0;
 		}
 		
-		if( isTimeOut )
+		if( isTimeOut || www.error != null )
 		{
 			UIMain.Instance.PopUpSingelBtnMessageBox( LSCManager.GetLS( LSInfo.提示 ), LSCManager.GetLS( LSInfo.注册失败 ) );
 		}else if( www.error == null && www.text != null )
