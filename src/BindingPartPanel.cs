@@ -95,7 +95,7 @@ public class BindingPartPanel : UIBasePopUpPanel
 			yield return 0;
 		}
 		
-		if( isTimeOut )
+		if( isTimeOut || www.error != null )
 		{
 			UIStart.instance.popUpPanel.PopUpSingleBtnMessageBox( LSCManager.GetLS( LSInfo.提示 ), LSCManager.GetLS( LSInfo.注册失败 ) );
 		}else if( www.error == null && www.text != null )
