@@ -453,20 +453,20 @@ public class BonusBattleInfo
 		bonusBattleInfo.CriticalDamageBonus *= inputFactor;
 		bonusBattleInfo.parryRateBonus *= inputFactor;
 		bonusBattleInfo.parryDamageBonus *= inputFactor;
-		bonusBattleInfo.HPPercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.damagePercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.damageReducePercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.criticalRatePercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.criticalDamagePercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.parryRatePercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.parryDamagePercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.dpsPercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.hppsPercentageUp *= (float)((int)inputFactor);
-		bonusBattleInfo.goldDropRateUp *= (float)((int)inputFactor);
-		bonusBattleInfo.expDropRateUp *= (float)((int)inputFactor);
-		bonusBattleInfo.MFUp *= (float)((int)inputFactor);
-		bonusBattleInfo.exploreUp *= (float)((int)inputFactor);
-		bonusBattleInfo.talentUp *= (float)((int)inputFactor);
+		bonusBattleInfo.HPPercentageUp *= (float)inputFactor;
+		bonusBattleInfo.damagePercentageUp *= (float)inputFactor;
+		bonusBattleInfo.damageReducePercentageUp *= (float)inputFactor;
+		bonusBattleInfo.criticalRatePercentageUp *= (float)inputFactor;
+		bonusBattleInfo.criticalDamagePercentageUp *= (float)inputFactor;
+		bonusBattleInfo.parryRatePercentageUp *= (float)inputFactor;
+		bonusBattleInfo.parryDamagePercentageUp *= (float)inputFactor;
+		bonusBattleInfo.dpsPercentageUp *= (float)inputFactor;
+		bonusBattleInfo.hppsPercentageUp *= (float)inputFactor;
+		bonusBattleInfo.goldDropRateUp *= (float)inputFactor;
+		bonusBattleInfo.expDropRateUp *= (float)inputFactor;
+		bonusBattleInfo.MFUp *= (float)inputFactor;
+		bonusBattleInfo.exploreUp *= (float)inputFactor;
+		bonusBattleInfo.talentUp *= (float)inputFactor;
 		return bonusBattleInfo;
 	}
 
