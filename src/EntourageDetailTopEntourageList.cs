@@ -8,7 +8,7 @@ public class EntourageDetailTopEntourageList : MonoBehaviour
     public EntourageSingleDetail[] retinueDetailArray;
 
     /// <summary>
-    /// Entry i shows formation entry i. An empty entry uses unlock table entry i: it shows the plus
+    /// Entry i shows formation entry startFromID + i. An empty entry uses unlock table entry i: it shows the plus
     /// sign once rebirths reach that value, otherwise it locks. The table therefore needs a value
     /// for every empty index.
     /// </summary>
@@ -16,11 +16,12 @@ public class EntourageDetailTopEntourageList : MonoBehaviour
     {
         for (int i = 0; i < retinueDetailArray.Length; i++)
         {
-            if (GameData.Instance.playerInfo.retinueFormationList.Count > i)
+            int formationIndex = startFromID + i;
+            if (GameData.Instance.playerInfo.retinueFormationList.Count > formationIndex)
             {
-                if (GameData.Instance.playerInfo.retinueFormationList[i].retinueID > 0)
+                if (GameData.Instance.playerInfo.retinueFormationList[formationIndex].retinueID > 0)
                 {
-                    C_Retinue tempRetinue = GameData.Instance.playerInfo.GetRetinue(GameData.Instance.playerInfo.retinueFormationList[i].retinueID);
+                    C_Retinue tempRetinue = GameData.Instance.playerInfo.GetRetinue(GameData.Instance.playerInfo.retinueFormationList[formationIndex].retinueID);
                     retinueDetailArray[i].ApplyInfo(tempRetinue);
                 }
                 else
