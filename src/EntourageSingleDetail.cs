@@ -101,6 +101,10 @@ public class EntourageSingleDetail : MonoBehaviour {
         retinueIcon.gameObject.SetActive(false);
 
         retinueRarityMark.gameObject.SetActive(false);
+        if (shinningEffect != null)
+        {
+            shinningEffect.SetActive(false);
+        }
         plusSign.gameObject.SetActive(true);
 
         retinueNameLabel.text = string.Empty;
@@ -125,6 +129,10 @@ public class EntourageSingleDetail : MonoBehaviour {
         retinueIcon.gameObject.SetActive(false);
 
         retinueRarityMark.gameObject.SetActive(false);
+        if (shinningEffect != null)
+        {
+            shinningEffect.SetActive(false);
+        }
         plusSign.gameObject.SetActive(false);
 
         retinueNameLabel.text = string.Format(LSCManager.GetLS(LSInfo.转生_次以解锁), inputNeedRebornTimes);
