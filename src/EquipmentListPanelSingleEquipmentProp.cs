@@ -185,9 +185,13 @@ public class EquipmentListPanelSingleEquipmentProp : ImprovedUICustomProp
 		this.equipmentAptitudeLabel_InNotGotRoot.text = "[ffd995]"+LSCManager.GetLS(LSInfo.资质)+"："+equipmentConfig.aptitude.ToString()+"[-]";
 		this.equipmentIconSprite.spriteName = equipmentConfig.ID.ToString();
 		
-		// Fragment tiles always use the rarity-1 frame. This path never shows or hides the shine
+		// Fragment tiles always use the rarity-1 frame. This path only hides the shine
 		// effect.
 		this.equipmentRaritySprite.spriteName = HelperTools.GetEquipmentRaritySpriteName(1);
+		if(this.shinningEffect != null)
+		{
+			this.shinningEffect.SetActive(false);
+		}
 		
 		
 		if(equipmentConfig.ENnum > 0)
