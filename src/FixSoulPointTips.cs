@@ -52,7 +52,7 @@ public class FixSoulPointTips : MonoBehaviour {
 	
 	public void ShowStaticFx()
 	{
-		staticFx.SetActive(false);
+		staticFx.SetActive(true);
 	}
 	
 	public void HideStaticFx()
