@@ -1055,12 +1055,13 @@ public class GameData
     }
 
     /// <summary>
-    /// Only records the ID; the broadcast stays in broadCastList and can still be picked by
-    /// GetNewBroadCast.
+    /// Records the ID and drops any held broadcast with that ID, so GetNewBroadCast no longer picks
+    /// it.
     /// </summary>
     public void Handle_Broadcast_Remove(int inputBroadcastId)
     {
         broadCastRemoveIDList.Add(inputBroadcastId);
+        broadCastList.RemoveAll(b => b.BroadcastID == inputBroadcastId);
     }
 
     public void ClearBroadCast()
