@@ -126,6 +126,7 @@ public class GameTimeManager : MonoBehaviour
         while ((mPlayerInfo.Stamina < GameDefine.FULL_STAMINA) && (Local_MS > mPlayerInfo.LastStaminaUseTime + GameDefine.STAMINA_TIME))
         {
             mPlayerInfo.LastStaminaUseTime += GameDefine.STAMINA_TIME;
+            mPlayerInfo.Stamina++;
         }
     }
 
