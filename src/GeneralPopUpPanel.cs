@@ -125,8 +125,9 @@ public class GeneralPopUpPanel : UIBasePopUpPanel
         Close();
         if(OnConfirm != null)
         {
-            OnConfirm.Invoke();
+            System.Action confirmAction = OnConfirm;
             OnConfirm = null;
+            confirmAction.Invoke();
         }
     }
 
@@ -141,8 +142,9 @@ public class GeneralPopUpPanel : UIBasePopUpPanel
         Close();
         if(OnCancel != null)
         {
-            OnCancel.Invoke();
+            System.Action cancelAction = OnCancel;
             OnCancel = null;
+            cancelAction.Invoke();
         }
     }
 
