@@ -263,6 +263,7 @@ public abstract class ImprovedUICustomPropRoot : MonoBehaviour {
             var endPosition = new Vector2(0.0f, -cellHeight * propDataArray.Length);
 
             var clipRegion = theUIPanel.baseClipRegion;
+            clipRegion.y += theUIPanel.clipOffset.y;
             var halfViewSize = clipRegion.w * 0.5f;
             var contentStart = clipRegion.y - halfViewSize - endPosition.y;
             var contentEnd = startPosition.y - halfViewSize - clipRegion.y;
