@@ -65,6 +65,11 @@ public class LeadingPanelEquipmentSlot : MonoBehaviour {
 			{
 				aptitudeMark.gameObject.SetActive(false);
 			}
+
+			if(shinningEffect != null)
+			{
+				shinningEffect.SetActive(false);
+			}
 			
 		}
 		else
