@@ -109,7 +109,10 @@ public partial class NetReceiverHandler
             GameData.Instance.Handle_SocialFriendAccept(playerID);
         }
 
-        UIMain.Instance.theFriendPanel.ReceiveFriendAccept(playerID, result);
+        if (UIMain.Instance.theFriendPanel != null)
+        {
+            UIMain.Instance.theFriendPanel.ReceiveFriendAccept(playerID, result);
+        }
         UIMain.Instance.ApplyFriendApplyNum();
     }
     /// <summary>
@@ -125,7 +128,10 @@ public partial class NetReceiverHandler
             GameData.Instance.Handle_SocialFriendReject(playerID);
         }
 
-        UIMain.Instance.theFriendPanel.ReceiveFriendReject(playerID, result);
+        if (UIMain.Instance.theFriendPanel != null)
+        {
+            UIMain.Instance.theFriendPanel.ReceiveFriendReject(playerID, result);
+        }
         UIMain.Instance.ApplyFriendApplyNum();
     }
     /// <summary>
@@ -210,7 +216,10 @@ public partial class NetReceiverHandler
         if (UIMain.Instance != null)
         {
             UIMain.Instance.ApplyFriendApplyNum();
-            UIMain.Instance.theFriendPanel.ReceiveFriendGetReq();
+            if (UIMain.Instance.theFriendPanel != null)
+            {
+                UIMain.Instance.theFriendPanel.ReceiveFriendGetReq();
+            }
         }
     }
     /// <summary>
