@@ -837,8 +837,8 @@ public partial class NetReceiverHandler  {
 		GameMain.instance.LeaveWaitServerPanel ();
         Debug.LogWarning("Handle_RetinueCompose id = " + result.id + " result = " + result.result);
 
-			// The reply's result code is never checked: the stored data, list screen, card pop-up
-			// and alerts all run for every reply.
+		if(result.result == 0){
+			// The stored data, list screen, card pop-up and alerts run only for a successful reply.
 			GameData.Instance.Handle_RetinueCompose(result);
 			UIMain.Instance.theRetinueListPanel.RefreshScreen(result);
 			
@@ -851,6 +851,9 @@ public partial class NetReceiverHandler  {
 			UIMain.Instance.PopUpGetEntireCardBox(tmpItem);
 		
 			UIMain.Instance.UpdateAlerts();
+		}else{
+			HelperTools.HandleErrorMessge(result.result);
+		}
 	}
 
 
