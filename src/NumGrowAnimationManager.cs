@@ -44,6 +44,7 @@ public class NumGrowAnimationManager : MonoBehaviour {
 		{
 			
 			// 当播放动画,并且需要立马更换的时候,就必须将动画强制停止,不然的话上下会出现两个框
+			GetComponent<Animation>().Stop();
 			inAnimation = false;
 			// 如果强制scale不为1，那么也会重置.
 			targetUILabel.transform.localPosition = Vector3.zero;
