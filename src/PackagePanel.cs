@@ -280,6 +280,6 @@ public class PackagePanel : MonoBehaviour
             }
             tempNode = tempNode.nextNode;
         }
-        while (tempNode.nextNode != huskaPropRoot.firstNode);
+        while (tempNode != huskaPropRoot.firstNode);
     }
 }
