@@ -121,8 +121,7 @@ public class RetinueInfoPopUp : UIBasePopUpPanel
         this.theScrollView.GetComponentInChildren<UITable>().Reposition();
         this.theScrollView.ResetPosition();
 
-        // Registered here and removed in OnCloseAnimationFinished; CloseThisPropUp hides the panel
-        // without removing it.
+        // Registered here and removed in OnCloseAnimationFinished or CloseThisPropUp.
         UIMain.Instance.thePopUpManager.RegisterPopUpPanel(PopUpManager.PopUpType.RetinueInfoPopUp);
     }
 
@@ -134,6 +133,7 @@ public class RetinueInfoPopUp : UIBasePopUpPanel
             this.action();
         }
         this.gameObject.SetActive(false);
+        UIMain.Instance.thePopUpManager.DeregisterPopUpPanel(PopUpManager.PopUpType.RetinueInfoPopUp);
     }
 
     #endregion Logicswiththeway
