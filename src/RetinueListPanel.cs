@@ -548,6 +548,8 @@ public class RetinueListPanel : MonoBehaviour {
 	/// filter.
 	/// </summary>
 	public void RefreshScreen(C_RetinueComposeResponse result){
+		retinueListCache.Clear();
+		retinueListCache.AddRange(GameData.Instance.playerInfo.retinueList);
 		ApplyInfoImple(GameData.Instance.playerInfo.retinueList, recentFilterCache, false);
 	}
 	
