@@ -105,6 +105,7 @@ public class RollDiceManager : MonoBehaviour
             Debug.LogError("no such surface :");
             alreadyRollForPrepare = false;
             RollTheDiceForPrepare(num);
+            yield break;
         }
 
         if (i < length)
