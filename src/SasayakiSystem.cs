@@ -320,7 +320,7 @@ public class SasayakiSystem {
         // True only while the level lies in the 100-wide band that ends at the next reborn target.
         // With 1 reborn, the target is 200, so levels 200 to 299 pass because the integer division
         // gives 1, while levels 300 and up give 2 or more and fail.
-        var returnValue = (currLevel - targetLevel + 100) / 100f == 1;
+        var returnValue = (currLevel - targetLevel + 100) / 100 == 1;
         Debug.LogError("PlayerCanReborn Called returnValue = " + returnValue);
         
         return returnValue;
