@@ -102,8 +102,8 @@ public class TimeLimitAwesomeHeroActivity : MonoBehaviour
 			discountCostRoot.SetActive(false);
 		}
 		// The former ten-draw price is truncated to int before the multiply, e.g. 85 / 0.9 = 94.4
-		// becomes 94, then 940. This line divides by currentRate whatever its value.
-		formerTenCostLabel.text = ((int)(response.singleDrawDiamondCost / response.currentRate) * 10).ToString();
+		// becomes 94, then 940. A rate of 0 means no discount, so the paid price is used as is.
+		formerTenCostLabel.text = ((int)(response.currentRate > 0.0 ? response.singleDrawDiamondCost / response.currentRate : response.singleDrawDiamondCost) * 10).ToString();
 		tenCostLabel.text = response.nextTenDrawDiamondCost.ToString();
 		// freeDrawTimes holds the time of the last free draw, the same unit as Local_MS. A value
 		// of zero or less means no free draw was ever taken, so one is available now. Otherwise it
