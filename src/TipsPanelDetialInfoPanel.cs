@@ -581,9 +581,10 @@ public class TipsPanelDetialInfoPanel : UIBasePopUpPanel
 	private void OnJumpTo_RetinueDetailBtnClickedImpl()
 	{
 		Debug.Log("TipsPanelDetialInfoPanel OnJumpTo_RetinueDetailBtnClicked called");
-		// Only fragment and equipped types lead anywhere; any other item type closes the popup and
+		// Only fragment-like and equipped types lead anywhere; any other item closes the popup and
 		// does nothing more.
-		if( targetGeneralItemCache.type == (int)ITEM_TYPE.RETINUE_CRACK )
+		if( targetGeneralItemCache.type == (int)ITEM_TYPE.RETINUE_CRACK ||
+		    ( targetGeneralItemCache.type == (int)ITEM_TYPE.General && targetGeneralItemCache.ItemID >= 40000 && targetGeneralItemCache.ItemID <= 49999 ) )
 		{
 			OnCloseBtnClickedImpl();
 			C_Retinue tempRetinue = new C_Retinue( RetinueConfigManger.GetRetinueConfigForTargetCrack( targetGeneralItemCache.ItemID ).ID );
@@ -606,7 +607,8 @@ public class TipsPanelDetialInfoPanel : UIBasePopUpPanel
 	private void OnJumpTo_EquipmentDetailBtnClickedImpl()
 	{
 		Debug.Log("TipsPanelDetialInfoPanel OnJumpTo_EquipmentDetailBtnClicked called");
-		if( targetGeneralItemCache.type == (int)ITEM_TYPE.EQUIPMENT_CRACK )
+		if( targetGeneralItemCache.type == (int)ITEM_TYPE.EQUIPMENT_CRACK ||
+		    ( targetGeneralItemCache.type == (int)ITEM_TYPE.General && targetGeneralItemCache.ItemID >= 30000 && targetGeneralItemCache.ItemID <= 39999 ) )
 		{
 			OnCloseBtnClickedImpl();
 			C_Weapon tempEquipment = new C_Weapon( EquipmentConfigManger.GetEquipmentConfigForTargetCrack( targetGeneralItemCache.ItemID ).ID );
