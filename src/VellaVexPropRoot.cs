@@ -190,9 +190,9 @@ public class VellaVexPropRoot : MonoBehaviour {
             }
         }
         if(isVertical)
-            dockPoint.transform.localPosition = new Vector3((-2 + cellOffset.x) * cellWidth, -(top ? 0 : (maxOverlay + cellOffset.y)) * cellHeight, 0f);
+            dockPoint.transform.localPosition = new Vector3((-2 + cellOffset.x) * cellWidth, -(top ? cellOffset.y : (maxOverlay + cellOffset.y)) * cellHeight, 0f);
         else
-            dockPoint.transform.localPosition = new Vector3((top ? 0 : (maxOverlay + cellOffset.x)) * cellWidth, (2 + cellOffset.y) * cellHeight, 0f);
+            dockPoint.transform.localPosition = new Vector3((top ? cellOffset.x : (maxOverlay + cellOffset.x)) * cellWidth, (2 + cellOffset.y) * cellHeight, 0f);
         dockPoint.transform.localScale = new Vector3(1, 1, 1);
         dockPoint.SetActive(true);
     }
