@@ -282,15 +282,15 @@ public class WantedBossPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Re-lays surviving boss rows after one is removed. The spacing is 148 and the first row sits
-    /// at 148, which differs from the 200 step used in CreateWantedBossList.
+    /// Re-lays surviving boss rows after one is removed. The spacing is 200 and the first row sits
+    /// at -100, matching the layout used in CreateWantedBossList.
     /// </summary>
     void ResortLabel1List()
     {
-        int ypos = 296;
+        int ypos = 100;
         for (int i = 0; i < Items1List.Count; ++i)
         {
-            ypos -= 148;
+            ypos -= 200;
             ITEM1 item = Items1List[i];
             item.Item.transform.localPosition = new Vector3(0, ypos,0);
         }
@@ -508,6 +508,7 @@ public class WantedBossPanel : MonoBehaviour
                 consumeTotal += ccc.wantedBossConsume;
             }
 
+            mNeedDiamondNum = consumeTotal;
             string message = string.Format(LSCManager.GetLS(LSInfo.挑战令不足_是否使用_个钻石进行挑战), consumeTotal);
             UIMain.Instance.PopUpMessageBox(LSCManager.GetLS(LSInfo.提示), message, UseDiamondStartBossBattle ,null);
         }
