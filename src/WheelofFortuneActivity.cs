@@ -226,6 +226,11 @@ public class WheelofFortuneActivity : MonoBehaviour
         else
         {
             UIMain.Instance.PopUpGetItemPanel(result.rewardList);
+
+            dialInfoCache.rewardList.Clear();
+            dialInfoCache.rewardList.AddRange(result.newRewardList);
+
+            ApplyInfo(dialInfoCache);
         }
     }
 
