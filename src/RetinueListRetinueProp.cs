@@ -208,6 +208,9 @@ public class RetinueListRetinueProp : MonoBehaviour {
 		
 		retinueRarityMark.gameObject.SetActive(true);
 			retinueRarityMark.spriteName = "ItemBack_" + HelperTools.GetRarityName(1);
+		if(shinningEffect != null){
+			shinningEffect.SetActive(false);
+		}
 		
 		
 		retinueNameLabel.text = HelperTools.AssembleRetinueName(1, config.prefix + config.name);
