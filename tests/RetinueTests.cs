@@ -78,9 +78,15 @@ public class RetinueTests
 			"click UIMain/theRetinueListPanel/itemPropParent/itemPropTemplate0",
 			"click UIMain/thePopUpPanel OnConfirmBtnClicked",
 			"wait 2",
+			"screen",
+			"click UIMain/theRetinueListPanel OnTabBtn2Clicked",
+			"wait 1",
 			"screen");
-		Assert.Contains("UIMain/theGetEntireEquipOrRetinuePanel/theRetinueEntireCardInfo/retinueNameLabel  \"希尔薇\"", output);
-		Assert.Contains("UIMain/theRetinueListPanel/itemPropParent/itemPropTemplateRetinueVersion2/retinueNameLabel  \"[FFFFFF]希尔薇\"", output);
+		string row = "UIMain/theRetinueListPanel/itemPropParent/itemPropTemplateRetinueVersion2/retinueNameLabel  \"[FFFFFF]希尔薇\"";
+		Assert.Contains("UIMain/theGetEntireEquipOrRetinuePanel/theRetinueEntireCardInfo/retinueNameLabel  \"希尔薇\"", GameRun.Screen(output, 1));
+		Assert.Contains(row, GameRun.Screen(output, 1));
+		// Another tab lists the retinue just recruited too.
+		Assert.Contains(row, GameRun.Screen(output, 2));
 	}
 
 	[Fact]
