@@ -130,10 +130,24 @@ public class EquipmentTests
 			"click UIMain/theTipsPanel/theHowToGetItPanel OnJumpTo_SmeltBtnClicked",
 			"wait 0.5",
 			"click UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-0",
+			"click UIMain/thePackagePanel/theItemDetailPopUp/theNumInputRoot OnPlusBtnClicked",
 			"click UIMain/thePackagePanel/theItemDetailPopUp OnConfirmBtnClicked",
 			"wait 0.5",
+			"screen",
+			// A rune picked, then the two shards put back: the rune alone is melted, once.
+			"click UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-3",
+			"wait 0.3",
+			"click UIMain/thePackagePanel/theItemDetailPopUp OnCloseBtnClicked",
+			"click UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-0",
+			"click UIMain/thePackagePanel/theCheckedItemRecord OnConfirmBtnClicked",
+			"wait 0.5",
+			"click UIMain/theSmeltPanel OnMeltBtnClicked",
+			"wait 1",
 			"screen");
-		Assert.Contains("UIMain/thePackagePanel/theCheckedItemRecord/checkedNumLabel  \"已选择物品 1/6\"", output);
+		Assert.Contains("UIMain/thePackagePanel/theCheckedItemRecord/checkedNumLabel  \"已选择物品 1/6\"", GameRun.Screen(output, 1));
+		string melted = GameRun.Screen(output, 2);
+		Assert.Equal(10, GameRun.Number(melted, "UIMain/theSmeltPanel/runeManaLabel"));
+		Assert.Equal(100, GameRun.Number(melted, "UIMain/theGetItemPanelItemListVersion/item1/generalItemNumLabel"));
 		Assert.DoesNotContain("Exception", output);
 	}
 
