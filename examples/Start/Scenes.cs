@@ -23,9 +23,9 @@ static class Scenes
 		RegisterSocialParts();
 		RegisterPlayerParts();
 		RegisterFightParts();
-		RegisterPanelsBParts();
-		RegisterPanelsAParts();
-		RegisterPlainBParts();
+		RegisterRulesMinesSoulParts();
+		RegisterSmallScreensParts();
+		RegisterActivitiesDrawsMiningParts();
 		RegisterWantedParts();
 		RegisterBeliefParts();
 		RegisterEnchantParts();
@@ -169,7 +169,7 @@ static class Scenes
 	// The rows the settings, rule, soul fixing, mining-field and activity screens' prefabs hold.
 	// The settings' two mute marks (shown while muted); the rule screen's realm stars and its two
 	// rules (each opens the upgrade pop-up), the pop-up's realm stars.
-	static void RegisterPanelsBParts()
+	static void RegisterRulesMinesSoulParts()
 	{
 		Engine.RegisterPrefabPart(typeof(OptionPanel), c =>
 		{
@@ -282,7 +282,7 @@ static class Scenes
 	// their effects), the cave's four tools (types 1 to 4), the level select's three star chests
 	// (reward numbers 1 to 3); the hang-up bag's grid of item cells (100 square) in a clipped scroll
 	// view.
-	static void RegisterPlainBParts()
+	static void RegisterActivitiesDrawsMiningParts()
 	{
 		Engine.RegisterPrefabPart(typeof(AccumulatedLogInItemProp), c =>
 		{
@@ -895,7 +895,7 @@ static class Scenes
 
 	// The gamble screen's five masters (buttons that a locked master's collider turns off); the
 	// black marketeer's three pots; the refining screen's three picked-stone slots.
-	static void RegisterPanelsAParts()
+	static void RegisterSmallScreensParts()
 	{
 		Engine.RegisterPrefabPart(typeof(GambleStonePanel), c =>
 		{
@@ -1127,11 +1127,11 @@ static class Scenes
 
 	// The rows the scripts loop over that the prefabs above left out. A reward list's row
 	// (GeneralItemPropRoot's, copied from a hidden row in the list) is an item slot and no more:
-	// only the exchange page's cost rows carry the count held (RegisterPanelsBParts). The guild
-	// altar's three donate buttons (bound to their donations) and its five reward boxes (box n:
-	// reward id n + 1, bound to its claim), each with its reached and its claimed mark; the friend
-	// screen's selected marks of its tabs (one a FriendPanelState) and its add-friend part, which
-	// holds the search field; the whole-equipment card's five stars in its star grid. The
+	// only the exchange page's cost rows carry the count held (RegisterRulesMinesSoulParts). The
+	// guild altar's three donate buttons (bound to their donations) and its five reward boxes (box
+	// n: reward id n + 1, bound to its claim), each with its reached and its claimed mark; the
+	// friend screen's selected marks of its tabs (one a FriendPanelState) and its add-friend part,
+	// which holds the search field; the whole-equipment card's five stars in its star grid. The
 	// rankings' rows sit inside their root, which their close button hides.
 	static void RegisterRowParts()
 	{

@@ -1,9 +1,10 @@
-// Stand-in for the game's server: the activity pages beside those of Requests.PanelsB.cs and
-// Requests.PlainB.cs (announcement, recharge total, reborn target, soul contract, new cube, single
-// recharge, the VIP weekly, daily and single-time gifts, the gift-code page), the lottery's draw,
-// the black marketeer's refresh and capture, and the soul stones' conversion. Prices and tiers
-// follow the client's config tables (Resources/Config/ClientProto, read with the m.* contracts as
-// the client's ProtoBase does); where no table names one, the rule is this file's own and says so.
+// Stand-in for the game's server: the activity pages beside those of Requests.RulesMinesSoul.cs and
+// Requests.ActivitiesDrawsMining.cs (announcement, recharge total, reborn target, soul contract,
+// new cube, single recharge, the VIP weekly, daily and single-time gifts, the gift-code page), the
+// lottery's draw, the black marketeer's refresh and capture, and the soul stones' conversion.
+// Prices and tiers follow the client's config tables (Resources/Config/ClientProto, read with the
+// m.* contracts as the client's ProtoBase does); where no table names one, the rule is this file's
+// own and says so.
 using System;
 using System.Collections.Generic;
 using lanmetia;

@@ -31,7 +31,7 @@ namespace GameServer
 		private static readonly Dictionary<int, GodhoodProto> sDeityOffers = new Dictionary<int, GodhoodProto>();
 		private static readonly Random sDeityRandom = new Random();
 
-		private static void PlainA()
+		private static void TalentsRetinuesGems()
 		{
 			TalentPages();
 			Runes();

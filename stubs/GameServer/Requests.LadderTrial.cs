@@ -18,7 +18,7 @@ namespace GameServer
 		private static int sSurvivorRestTimes = 3;
 		private static int sSurvivorWave;
 
-		private static void Fights2()
+		private static void LadderTrial()
 		{
 			// The damage ladder: entering shows the best damage and the player's place in the ladder's
 			// ranking (rank type 1, 0 before a result); a start takes a try (of 5 and those bought);

@@ -26,7 +26,7 @@ namespace GameServer
 		// The tries used today by challenge id.
 		private static readonly Dictionary<int, int> sFightTimes = new Dictionary<int, int>();
 
-		private static void Fights1()
+		private static void ChallengeFights()
 		{
 			// The skill battle: its screen shows the best fight; a fight better than it takes its
 			// place (and the first place of the ranking).

@@ -11,7 +11,7 @@ namespace GameServer
 {
 	public static partial class Requests
 	{
-		// ---- the activity pages, beside those of Requests.PanelsB.cs ----
+		// ---- the activity pages, beside those of Requests.RulesMinesSoul.cs ----
 
 		// An accumulated log-in (ActivityType 2, main id 201): its days (the days the player has
 		// been in the game while it runs) and what each gives.
@@ -45,9 +45,9 @@ namespace GameServer
 		private const int DialServerMilestone = 5000;
 		private static readonly int[][] sDialSlots = { new[] { 1, 1000 }, new[] { 2, 20 }, new[] { 50004, 5 }, new[] { 50002, 2 }, new[] { 40301, 1 }, new[] { 22, 2 } };
 		private static int sDialDrawn;
-		// The hero draw of Requests.PanelsB.cs (main id 1501): its pool in turn (the rare retinue
-		// 301's fragment first), ten points a draw, a free draw each day; the points its next
-		// grade needs.
+		// The hero draw of Requests.RulesMinesSoul.cs (main id 1501): its pool in turn (the rare
+		// retinue 301's fragment first), ten points a draw, a free draw each day; the points its
+		// next grade needs.
 		private const long HeroFreeCoolDown = 86400000;
 		private const int HeroNextGrade = 100;
 		private const int HeroDrawScore = 10;
@@ -56,7 +56,7 @@ namespace GameServer
 		private static int sHeroScore;
 		private static long sHeroLastFreeDraw;
 
-		private static void PlainBRequests()
+		private static void ActivitiesDrawsMining()
 		{
 			ActivityPagesB();
 			HeroDraws();

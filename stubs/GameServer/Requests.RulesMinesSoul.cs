@@ -16,7 +16,7 @@ namespace GameServer
 		private static readonly Dictionary<int, int> sRuleLevels = new Dictionary<int, int>();
 		private static int sRealmLevel;
 
-		private static void PanelsBRequests()
+		private static void RulesMinesSoul()
 		{
 			BackYardRequests();
 			FixSoulRequests();

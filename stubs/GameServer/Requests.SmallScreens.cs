@@ -12,7 +12,7 @@ namespace GameServer
 		// ErrorCodeConfig's row for a gift code that is unknown or already used.
 		const int BAD_COUPON = 20;
 
-		private static void PanelsA()
+		private static void SmallScreens()
 		{
 			GambleAndBlackMarket();
 			Answer<IntValuesProto, StoneComposeProto>(MsgType.C2S_COMPOSE_STONE, MsgType.S2C_COMPOSE_STONE, (s, q, r) =>
