@@ -6,7 +6,7 @@ using Xunit;
 
 // Issue 11's other fights, played through the start program and the server stand-in: entered from
 // the main screen, tapped until they end, their end sent to the server and its answer shown.
-public class FightTests2
+public class TimedFightTests
 {
 	const string Confirm = "click \"UIBattle(Clone)/thePopUpPanel\" OnConfirmBtnClicked";
 

@@ -5,7 +5,7 @@ using Xunit;
 // Issues 10 and 13: the settings, the rules and realm, the soul fixing, the back-yard mines, the
 // cliff mountain and the time-limit exchange, lottery, hero draw and flash sale from the main
 // screen, played through the program, and the rules they rest on.
-public class PanelTests2
+public class RuleMineAndTimeLimitPanelTests
 {
 	// ---- the jobs, played ----
 
