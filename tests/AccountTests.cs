@@ -6,7 +6,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// Issue 13: the start screen's account jobs. The CX channel's sign-in SDK is a plain stand-in: the
+// The start screen's account jobs. The CX channel's sign-in SDK is a plain stand-in: the
 // enter button asks it to sign in, and the typed "send Global CX_LoginEvent" is its answer.
 public class AccountTests
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 13/10: the activity pages (accumulated log-in, spending reward, mystery cube, ancestors'
+// The activity pages (accumulated log-in, spending reward, mystery cube, ancestors'
 // altar, wheel of fortune, hero draw), the package's one-button gift opening, the hang-up bag,
 // the level select's star chests, the mine's reset, the cliff mountain's refresh and robbing, the
 // cave's tools and Cain's summoning, each played through the program from the main screen.
@@ -316,7 +316,7 @@ public class ActivityJobTests
 		Assert.DoesNotContain("Exception", output);
 	}
 
-	// Issue 21: the same reward claimed from the star rewards' list shows its rewards there.
+	// The same reward claimed from the star rewards' list shows its rewards there.
 	[Fact]
 	public void StarRewardIsClaimedFromTheList()
 	{

@@ -1,7 +1,7 @@
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 18: every activity page listed, opened and its action taken (announcement, recharge
+// Every activity page listed, opened and its action taken (announcement, recharge
 // total, reborn target, soul contract, new cube, single recharge, VIP weekly, daily and
 // single-time gifts, gift code), the lottery's points and draw, the black marketeer's capture and
 // refresh and the soul stones' conversion, played through the program from the main screen.

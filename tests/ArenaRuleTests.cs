@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 19: the arena's fights weigh both sides' formations and power, the beaten opponent takes
+// The arena's fights weigh both sides' formations and power, the beaten opponent takes
 // the player's old rank, the arena power reaches its label, the opponents' refresh is answered;
 // played through the program.
 public class ArenaRuleTests

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text.Json;
 using Xunit;
 
-// Issue 11: a stage battle played through the start program and the server stand-in.
+// A stage battle played through the start program and the server stand-in.
 public class BattleJobTests
 {
 	const string Battle = "\"UIBattle(Clone)\"";

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xunit;
 
-// Issue 10 and 11's preaching board, played through the start program and the server stand-in:
+// The preaching board, played through the start program and the server stand-in:
 // entered from the main screen, a die thrown, the boss of the square reached fought, and the
 // ground he stood on built.
 public class BeliefTests

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xunit;
 
-// Issue 19: tries bought follow the client's configs, played through the start program: a buy
+// Tries bought follow the client's configs, played through the start program: a buy
 // costs ConsumeConfig's price of the kind, is answered with the tries the client reads, and the
 // bought try can be used.
 public class BuyTimesRuleTests

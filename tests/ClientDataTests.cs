@@ -11,7 +11,7 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// Issue 7: what the server sends reaches GameData through NetReceiver, as NetworkSys runs it.
+// What the server sends reaches GameData through NetReceiver, as NetworkSys runs it.
 public class ClientDataTests : IDisposable
 {
 	readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);

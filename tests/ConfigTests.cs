@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// Issue 8: GameMain's Awake loads every config table, and the lookups answer as their callers read them.
+// GameMain's Awake loads every config table, and the lookups answer as their callers read them.
 public class ConfigTests
 {
 	public ConfigTests()

@@ -1,7 +1,7 @@
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 22: jobs that wanted config rows, texts or player fields, played through the start
+// Jobs that wanted config rows, texts or player fields, played through the start
 // program: the grand secret place's countdown after a lost fight, the retinues' star mark and
 // resonance levels (on the retinue screen and in their pop-ups), the stamina potion and mine reset
 // ticket by name, a weapon ranked up with gems of all four colours from the bag and one changed for

@@ -4,7 +4,7 @@ using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Issue 10/13: the enchant screen, opened by the main screen's enchant button (its guide script),
+// The enchant screen, opened by the main screen's enchant button (its guide script),
 // played through the program: a weapon picked from the list, one slot rolled again, then all.
 public class EnchantTests
 {

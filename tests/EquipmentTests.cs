@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 13: the equipment jobs from the main screen (the hero screen's slots, the detail screen
+/// The equipment jobs from the main screen (the hero screen's slots, the detail screen
 /// and its strengthen, raise and gem screens, the equipment lists, the package's smelting pick),
 /// then the rules they rest on.
 /// </summary>

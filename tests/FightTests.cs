@@ -5,7 +5,7 @@ using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
-// Issue 11's other fights, played through the start program and the server stand-in: the level
+// The other fights, played through the start program and the server stand-in: the level
 // select's boss, the goblins' treasure, the skill battle, the secret place (and the count-down
 // the timed ones rest on).
 public class FightTests

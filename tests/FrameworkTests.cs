@@ -10,7 +10,7 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// Issue 9: the rules of the screen framework, in-process with the engine stand-in.
+// The rules of the screen framework, in-process with the engine stand-in.
 public class FrameworkTests
 {
 	public FrameworkTests()

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 18's friend jobs, played through the program: the other players' friend requests accepted
+// The friend jobs, played through the program: the other players' friend requests accepted
 // or rejected, a friend's details viewed, a friend removed; the search field on the add-friend tab
 // alone.
 public class FriendTests

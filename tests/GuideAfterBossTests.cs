@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 22: the tutorials that a stage boss's result shows (BattleManager.DelayedShowWinEffect),
+// The tutorials that a stage boss's result shows (BattleManager.DelayedShowWinEffect),
 // played through the start program: each shows its words and button on the result, holds it until
 // tapped, and is done (the result then leads back to the stage select without it). Two plays, as
 // one play of all seven fights would outrun GameRun's two minutes.

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 22: the tutorials after the first, each shown at its step (the guide's words and button)
+// The tutorials after the first, each shown at its step (the guide's words and button)
 // and finished by telling the server, played through the start program; the server's player has
 // not yet done the guides played.
 public class GuideTests

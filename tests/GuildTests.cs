@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 18's guild jobs, played through the program: a guild found and joined, its altar donated to
+// The guild jobs, played through the program: a guild found and joined, its altar donated to
 // (the dearest donation refused without the gold) and stages' rewards claimed, its shop bought from, its log read, its away master impeached and
 // the post handed back, the guild left; a guild of the player's own with its applicants accepted,
 // a vice master appointed, a member kicked, the notice saved, the boss's target set and its rewards

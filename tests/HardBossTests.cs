@@ -3,7 +3,7 @@ using System.IO;
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 11's hard-mode (death mode) boss, played through the start program and the server
+// The hard-mode (death mode) boss, played through the start program and the server
 // stand-in: the level select's hard-mode screen, its boss pop-up, the fight and its end.
 public class HardBossTests
 {

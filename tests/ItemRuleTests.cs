@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 20: using a single item from the bag gives what the client's configs say it holds.
+// Using a single item from the bag gives what the client's configs say it holds.
 public class ItemRuleTests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 20: the mail count, claiming all mails, the world chat's cost, the daily tasks' vitality
+// The mail count, claiming all mails, the world chat's cost, the daily tasks' vitality
 // and VIP experience (none: it comes from recharge alone), as the client reads them.
 public class MailChatRuleTests
 {

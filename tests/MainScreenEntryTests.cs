@@ -1,7 +1,7 @@
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 17: the main screen's later entries, played through the program: the seven-day targets
+// The main screen's later entries, played through the program: the seven-day targets
 // and their store, the first charge, the smelt screen and the package (a new player, day 1); the
 // age targets, the alchemy and the enchant button's plain click (a player past the seven days;
 // locked, a new player's click only tells so).

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Issues 10 and 13: the main screen's smaller screens (gift code, wish well, ...), played through
+// The main screen's smaller screens (gift code, wish well, ...), played through
 // the program, and the rules they rest on.
 public class PanelTests
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Issue 13: the player's own jobs from the main screen (talents, reborn, buying stamina, the secret
+// The player's own jobs from the main screen (talents, reborn, buying stamina, the secret
 // store, recharge), played through the program, and the rules they rest on.
 public class PlayerTests
 {

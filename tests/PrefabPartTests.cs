@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 21: jobs that waited for a part the scene or prefab holds (an animation's end event, a
+// Jobs that waited for a part the scene or prefab holds (an animation's end event, a
 // camera, a pop-up's rows, a close), played through the program.
 public class PrefabPartTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 19: the rankings list the server's players by their results, with the player's own place
+// The rankings list the server's players by their results, with the player's own place
 // (未上榜 until it has one); the hero draw's ranking comes with its page and each draw. Played
 // through the program.
 public class RankingTests

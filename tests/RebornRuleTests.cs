@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 19: a reborn takes the stones RebornConfig's row names and its talent points reach the
+// A reborn takes the stones RebornConfig's row names and its talent points reach the
 // talent screen. Played through the program.
 public class RebornRuleTests
 {

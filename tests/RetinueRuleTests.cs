@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Xunit;
 
-// Issue 19: a retinue's stars cost what EntourageRaiseConfig's rows name and wait for their
+// A retinue's stars cost what EntourageRaiseConfig's rows name and wait for their
 // rebirths and end at the table's last row; a retinue put into a slot without a swap leaves the
 // other slots. Played through the
 // program.

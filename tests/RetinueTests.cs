@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Issue 13: the retinue jobs played from the main screen, then the rules their screens rest on.
+// The retinue jobs played from the main screen, then the rules their screens rest on.
 public class RetinueTests
 {
 	// The detail screen opened on the first formation slot (艾琳, level 1), as the main screen's

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Issues 10 and 13: the settings, the rules and realm, the soul fixing, the back-yard mines, the
+// The settings, the rules and realm, the soul fixing, the back-yard mines, the
 // cliff mountain and the time-limit exchange, lottery, hero draw and flash sale from the main
 // screen, played through the program, and the rules they rest on.
 public class RuleMineAndTimeLimitPanelTests

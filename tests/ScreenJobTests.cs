@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-// Issue 13/10: the jobs of the talent, retinue and equipment screens that the server used to
+// The jobs of the talent, retinue and equipment screens that the server used to
 // confirm without doing (talent lock, reset and pages, runes, gem composing, mystery stones, the
 // arena formation), played through the program.
 public class ScreenJobTests

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xunit;
 
-// Issue 11: the grand secret place (its fight, formation, reset and auto climb), played through the
+// The grand secret place (its fight, formation, reset and auto climb), played through the
 // start program and the server stand-in (the secret place's reset and auto climb: FightTests).
 public class SecretPlaceTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 20: the stores, the recruit draw, the raise screens' stone offers and the strengthen cap,
+// The stores, the recruit draw, the raise screens' stone offers and the strengthen cap,
 // as the client's screens and configs price and limit them.
 public class ShopRuleTests
 {

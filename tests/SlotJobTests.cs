@@ -2,7 +2,7 @@ using System;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Issue 10/13: the slots the high ranks open, played through the program: a rank 22 retinue's
+// The slots the high ranks open, played through the program: a rank 22 retinue's
 // deity slots, a rank 16 weapon's mystery stone slots.
 public class SlotJobTests
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 13: the social and activity jobs from the main screen (arena, guild, mail, chat, friends,
+// The social and activity jobs from the main screen (arena, guild, mail, chat, friends,
 // sign-in, achievements, daily tasks, mining), played through the program, and the rules they
 // rest on.
 public class SocialTests

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-// Issue 19: the stage bosses follow the client's configs, played through the start program: a
+// The stage bosses follow the client's configs, played through the start program: a
 // fight costs 5 stamina and a try of SmallStageConfig's 5, pays the drop group the detail shows,
 // is rated by its kill time, keeps the best stars through a loss; a sweep answers the stage's
 // tries so far; the last stage of a rank opens the next rank.

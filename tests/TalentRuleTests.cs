@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 20: talents, rules and the gamble as their configs and the VIP level allow.
+// Talents, rules and the gamble as their configs and the VIP level allow.
 public class TalentRuleTests
 {
 	[Fact]

@@ -4,7 +4,7 @@ using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
-// Issue 11's other fights, played through the start program and the server stand-in: entered from
+// The other fights, played through the start program and the server stand-in: entered from
 // the main screen, tapped until they end, their end sent to the server and its answer shown.
 public class TimedFightTests
 {

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Issue 19: the functions unlock by the player's level as UnlockConfig says, and the hang-up clock
+// The functions unlock by the player's level as UnlockConfig says, and the hang-up clock
 // counts from a real time while not hung up, played through the start program.
 public class UnlockRuleTests
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xunit;
 
-// Issue 11's wanted boss fight, played through the start program and the server stand-in: entered
+// The wanted boss fight, played through the start program and the server stand-in: entered
 // from the challenge screen, a found boss fought with a challenge token and tapped down, its kill
 // paid, and the kill counted towards the kill rewards.
 public class WantedBossTests
