@@ -58,14 +58,14 @@ namespace GameServer
 
 		private static void ActivitiesDrawsMining()
 		{
-			ActivityPagesB();
+			RewardActivityPages();
 			HeroDraws();
-			PlayerScreensB();
-			MiningB();
+			BagHangUpAndStars();
+			MinesAndCave();
 		}
 
 		// The activities of this file at the end of the activity screen's list.
-		private static void AddActivitiesB(EnterActivityProto list)
+		private static void AddRewardActivities(EnterActivityProto list)
 		{
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = LoginMainId, activityType = 2, activityTitle = "累计登录", activityIcon = "Activity_Login", activityDescription = "累计登录领取奖励" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = SpendMainId, activityType = 4, activityTitle = "累计消费", activityIcon = "Activity_Spend", activityDescription = "消费钻石领取奖励" });
@@ -174,7 +174,7 @@ namespace GameServer
 			return r;
 		}
 
-		private static void ActivityPagesB()
+		private static void RewardActivityPages()
 		{
 			// A day reached and not claimed yet gives its reward.
 			Answer<IntIntProto, ActivityLoginGetRewardResultProto>(MsgType.C2S_ACTIVITY_LOGIN_GET_REWARD, MsgType.S2C_ACTIVITY_LOGIN_GET_REWARD, (s, q, r) =>
@@ -353,7 +353,7 @@ namespace GameServer
 			s.Send(MsgType.S2C_HANGUP_MONSTER_NUM_CHANGE, Int(sHangUpKills));
 		}
 
-		private static void PlayerScreensB()
+		private static void BagHangUpAndStars()
 		{
 			// Opens every gift box (the player's GiftBoxes) in the bag: their contents come in, the
 			// boxes go; the items' new counts follow.
@@ -476,7 +476,7 @@ namespace GameServer
 			}
 		}
 
-		private static void MiningB()
+		private static void MinesAndCave()
 		{
 			// A reset of the day's digs takes one of the resets bought (BUY_TIMES 6) and not used
 			// yet, or else a reset ticket.

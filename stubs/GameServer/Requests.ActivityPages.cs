@@ -53,14 +53,14 @@ namespace GameServer
 		private static int sBlackMarketCaptures;
 		private static readonly Random sBlackMarketRandom = new Random();
 
-		private static void ActivityPagesC()
+		private static void ActivityPages()
 		{
 			ActivityPageRequests();
 			LotteryAndBlackMarket();
 		}
 
 		// This file's activities after the others in the activity screen's list.
-		private static void AddActivitiesC(EnterActivityProto list)
+		private static void AddActivityPages(EnterActivityProto list)
 		{
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = AnnounceMainId, activityType = 1, activityTitle = "活动公告", activityIcon = "Activity_Announce", activityDescription = "本期活动一览" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = RechargeMainId, activityType = 3, activityTitle = "累计充值", activityIcon = "Activity_Recharge", activityDescription = "累计充值领取奖励" });

@@ -333,8 +333,8 @@ namespace GameServer
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = LotteryMainId, activityType = 14, activityTitle = "限时抽奖", activityIcon = "Activity_Lottery", activityDescription = "用积分抽取奖池" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = HeroDrawMainId, activityType = 15, activityTitle = "神将降临", activityIcon = "Activity_Hero", activityDescription = "抽取稀有随从" });
 			list.activityDetailList.Add(new EnterActivityDetailProto { mainID = SecKillMainId, activityType = 6, activityTitle = "限时秒杀", activityIcon = "Activity_SecKill", activityDescription = "半价转生石" });
-			AddActivitiesB(list);
-			AddActivitiesC(list);
+			AddRewardActivities(list);
+			AddActivityPages(list);
 			return list;
 		}
 

@@ -49,7 +49,7 @@ namespace GameServer
 			Smithy();
 			Guild();
 			Friends();
-			ActivityPagesC();
+			ActivityPages();
 			ClientRules();
 			ArenaAndRankings();
 		}
