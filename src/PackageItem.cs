@@ -169,7 +169,7 @@ public class PackageItem : VellaVexProp
             {
                 // Six is the selection limit; a seventh pick shows a message box and changes
                 // nothing.
-                if (CheckedItemRecord.checkedItemConut < 6)
+                if (CheckedItemRecord.checkedItemConut < CheckedItemRecord.MaxCheckedItemNum)
                 {
                     CheckedItemRecord.checkedItemConut++;
                     CheckedItemRecord.checkedItemList.Add(itemInfoCache);

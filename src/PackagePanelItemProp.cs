@@ -158,7 +158,7 @@ public class PackagePanelItemProp : ImprovedUICustomProp
             else
             {
                 // Selection stops at six items; beyond that a message box is shown instead.
-                if (CheckedItemRecord.checkedItemConut < 6)
+                if (CheckedItemRecord.checkedItemConut < CheckedItemRecord.MaxCheckedItemNum)
                 {
                     CheckedItemRecord.checkedItemConut++;
                     CheckedItemRecord.checkedItemList.Add(itemInfoCache);
