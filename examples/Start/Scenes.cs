@@ -1078,9 +1078,19 @@ static class Scenes
 	// mail row's marks (unread, read, attachment) are sprites; the mail detail's rewards sit in its
 	// reward root, the guild's log label in its message root; the got-a-whole-card box closes on a
 	// tap on its background (HideThePropPanel, which hides the box and lets a paused draw reveal go
-	// on).
+	// on); the retinue info pop-up's skill part has its four skill rows (icon, name, description,
+	// lock shade) and the equipment info pop-up's enchant part its four enchant slots.
 	static void RegisterPrefabGapParts()
 	{
+		Engine.RegisterPrefabPart(typeof(RetinueSkillDetail), c =>
+		{
+			RetinueSkillDetail skills = (RetinueSkillDetail)c;
+			skills.retinueSkillIcon = Row<UISprite>(c.gameObject, "skillIcon", 4);
+			skills.retinueSkillNameLabel = Row<UILabel>(c.gameObject, "skillNameLabel", 4);
+			skills.retinueSkillDescriptionLabel = Row<UILabel>(c.gameObject, "skillDescriptionLabel", 4);
+			skills.retinueSkillLockShade = System.Array.ConvertAll(Row<UISprite>(c.gameObject, "skillLockShade", 4), shade => shade.gameObject);
+		});
+		Engine.RegisterPrefabPart(typeof(EquipmentInfoPopUpEnchantAttributePropRoot), c => ((EquipmentInfoPopUpEnchantAttributePropRoot)c).enchantProps = Row<EquipmentInfoPopUpEnchantAttributeProp>(c.gameObject, "enchantProp", 4));
 		Engine.RegisterPrefabPart(typeof(NumGrowAnimationManager), c =>
 		{
 			AnimationClip grow = Clip("NumGrow", "ChangeLabel");
