@@ -1,6 +1,7 @@
 using Xunit;
 
-// Using a single item from the bag gives what the client's configs say it holds.
+// Using a single item from the bag gives what the client's configs say it holds; a fragment's tips
+// open its retinue or equipment detail.
 public class ItemRuleTests
 {
 	[Fact]
@@ -37,6 +38,34 @@ public class ItemRuleTests
 		Assert.Contains("huskaPropRoot/Prop0-4/theGeneralItem/generalItemNumLabel  \"6\"", opened);
 		Assert.DoesNotContain("随从礼包", opened);
 		Assert.DoesNotContain("NotExpected", output);
+		Assert.DoesNotContain("Exception", output);
+	}
+
+	// Fragments that come as general items (the server's type for an item it has no type for, as a
+	// drawn fragment): 艾琳's opens her retinue detail and the wooden sword's its equipment detail,
+	// as their tips' buttons say.
+	[Fact]
+	public void GeneralTypedFragmentsOpenTheirRetinueAndEquipmentDetails()
+	{
+		string output = GameRun.FromMainScreenAs(GameRun.PlayerFile(p =>
+			{
+				p["itemTypes"]["40301"] = 5;
+				p["itemTypes"]["30101"] = 5;
+			}),
+			"click UIMain/packageBtn",
+			"wait 0.5",
+			"click UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-3",
+			"wait 0.5",
+			"click UIMain/theTipsPanel/theDetailInfoPanel OnJumpTo_RetinueDetailBtnClicked",
+			"wait 1",
+			"screen",
+			"click UIMain/thePackagePanel/theScrollView/huskaPropRoot/Prop0-1",
+			"wait 0.5",
+			"click UIMain/theTipsPanel/theDetailInfoPanel OnJumpTo_EquipmentDetailBtnClicked",
+			"wait 1",
+			"screen");
+		Assert.Contains("UIMain/theRetinueInfoPopUp/retinueNameLabel  \"[FFFFFF]艾琳\"", GameRun.Screen(output, 1));
+		Assert.Contains("UIMain/theEquipmentInfoPopUp/equipmentNameLabel  \"[FFFFFF]木剑\"", GameRun.Screen(output, 2));
 		Assert.DoesNotContain("Exception", output);
 	}
 }
