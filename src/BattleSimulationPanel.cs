@@ -109,15 +109,15 @@ public class BattleSimulationPanel : MonoBehaviour
         rightSide.Clear();
         rightSide.ApplyInfoInChangeFormationPhase(opponentInfo);
         leftSide.thePlayerProp.InitInChangingFormation(GameData.Instance.playerInfo.Name, GameData.Instance.playerInfo.IsMale);
-        int num = GameData.Instance.playerInfo.rebornTimes;
+        int playerRebornTimes = GameData.Instance.playerInfo.rebornTimes;
         for (int j = 0; j < retinueSlots.Length; j++) {
             // Slots 0 to 4 are main-force slots and later slots are auxiliary, so the aux unlock
             // table is indexed from slot 5 (slot 5 reads entry 0).
             if (j <= 4) {
-                retinueSlots[j].IsLocked = (num < GameDefine.rebornTimesNeededToUnlockMainForceSlot[j]);
+                retinueSlots[j].IsLocked = (playerRebornTimes < GameDefine.rebornTimesNeededToUnlockMainForceSlot[j]);
             }
             else {
-                retinueSlots[j].IsLocked = (num < GameDefine.rebornTimesNeededToUnlockAuxForceSlot[j - 5]);
+                retinueSlots[j].IsLocked = (playerRebornTimes < GameDefine.rebornTimesNeededToUnlockAuxForceSlot[j - 5]);
             }
         }
         ApplyPlayerRetinueFormationListToUI();
@@ -131,15 +131,15 @@ public class BattleSimulationPanel : MonoBehaviour
     private void ApplyPlayerRetinueFormationListToUI()
     {
         for (int i = 0; i < retinueSlots.Length; i++) {
-            bool flag = false;
+            bool hasFormationEntry = false;
             for (int j = 0; j < mRetinueFormationList.Count; j++) {
                 if (i == mRetinueFormationList[j].formationID) {
-                    flag = true;
+                    hasFormationEntry = true;
                     retinueSlots[i].ApplyInfo(mRetinueFormationList[j].retinueID);
                     break;
                 }
             }
-            if (!flag) {
+            if (!hasFormationEntry) {
                 retinueSlots[i].ApplyInfo(0);
             }
         }
@@ -254,19 +254,19 @@ public class BattleSimulationPanel : MonoBehaviour
     /// </summary>
     private bool AdvancedCheckFormationIsOK()
     {
-        int num = 0;
+        int slotRetinueNum = 0;
         for (int i = 0; i < retinueSlots.Length; i++) {
             if (retinueSlots[i].RetinueIDCache > 0) {
-                num++;
+                slotRetinueNum++;
             }
         }
-        int num2 = 0;
+        int formationRetinueNum = 0;
         for (int j = 0; j < GameData.Instance.playerInfo.retinueFormationList.Count; j++) {
             if (GameData.Instance.playerInfo.retinueFormationList[j].retinueID > 0) {
-                num2++;
+                formationRetinueNum++;
             }
         }
-        if (num2 > num) {
+        if (formationRetinueNum > slotRetinueNum) {
             Debug.LogError("retinueInFormationNum > retinueInBattleFormationNum");
             return false;
         }
@@ -309,15 +309,15 @@ public class BattleSimulationPanel : MonoBehaviour
     public void OnApplyToTournamentBtnClicked()
     {
         for (int i = 0; i < retinueSlots.Length; i++) {
-            bool flag = false;
+            bool hasFormationEntry = false;
             for (int j = 0; j < GameData.Instance.playerInfo.retinueFormationList.Count; j++) {
                 if (i == GameData.Instance.playerInfo.retinueFormationList[j].formationID) {
-                    flag = true;
+                    hasFormationEntry = true;
                     retinueSlots[i].ApplyInfo(GameData.Instance.playerInfo.retinueFormationList[j].retinueID);
                     break;
                 }
             }
-            if (!flag) {
+            if (!hasFormationEntry) {
                 retinueSlots[i].ApplyInfo(0);
             }
         }
@@ -348,41 +348,41 @@ public class BattleSimulationPanel : MonoBehaviour
         actionAfterReceiveServerConfirm = inputActionAfterReceiveServerConfim;
         List<C_RetinueFormation> list = new List<C_RetinueFormation>();
         for (int i = 0; i < retinueSlots.Length; i++) {
-            C_RetinueFormation c_RetinueFormation = new C_RetinueFormation();
-            c_RetinueFormation.formationID = i;
-            c_RetinueFormation.retinueID = retinueSlots[i].RetinueIDCache;
-            bool flag = false;
+            C_RetinueFormation slotFormation = new C_RetinueFormation();
+            slotFormation.formationID = i;
+            slotFormation.retinueID = retinueSlots[i].RetinueIDCache;
+            bool alreadyPlaced = false;
             // A follower ID already placed in an earlier slot is cleared here, so each follower is
             // sent at most once. Empty slots share ID 0, so only the first empty slot keeps 0 this
             // way, and later duplicates are also 0.
             for (int j = 0; j < list.Count; j++) {
-                if (list[j].retinueID == c_RetinueFormation.retinueID) {
-                    flag = true;
+                if (list[j].retinueID == slotFormation.retinueID) {
+                    alreadyPlaced = true;
                 }
             }
-            if (flag) {
-                c_RetinueFormation.retinueID = 0;
+            if (alreadyPlaced) {
+                slotFormation.retinueID = 0;
             }
-            list.Add(c_RetinueFormation);
+            list.Add(slotFormation);
         }
         // Any slot that differs from, or is missing in, the last known list marks the formation as
         // changed.
-        bool flag2 = true;
+        bool formationUnchanged = true;
         for (int k = 0; k < list.Count; k++) {
-            bool flag3 = false;
+            bool slotUnchanged = false;
             for (int l = 0; l < mRetinueFormationList.Count; l++) {
                 if (k == mRetinueFormationList[l].formationID) {
                     if (list[k].retinueID == mRetinueFormationList[l].retinueID) {
-                        flag3 = true;
+                        slotUnchanged = true;
                     }
                     break;
                 }
             }
-            if (!flag3) {
-                flag2 = false;
+            if (!slotUnchanged) {
+                formationUnchanged = false;
             }
         }
-        if (!flag2) {
+        if (!formationUnchanged) {
 
             GameMain.instance.EnterWaitServerPanel();
             switch (mBattleType) {
