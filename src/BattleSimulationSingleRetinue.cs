@@ -66,19 +66,19 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 			if (Mathf.Abs(hpSliderTargetValue - hpSlider.value) < 0.05f)
 			{
 				hpSlider.value = hpSliderTargetValue;
-				double num = (double)hpSlider.value * maxHP;
+				double shownHP = (double)hpSlider.value * maxHP;
 				// The label is rebuilt from the slider value, not from recentHP, so the shown
 				// number drains along with the bar; for example 0.5 on a max of 2000 shows
 				// 1000/2000.
-				hpLabel.text = ((!BattleSimulationPanel.showHPLabel) ? string.Empty : (HelperTools.TranslateDoubleToGString(num) + "/" + HelperTools.TranslateDoubleToGString(maxHP)));
+				hpLabel.text = ((!BattleSimulationPanel.showHPLabel) ? string.Empty : (HelperTools.TranslateDoubleToGString(shownHP) + "/" + HelperTools.TranslateDoubleToGString(maxHP)));
 			}
 			else
 			{
 				// Each frame covers 5% of the remaining gap, so a drop from 1.0 to 0.0 first moves
 				// to 0.95, then 0.9025, and slows as it nears the target.
 				hpSlider.value = Mathf.Lerp(hpSlider.value, hpSliderTargetValue, 0.05f);
-				double num2 = (double)hpSlider.value * maxHP;
-				hpLabel.text = ((!BattleSimulationPanel.showHPLabel) ? string.Empty : (HelperTools.TranslateDoubleToGString(num2) + "/" + HelperTools.TranslateDoubleToGString(maxHP)));
+				double shownHP = (double)hpSlider.value * maxHP;
+				hpLabel.text = ((!BattleSimulationPanel.showHPLabel) ? string.Empty : (HelperTools.TranslateDoubleToGString(shownHP) + "/" + HelperTools.TranslateDoubleToGString(maxHP)));
 			}
 		}
 	}
@@ -242,52 +242,52 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 		{
 			return;
 		}
-		int num = targetSingleRetinue.retinueIDCache;
+		int swapCache = targetSingleRetinue.retinueIDCache;
 		targetSingleRetinue.retinueIDCache = retinueIDCache;
-		retinueIDCache = num;
-		num = targetSingleRetinue.retinueTypeCache;
+		retinueIDCache = swapCache;
+		swapCache = targetSingleRetinue.retinueTypeCache;
 		targetSingleRetinue.retinueTypeCache = retinueTypeCache;
-		retinueTypeCache = num;
-		num = targetSingleRetinue.rankCache;
+		retinueTypeCache = swapCache;
+		swapCache = targetSingleRetinue.rankCache;
 		targetSingleRetinue.rankCache = rankCache;
-		rankCache = num;
-		string text = targetSingleRetinue.retinueName;
+		rankCache = swapCache;
+		string swapText = targetSingleRetinue.retinueName;
 		targetSingleRetinue.retinueName = retinueName;
-		retinueName = text;
-		text = targetSingleRetinue.retinueIcon.spriteName;
+		retinueName = swapText;
+		swapText = targetSingleRetinue.retinueIcon.spriteName;
 		targetSingleRetinue.retinueIcon.spriteName = retinueIcon.spriteName;
-		retinueIcon.spriteName = text;
+		retinueIcon.spriteName = swapText;
 		// Assumes both slots have a rarity frame, unlike Init and Hide, which allow it to be null.
-		text = targetSingleRetinue.rarityBack.spriteName;
+		swapText = targetSingleRetinue.rarityBack.spriteName;
 		targetSingleRetinue.rarityBack.spriteName = rarityBack.spriteName;
-		rarityBack.spriteName = text;
+		rarityBack.spriteName = swapText;
 		bool activeSelf = targetSingleRetinue.shinningBack.activeSelf;
 		targetSingleRetinue.shinningBack.SetActive(shinningBack.activeSelf);
 		shinningBack.SetActive(activeSelf);
-		text = targetSingleRetinue.shinningBack.GetComponent<UISprite>().spriteName;
+		swapText = targetSingleRetinue.shinningBack.GetComponent<UISprite>().spriteName;
 		targetSingleRetinue.shinningBack.GetComponent<UISprite>().spriteName = shinningBack.GetComponent<UISprite>().spriteName;
-		shinningBack.GetComponent<UISprite>().spriteName = text;
+		shinningBack.GetComponent<UISprite>().spriteName = swapText;
 		activeSelf = targetSingleRetinue.deadMark.activeSelf;
 		targetSingleRetinue.deadMark.SetActive(deadMark.activeSelf);
 		deadMark.SetActive(activeSelf);
 		activeSelf = targetSingleRetinue.silenceMark.activeSelf;
 		targetSingleRetinue.silenceMark.SetActive(silenceMark.activeSelf);
 		silenceMark.SetActive(activeSelf);
-		text = targetSingleRetinue.hpLabel.text;
+		swapText = targetSingleRetinue.hpLabel.text;
 		targetSingleRetinue.hpLabel.text = hpLabel.text;
-		hpLabel.text = text;
+		hpLabel.text = swapText;
 		float value = targetSingleRetinue.hpSlider.value;
 		targetSingleRetinue.hpSlider.value = hpSlider.value;
 		hpSlider.value = value;
 		value = targetSingleRetinue.hpSliderTargetValue;
 		targetSingleRetinue.hpSliderTargetValue = hpSliderTargetValue;
 		hpSliderTargetValue = value;
-		double num2 = targetSingleRetinue.maxHP;
+		double swapHP = targetSingleRetinue.maxHP;
 		targetSingleRetinue.maxHP = maxHP;
-		maxHP = num2;
-		num2 = targetSingleRetinue.recentHP;
+		maxHP = swapHP;
+		swapHP = targetSingleRetinue.recentHP;
 		targetSingleRetinue.recentHP = recentHP;
-		recentHP = num2;
+		recentHP = swapHP;
 		changePositionAnimation.transform.localPosition = Vector3.zero;
 		targetSingleRetinue.changePositionAnimation.transform.localPosition = Vector3.zero;
 		// Clearing the partner makes the swap happen only once per CopyToOtherSingleRetinue call.
@@ -373,19 +373,19 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 			}
 			else if (skillDetail.type == 14)
 			{
-				int num = 0;
+				int buffedHeroType = 0;
 				// The hero type to buff depends on the skill ID; any other ID keeps type 0.
 				if (skillDetail.skillID == 10069)
 				{
-					num = 1;
+					buffedHeroType = 1;
 				}
 				else if (skillDetail.skillID == 10084)
 				{
-					num = 3;
+					buffedHeroType = 3;
 				}
 				else if (skillDetail.skillID == 10108)
 				{
-					num = 2;
+					buffedHeroType = 2;
 				}
 				// Positions 0 to 4 buff only slots 0 to 4 on this side, and any other position
 				// buffs slots 5 to 9; both assume at least ten slots.
@@ -393,7 +393,7 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 				{
 					for (int k = 0; k < 5; k++)
 					{
-						if (thisSide.retinues[k].recentHP > 0.0 && thisSide.retinues[k].retinueTypeCache == num)
+						if (thisSide.retinues[k].recentHP > 0.0 && thisSide.retinues[k].retinueTypeCache == buffedHeroType)
 						{
 							thisSide.retinues[k].ShowBuffState(retinuePassiveSkill.name + string.Format("\n" + LSCManager.GetLS(LSInfo.伤害提升x_0_), skillDetail.value / 100.0 + 1.0));
 						}
@@ -403,7 +403,7 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 				{
 					for (int l = 5; l < 10; l++)
 					{
-						if (thisSide.retinues[l].recentHP > 0.0 && thisSide.retinues[l].retinueTypeCache == num)
+						if (thisSide.retinues[l].recentHP > 0.0 && thisSide.retinues[l].retinueTypeCache == buffedHeroType)
 						{
 							thisSide.retinues[l].ShowBuffState(retinuePassiveSkill.name + string.Format("\n" + LSCManager.GetLS(LSInfo.伤害提升x_0_), skillDetail.value / 100.0 + 1.0));
 						}
@@ -436,22 +436,22 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 			}
 			else if (skillDetail.type == 18)
 			{
-				for (int num2 = 0; num2 < skillDetail.damageList.Count; num2++)
+				for (int damageIndex = 0; damageIndex < skillDetail.damageList.Count; damageIndex++)
 				{
-					if (skillDetail.damageList[num2].enemyPosition < oppositeSide.retinues.Length)
+					if (skillDetail.damageList[damageIndex].enemyPosition < oppositeSide.retinues.Length)
 					{
 						// Deals damage equal to the target's current health and sets its health to
 						// 0, which empties the bar.
-						oppositeSide.retinues[skillDetail.damageList[num2].enemyPosition].ApplyDamageInfo(oppositeSide.retinues[skillDetail.damageList[num2].enemyPosition].recentHP, 0.0);
-						UIMain.Instance.theBattleSimulationPanel.CreateFlyingObject(retinueTypeCache, GetTransformInOperatingPanel(), oppositeSide.retinues[skillDetail.damageList[num2].enemyPosition].GetTransformInOperatingPanel());
+						oppositeSide.retinues[skillDetail.damageList[damageIndex].enemyPosition].ApplyDamageInfo(oppositeSide.retinues[skillDetail.damageList[damageIndex].enemyPosition].recentHP, 0.0);
+						UIMain.Instance.theBattleSimulationPanel.CreateFlyingObject(retinueTypeCache, GetTransformInOperatingPanel(), oppositeSide.retinues[skillDetail.damageList[damageIndex].enemyPosition].GetTransformInOperatingPanel());
 					}
 				}
 			}
 			else if (skillDetail.type == 19)
 			{
-				for (int num3 = 0; num3 < skillDetail.damageList.Count; num3++)
+				for (int damageIndex = 0; damageIndex < skillDetail.damageList.Count; damageIndex++)
 				{
-					oppositeSide.retinues[skillDetail.damageList[num3].enemyPosition].ShowSilenceMark();
+					oppositeSide.retinues[skillDetail.damageList[damageIndex].enemyPosition].ShowSilenceMark();
 				}
 			}
 			else if (skillDetail.type != 7)
@@ -485,9 +485,9 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 		else
 		{
 			// Every opposing slot is asked to counter, but only those carrying enemyskillID react.
-			for (int num4 = 0; num4 < oppositeSide.retinues.Length; num4++)
+			for (int slotIndex = 0; slotIndex < oppositeSide.retinues.Length; slotIndex++)
 			{
-				oppositeSide.retinues[num4].TriggerCounterSkill(skillDetail.enemyskillID);
+				oppositeSide.retinues[slotIndex].TriggerCounterSkill(skillDetail.enemyskillID);
 			}
 			RetinueSkillConfigManager.RetinuePassiveSkillConfig retinuePassiveSkill2 = RetinueSkillConfigManager.GetRetinuePassiveSkill(skillDetail.enemyskillID);
 			ShowBuffState("[FF00FF] " + retinuePassiveSkill.name + " " + LSCManager.GetLS(LSInfo.被) + " " + retinuePassiveSkill2.name + " " + LSCManager.GetLS(LSInfo.反制));
@@ -612,20 +612,20 @@ public class BattleSimulationSingleRetinue : MonoBehaviour
 			BattleSimulationSingleRetinueDamageLabel component = gameObject.GetComponent<BattleSimulationSingleRetinueDamageLabel>();
 			damageLabelTemplate.gameObject.SetActive(false);
 			Debug.LogWarning("damageLabelList.count " + damageLabelList.Count);
-			string text = string.Empty;
+			string finalString = string.Empty;
 			if (inputDamage > 0.0)
 			{
-				text = "[FF0000]-" + HelperTools.TranslateDoubleToGString(inputDamage) + "[-]";
+				finalString = "[FF0000]-" + HelperTools.TranslateDoubleToGString(inputDamage) + "[-]";
 			}
 			else
 			{
-				text = "[00FF00]+" + HelperTools.TranslateDoubleToGString(-inputDamage) + "[-]";
+				finalString = "[00FF00]+" + HelperTools.TranslateDoubleToGString(-inputDamage) + "[-]";
 			}
 			for (int i = 0; i < damageLabelList.Count; i++)
 			{
-				text = "\n\n" + text;
+				finalString = "\n\n" + finalString;
 			}
-			component.ApplyInfo(text);
+			component.ApplyInfo(finalString);
 			damageLabelList.Add(component);
 			UnityEngine.Object.Destroy(gameObject, 2f);
 			recentHP = inputRecentHP;
