@@ -70,22 +70,22 @@ public class RetinueStrengthenPanel : MonoBehaviour
         // affordable sum. Example: holding 15 books with costs 5, 5, 10 gives 2 levels and a total
         // of 10.
         this.totalCostCache = 0L;
-        int num = targetRetinue.LV;
+        int reachableLevel = targetRetinue.LV;
         this.fastLevelUPTimesCache = 0;
-        double num2 = GameData.Instance.playerInfo.GetItemNum(0xc354);
+        double expBookStock = GameData.Instance.playerInfo.GetItemNum(0xc354);
         int lv = targetRetinue.LV;
         while (lv < GameData.Instance.playerInfo.Lv)
         {
-            long num4 = RetinueConfigManger.GetRetinueLevelUpNeedExpBookNum(lv);
-            this.totalCostCache += num4;
-            if (this.totalCostCache <= num2)
+            long levelCost = RetinueConfigManger.GetRetinueLevelUpNeedExpBookNum(lv);
+            this.totalCostCache += levelCost;
+            if (this.totalCostCache <= expBookStock)
             {
-                num = lv + 1;
-                this.fastLevelUPTimesCache = num - targetRetinue.LV;
+                reachableLevel = lv + 1;
+                this.fastLevelUPTimesCache = reachableLevel - targetRetinue.LV;
             }
             else
             {
-                this.totalCostCache -= num4;
+                this.totalCostCache -= levelCost;
                 break;
             }
             lv++;
@@ -101,9 +101,9 @@ public class RetinueStrengthenPanel : MonoBehaviour
             this.autoStrengthenButton.normalSprite = "BtnGray";
         }
         // A single level-up needs only the level cap to allow it. Book stock is not checked here.
-        bool flag = (targetRetinue.LV + 1) <= GameData.Instance.playerInfo.Lv;
-        this.strengthenButton.SetState(!flag ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal, true);
-        this.strengthenButton.normalSprite = !flag ? "BtnGray" : "Btn";
+        bool canLevelUp = (targetRetinue.LV + 1) <= GameData.Instance.playerInfo.Lv;
+        this.strengthenButton.SetState(!canLevelUp ? UIButtonColor.State.Disabled : UIButtonColor.State.Normal, true);
+        this.strengthenButton.normalSprite = !canLevelUp ? "BtnGray" : "Btn";
         HelperTools.SetRetinueTextures(retinueConfig.relatedPrefabName, this.retinueTexture);
         // The texture is reassigned from the material's mainTexture so the UITexture shows what
         // SetRetinueTextures loaded.
@@ -112,15 +112,15 @@ public class RetinueStrengthenPanel : MonoBehaviour
         this.retinueTypeIcon.spriteName = retinueConfig.smallHeroType.ToString();
         BonusBattleInfo info3 = GameData.Instance.playerInfo.CalculateSingleRetinueBattleInfoWithAllBonus(targetRetinue);
         this.battlePowerLabel.text = HelperTools.TranslateDoubleToGString(info3.battlePower);
-        bool flag2 = false;
+        bool inFormation = false;
         for (int i = 0; i < GameData.Instance.playerInfo.retinueFormationList.Count; i++)
         {
             if (targetRetinue.ItemID == GameData.Instance.playerInfo.retinueFormationList[i].retinueID)
             {
-                flag2 = true;
+                inFormation = true;
             }
         }
-        if (flag2)
+        if (inFormation)
         {
             this.previousRetinueBtn.SetActive(true);
             this.nextRetinueBtn.SetActive(true);
