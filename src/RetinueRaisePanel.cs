@@ -128,17 +128,17 @@ public class RetinueRaisePanel : MonoBehaviour
             this.oneBtnRaiseBtn_Normal.SetActive(false);
             this.oneBtnRaiseBtn_Gray.SetActive(true);
         }
-        bool flag = false;
+        bool inFormation = false;
         // Paging buttons appear only for companions that are in the formation, since paging steps
         // through the formation.
         for (int j = 0; j < GameData.Instance.playerInfo.retinueFormationList.Count; j++)
         {
             if (targetRetinue.ItemID == GameData.Instance.playerInfo.retinueFormationList[j].retinueID)
             {
-                flag = true;
+                inFormation = true;
             }
         }
-        if (flag)
+        if (inFormation)
         {
             this.previousRetinueBtn.SetActive(true);
             this.nextRetinueBtn.SetActive(true);
@@ -166,10 +166,10 @@ public class RetinueRaisePanel : MonoBehaviour
         RetinueConfigManger.RetinueConfig retinueConfig = RetinueConfigManger.GetRetinueConfig(this.operatingRetinueCache.ItemID);
         this.oneBtnRaiseTimes = 0;
         int tempRaise = this.operatingRetinueCache.raise;
-        int num2 = 0;
-        int num3 = 0;
-        double num4 = GameData.Instance.playerInfo.GetItemNum(0xc353);
-        double num5 = GameData.Instance.playerInfo.GetItemNum(retinueConfig.relatedCrackNumID);
+        int stoneCostTotal = 0;
+        int crackCostTotal = 0;
+        double stoneStock = GameData.Instance.playerInfo.GetItemNum(0xc353);
+        double crackStock = GameData.Instance.playerInfo.GetItemNum(retinueConfig.relatedCrackNumID);
         // The loop ends when the star a step reaches has no config row, the reborn requirement
         // fails or one of the running totals exceeds the stock.
         while (true)
@@ -188,16 +188,16 @@ public class RetinueRaisePanel : MonoBehaviour
             }
             if (config2.raiseStoneNum > 0)
             {
-                num2 += config2.raiseStoneNum;
-                if (num4 < num2)
+                stoneCostTotal += config2.raiseStoneNum;
+                if (stoneStock < stoneCostTotal)
                 {
                     break;
                 }
             }
             if (config2.crackNumNeeded > 0)
             {
-                num3 += config2.crackNumNeeded;
-                if (num5 < num3)
+                crackCostTotal += config2.crackNumNeeded;
+                if (crackStock < crackCostTotal)
                 {
                     break;
                 }
