@@ -44,17 +44,17 @@ public class EquipmentStarRoot : MonoBehaviour {
 			{
 				// Star k gets floor((N + 5 - k) / 5), so stars fill one per point, round-robin.
 				// For example, N = 7 gives tiers 2, 2, 1, 1, 1.
-				int num5 = (inputStarNum + 4) / 5;
-				int num4 = (inputStarNum + 3) / 5;
-				int num3 = (inputStarNum + 2) / 5;
-				int num2 = (inputStarNum + 1) / 5;
-				int num1 = (inputStarNum + 0) / 5;
+				int firstStarTier = (inputStarNum + 4) / 5;
+				int secondStarTier = (inputStarNum + 3) / 5;
+				int thirdStarTier = (inputStarNum + 2) / 5;
+				int fourthStarTier = (inputStarNum + 1) / 5;
+				int fifthStarTier = (inputStarNum + 0) / 5;
 				
-				HelperTools.SetStarSprite(stars[0], num5);
-				HelperTools.SetStarSprite(stars[1], num4);
-				HelperTools.SetStarSprite(stars[2], num3);
-				HelperTools.SetStarSprite(stars[3], num2);
-				HelperTools.SetStarSprite(stars[4], num1);			
+				HelperTools.SetStarSprite(stars[0], firstStarTier);
+				HelperTools.SetStarSprite(stars[1], secondStarTier);
+				HelperTools.SetStarSprite(stars[2], thirdStarTier);
+				HelperTools.SetStarSprite(stars[3], fourthStarTier);
+				HelperTools.SetStarSprite(stars[4], fifthStarTier);			
 			}
 		}
 	}
