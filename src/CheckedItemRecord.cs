@@ -30,6 +30,23 @@ public class CheckedItemRecord : MonoBehaviour
     }
 
     /// <summary>
+    /// Takes the item out of the picks; the counts of the picks after it move up with them.
+    /// </summary>
+    public static void Remove(C_Item item)
+    {
+        int removedIndex = checkedItemList.IndexOf(item);
+        if (removedIndex < 0)
+        {
+            return;
+        }
+        checkedItemList.RemoveAt(removedIndex);
+        for (int i = removedIndex; i < checkedItemList.Count; i++)
+        {
+            itemCount[i] = itemCount[i + 1];
+        }
+    }
+
+    /// <summary>
     /// Shown only while the package is picking items to smelt.
     /// </summary>
     public void ApplyInfo(bool isSmelt)

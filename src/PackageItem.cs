@@ -142,15 +142,7 @@ public class PackageItem : VellaVexProp
                 if (CheckedItemRecord.checkedItemConut > 0)
                 {
                     CheckedItemRecord.checkedItemConut--;
-                    int removedIndex = CheckedItemRecord.checkedItemList.IndexOf(itemInfoCache);
-                    CheckedItemRecord.checkedItemList.Remove(itemInfoCache);
-                    if (removedIndex >= 0)
-                    {
-                        for (int k = removedIndex; k < CheckedItemRecord.checkedItemList.Count; k++)
-                        {
-                            CheckedItemRecord.itemCount[k] = CheckedItemRecord.itemCount[k + 1];
-                        }
-                    }
+                    CheckedItemRecord.Remove(itemInfoCache);
 
                     if (theCheckedItemRecord != null)
                     {

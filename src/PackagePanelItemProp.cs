@@ -132,15 +132,7 @@ public class PackagePanelItemProp : ImprovedUICustomProp
                 if (CheckedItemRecord.checkedItemConut > 0)
                 {
                     CheckedItemRecord.checkedItemConut--;
-                    int removedIndex = CheckedItemRecord.checkedItemList.IndexOf(itemInfoCache);
-                    if (removedIndex >= 0)
-                    {
-                        for (int i = removedIndex; i < CheckedItemRecord.checkedItemList.Count - 1; i++)
-                        {
-                            CheckedItemRecord.itemCount[i] = CheckedItemRecord.itemCount[i + 1];
-                        }
-                    }
-                    CheckedItemRecord.checkedItemList.Remove(itemInfoCache);
+                    CheckedItemRecord.Remove(itemInfoCache);
 
                     if (theCheckedItemRecord != null)
                     {
