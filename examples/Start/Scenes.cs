@@ -1088,7 +1088,7 @@ static class Scenes
 			skills.retinueSkillIcon = Row<UISprite>(c.gameObject, "skillIcon", 4);
 			skills.retinueSkillNameLabel = Row<UILabel>(c.gameObject, "skillNameLabel", 4);
 			skills.retinueSkillDescriptionLabel = Row<UILabel>(c.gameObject, "skillDescriptionLabel", 4);
-			skills.retinueSkillLockShade = System.Array.ConvertAll(Row<UISprite>(c.gameObject, "skillLockShade", 4), shade => shade.gameObject);
+			skills.retinueSkillLockShade = Objects(c.gameObject, "skillLockShade", 4);
 		});
 		Engine.RegisterPrefabPart(typeof(EquipmentInfoPopUpEnchantAttributePropRoot), c => ((EquipmentInfoPopUpEnchantAttributePropRoot)c).enchantProps = Row<EquipmentInfoPopUpEnchantAttributeProp>(c.gameObject, "enchantProp", 4));
 		Engine.RegisterPrefabPart(typeof(NumGrowAnimationManager), c =>
